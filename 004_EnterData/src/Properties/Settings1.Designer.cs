@@ -1,0 +1,4 @@
+namespace EnterData.Properties {
+    internal sealed partial class Settings : global::System.Configuration.ApplicationSettingsBase {
+    }
+}

@@ -1,0 +1,7 @@
+namespace KTDataManager
+{
+    /// <summary>
+    /// Names which coordinate system is in use.
+    /// </summary>
+    public enum CoordSystem { LOCAL, CONFIG }
+}
