@@ -1429,47 +1429,6 @@ namespace StatsTracker
         }
 
         /// <summary>
-        /// Audit counterpart of a form type. The dictionary is created lazily because a struct's
-        /// default value leaves the field null. The lazy field only sticks on the instance whose
-        /// getter ran, because copies of a struct don't share it.
-        /// </summary>
-        public struct FormType
-        {
-            public int misclassifiedCount;
-
-            // FormGroups (acceptance,vendor,etc.)
-            private Dictionary<string, ControlGroup> m_FormGroups;
-            public Dictionary<string, ControlGroup> FormGroups
-            {
-                get
-                {
-                    // Each struct copy that reaches here with a null field gets its own new
-                    // dictionary, so groups added through one copy are not seen by another copy.
-                    if ( m_FormGroups == null ) { 
-                        m_FormGroups = new Dictionary<string, ControlGroup>();
-                    }
-                    return m_FormGroups;
-                }
-            }
-        }
-
-        /// <summary>
-        /// One field group (table or single) of a form, with its audit sampling figures. SqlDouble
-        /// fields stay Null when the XML attribute is missing or empty.
-        /// </summary>
-        public struct ControlGroup
-        {
-            public string groupType;
-            public string name;
-            public SqlDouble auditPercent;
-            public int auditedCount;
-            public int totalCount;
-            public SqlDouble ExpectedQuality;
-            public SqlDouble Confidence;
-            public SqlDouble ConfidenceMargin;
-        }
-
-        /// <summary>
         /// For each audit result, writes the audit row, then its forms, groups, field details and
         /// failed fields. This is skipped when no detailed result matches or audit rows already
         /// exist for one.
