@@ -21,5 +21,13 @@ namespace KeyingToolUtilities
 
             return s;
         }
+
+        /// <summary>
+        /// True for null or "".
+        /// </summary>
+        public static bool IsEmpty(this string s)
+        {
+            return string.IsNullOrEmpty(s);
+        }
     }
 }

@@ -4,6 +4,16 @@ namespace KeyingToolUtilities
 {
     public static class RomanNumerals
     {
+        /// <summary>
+        /// The numeral values, with the subtractive pairs, in ascending order. None (0) sits at
+        /// index 0, which ConvertToRomanNumeral's loop stops before.
+        /// </summary>
+        private enum Numeral
+        {
+            None = 0, I = 1, IV = 4, V = 5, IX = 9, X = 10, XL = 40, L = 50,
+            XC = 90, C = 100, CD = 400, D = 500, CM = 900, M = 1000
+        }
+
         public static int ParseRomanNumeral(string numeral)
         {
             numeral = numeral.ToUpper();
@@ -20,14 +30,14 @@ namespace KeyingToolUtilities
                     continue;
                 }
 
-                values[i] = (int)Enum.Parse(typeof(RomanNumerals), charArray[i].ToString());
+                values[i] = (int)Enum.Parse(typeof(Numeral), charArray[i].ToString());
 
                 if (values[i] % 5 == 0 && i > 0)
                 {
                     string subTractionChar = charArray[i - 1].ToString() + charArray[i].ToString();
                     try
                     {
-                        values[i] = (int)Enum.Parse(typeof (RomanNumerals), subTractionChar);
+                        values[i] = (int)Enum.Parse(typeof (Numeral), subTractionChar);
                         skipSubTraction = true;
                     }
                     catch (ArgumentException)
@@ -47,12 +57,12 @@ namespace KeyingToolUtilities
         {
             string romanNumeral = "";
 
-            romanNumeral = Enum.GetName(typeof(RomanNumerals), num);
+            romanNumeral = Enum.GetName(typeof(Numeral), num);
 
             if (romanNumeral == null)
             {
-                string[] nums = Enum.GetNames(typeof(RomanNumerals));
-                int[] vals = (int[]) Enum.GetValues(typeof(RomanNumerals));
+                string[] nums = Enum.GetNames(typeof(Numeral));
+                int[] vals = (int[]) Enum.GetValues(typeof(Numeral));
 
                 for (int i = nums.Length - 1; i > 0; i--)
                 {

@@ -322,4 +322,83 @@ namespace KeyingToolUtilities.SelnorixService {
         [System.Runtime.Serialization.EnumMemberAttribute()]
         Rejected = 6,
     }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="KeyerType", Namespace="http://localhost/SelnorixWebService")]
+    public enum KeyerType : int {
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Keyer = 0,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Arbitrator = 1,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reviewer = 2,
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="batchRole", Namespace="http://localhost/SelnorixWebService")]
+    public enum batchRole : int {
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        keyer = 0,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        arbiter = 1,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reviewer = 2,
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="batchOP", Namespace="http://localhost/SelnorixWebService")]
+    public enum batchOP : int {
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Key = 0,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Arbitrate = 1,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Review = 2,
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="RejectionType", Namespace="http://localhost/SelnorixWebService")]
+    public enum RejectionType : int {
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        None = 0,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        PoorImageQuality = 1,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        WrongProject = 2,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Other = 3,
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="BatchCancelReason", Namespace="http://localhost/SelnorixWebService")]
+    public enum BatchCancelReason : int {
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        TooDifficult = 0,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        PoorImageQuality = 1,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Other = 2,
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.CollectionDataContractAttribute(Name="ArrayOfString", Namespace="http://localhost/SelnorixWebService", ItemName="string")]
+    public class ArrayOfString : System.Collections.Generic.List<string> {
+    }
 }

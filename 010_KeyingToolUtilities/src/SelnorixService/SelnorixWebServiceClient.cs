@@ -599,7 +599,8 @@ namespace KeyingToolUtilities.SelnorixService {
             inValue.Body = new KeyingToolUtilities.SelnorixService.LogKTVersionRequestBody();
             inValue.Body.batchID = batchID;
             inValue.Body.version = version;
-            return ((KeyingToolUtilities.SelnorixService.ISelnorixWebService)(this)).LogKTVersionAsync(inValue);
+            // Mono's WCF client cannot do task-based calls: run the blocking call in a task.
+            return System.Threading.Tasks.Task.Run(() => ((KeyingToolUtilities.SelnorixService.ISelnorixWebService)(this)).LogKTVersion(inValue));
         }
 
         [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]

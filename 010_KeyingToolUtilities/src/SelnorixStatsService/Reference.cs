@@ -1217,6 +1217,840 @@ namespace KeyingToolUtilities.SelnorixStatsService {
             }
         }
     }
+    
+    /// <remarks/>
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Runtime.Serialization.CollectionDataContractAttribute(Name="ArrayOfString", Namespace="http://localhost/SelnorixStatsService/", ItemName="string")]
+    public partial class ArrayOfString : System.Collections.Generic.List<string> {
+    }
+    
+    /// <remarks/>
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Runtime.Serialization.CollectionDataContractAttribute(Name="ArrayOfLocalizedString", Namespace="http://localhost/SelnorixStatsService/", ItemName="localizedString")]
+    public partial class ArrayOfLocalizedString : System.Collections.Generic.List<KeyingToolUtilities.SelnorixStatsService.localizedString> {
+    }
+    
+    /// <remarks/>
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="localizedString", Namespace="http://localhost/SelnorixStatsService/")]
+    public partial class localizedString : object, System.Runtime.Serialization.IExtensibleDataObject, System.ComponentModel.INotifyPropertyChanged {
+        
+        [System.NonSerializedAttribute()]
+        private System.Runtime.Serialization.ExtensionDataObject extensionDataField;
+        
+        private long stringIDField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string stringCodeField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string stringTextField;
+        
+        [global::System.ComponentModel.BrowsableAttribute(false)]
+        public System.Runtime.Serialization.ExtensionDataObject ExtensionData {
+            get {
+                return this.extensionDataField;
+            }
+            set {
+                this.extensionDataField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Runtime.Serialization.DataMemberAttribute(IsRequired=true)]
+        public long stringID {
+            get {
+                return this.stringIDField;
+            }
+            set {
+                if ((this.stringIDField.Equals(value) != true)) {
+                    this.stringIDField = value;
+                    this.RaisePropertyChanged("stringID");
+                }
+            }
+        }
+        
+        /// <remarks/>
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=1)]
+        public string stringCode {
+            get {
+                return this.stringCodeField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.stringCodeField, value) != true)) {
+                    this.stringCodeField = value;
+                    this.RaisePropertyChanged("stringCode");
+                }
+            }
+        }
+        
+        /// <remarks/>
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=2)]
+        public string stringText {
+            get {
+                return this.stringTextField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.stringTextField, value) != true)) {
+                    this.stringTextField = value;
+                    this.RaisePropertyChanged("stringText");
+                }
+            }
+        }
+        
+        /// <remarks/>
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        
+        /// <remarks/>
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+    
+    /// <remarks/>
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="userInfo", Namespace="http://localhost/SelnorixStatsService/")]
+    public partial class userInfo : object, System.Runtime.Serialization.IExtensibleDataObject, System.ComponentModel.INotifyPropertyChanged {
+        
+        [System.NonSerializedAttribute()]
+        private System.Runtime.Serialization.ExtensionDataObject extensionDataField;
+        
+        private int recordCountField;
+        
+        private int accuracyRateField;
+        
+        private System.DateTime startDateField;
+        
+        [global::System.ComponentModel.BrowsableAttribute(false)]
+        public System.Runtime.Serialization.ExtensionDataObject ExtensionData {
+            get {
+                return this.extensionDataField;
+            }
+            set {
+                this.extensionDataField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Runtime.Serialization.DataMemberAttribute(IsRequired=true)]
+        public int recordCount {
+            get {
+                return this.recordCountField;
+            }
+            set {
+                if ((this.recordCountField.Equals(value) != true)) {
+                    this.recordCountField = value;
+                    this.RaisePropertyChanged("recordCount");
+                }
+            }
+        }
+        
+        /// <remarks/>
+        [System.Runtime.Serialization.DataMemberAttribute(IsRequired=true, Order=1)]
+        public int accuracyRate {
+            get {
+                return this.accuracyRateField;
+            }
+            set {
+                if ((this.accuracyRateField.Equals(value) != true)) {
+                    this.accuracyRateField = value;
+                    this.RaisePropertyChanged("accuracyRate");
+                }
+            }
+        }
+        
+        /// <remarks/>
+        [System.Runtime.Serialization.DataMemberAttribute(IsRequired=true, Order=2)]
+        public System.DateTime startDate {
+            get {
+                return this.startDateField;
+            }
+            set {
+                if ((this.startDateField.Equals(value) != true)) {
+                    this.startDateField = value;
+                    this.RaisePropertyChanged("startDate");
+                }
+            }
+        }
+        
+        /// <remarks/>
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        
+        /// <remarks/>
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+    
+    /// <remarks/>
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Runtime.Serialization.CollectionDataContractAttribute(Name="ArrayOfUserInfo", Namespace="http://localhost/SelnorixStatsService/", ItemName="userInfo")]
+    public partial class ArrayOfUserInfo : System.Collections.Generic.List<KeyingToolUtilities.SelnorixStatsService.userInfo> {
+    }
+    
+    /// <remarks/>
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="userStats", Namespace="http://localhost/SelnorixStatsService/")]
+    public partial class userStats : object, System.Runtime.Serialization.IExtensibleDataObject, System.ComponentModel.INotifyPropertyChanged {
+        
+        [System.NonSerializedAttribute()]
+        private System.Runtime.Serialization.ExtensionDataObject extensionDataField;
+        
+        [global::System.ComponentModel.BrowsableAttribute(false)]
+        public System.Runtime.Serialization.ExtensionDataObject ExtensionData {
+            get {
+                return this.extensionDataField;
+            }
+            set {
+                this.extensionDataField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        
+        /// <remarks/>
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+    
+    /// <remarks/>
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="userVoteInfo", Namespace="http://localhost/SelnorixStatsService/")]
+    public partial class userVoteInfo : object, System.Runtime.Serialization.IExtensibleDataObject, System.ComponentModel.INotifyPropertyChanged {
+        
+        [System.NonSerializedAttribute()]
+        private System.Runtime.Serialization.ExtensionDataObject extensionDataField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string surveyDescriptionField;
+        
+        private System.DateTime surveyStartDateField;
+        
+        private System.DateTime surveyEndDateField;
+        
+        private int surveyRecordsPerVoteField;
+        
+        private int userAvailableVoteCountField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private KeyingToolUtilities.SelnorixStatsService.ArrayOfSurveyOptionInfo surveyOptionsField;
+        
+        [global::System.ComponentModel.BrowsableAttribute(false)]
+        public System.Runtime.Serialization.ExtensionDataObject ExtensionData {
+            get {
+                return this.extensionDataField;
+            }
+            set {
+                this.extensionDataField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false)]
+        public string surveyDescription {
+            get {
+                return this.surveyDescriptionField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.surveyDescriptionField, value) != true)) {
+                    this.surveyDescriptionField = value;
+                    this.RaisePropertyChanged("surveyDescription");
+                }
+            }
+        }
+        
+        /// <remarks/>
+        [System.Runtime.Serialization.DataMemberAttribute(IsRequired=true, Order=1)]
+        public System.DateTime surveyStartDate {
+            get {
+                return this.surveyStartDateField;
+            }
+            set {
+                if ((this.surveyStartDateField.Equals(value) != true)) {
+                    this.surveyStartDateField = value;
+                    this.RaisePropertyChanged("surveyStartDate");
+                }
+            }
+        }
+        
+        /// <remarks/>
+        [System.Runtime.Serialization.DataMemberAttribute(IsRequired=true, Order=2)]
+        public System.DateTime surveyEndDate {
+            get {
+                return this.surveyEndDateField;
+            }
+            set {
+                if ((this.surveyEndDateField.Equals(value) != true)) {
+                    this.surveyEndDateField = value;
+                    this.RaisePropertyChanged("surveyEndDate");
+                }
+            }
+        }
+        
+        /// <remarks/>
+        [System.Runtime.Serialization.DataMemberAttribute(IsRequired=true, Order=3)]
+        public int surveyRecordsPerVote {
+            get {
+                return this.surveyRecordsPerVoteField;
+            }
+            set {
+                if ((this.surveyRecordsPerVoteField.Equals(value) != true)) {
+                    this.surveyRecordsPerVoteField = value;
+                    this.RaisePropertyChanged("surveyRecordsPerVote");
+                }
+            }
+        }
+        
+        /// <remarks/>
+        [System.Runtime.Serialization.DataMemberAttribute(IsRequired=true, Order=4)]
+        public int userAvailableVoteCount {
+            get {
+                return this.userAvailableVoteCountField;
+            }
+            set {
+                if ((this.userAvailableVoteCountField.Equals(value) != true)) {
+                    this.userAvailableVoteCountField = value;
+                    this.RaisePropertyChanged("userAvailableVoteCount");
+                }
+            }
+        }
+        
+        /// <remarks/>
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=5)]
+        public KeyingToolUtilities.SelnorixStatsService.ArrayOfSurveyOptionInfo surveyOptions {
+            get {
+                return this.surveyOptionsField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.surveyOptionsField, value) != true)) {
+                    this.surveyOptionsField = value;
+                    this.RaisePropertyChanged("surveyOptions");
+                }
+            }
+        }
+        
+        /// <remarks/>
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        
+        /// <remarks/>
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+    
+    /// <remarks/>
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Runtime.Serialization.CollectionDataContractAttribute(Name="ArrayOfSurveyOptionInfo", Namespace="http://localhost/SelnorixStatsService/", ItemName="surveyOptionInfo")]
+    public partial class ArrayOfSurveyOptionInfo : System.Collections.Generic.List<KeyingToolUtilities.SelnorixStatsService.surveyOptionInfo> {
+    }
+    
+    /// <remarks/>
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Runtime.Serialization.CollectionDataContractAttribute(Name="ArrayOfQualityStatistics", Namespace="http://localhost/SelnorixStatsService/", ItemName="qualityStatistics")]
+    public partial class ArrayOfQualityStatistics : System.Collections.Generic.List<KeyingToolUtilities.SelnorixStatsService.qualityStatistics> {
+    }
+    
+    /// <remarks/>
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Runtime.Serialization.CollectionDataContractAttribute(Name="ArrayOfFailedField", Namespace="http://localhost/SelnorixStatsService/", ItemName="failedField")]
+    public partial class ArrayOfFailedField : System.Collections.Generic.List<KeyingToolUtilities.SelnorixStatsService.failedField> {
+    }
+    
+    /// <remarks/>
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Runtime.Serialization.CollectionDataContractAttribute(Name="ArrayOfLinkURLInfo", Namespace="http://localhost/SelnorixStatsService/", ItemName="linkURLInfo")]
+    public partial class ArrayOfLinkURLInfo : System.Collections.Generic.List<KeyingToolUtilities.SelnorixStatsService.linkURLInfo> {
+    }
+    
+    /// <remarks/>
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="linkURLInfo", Namespace="http://localhost/SelnorixStatsService/")]
+    public partial class linkURLInfo : object, System.Runtime.Serialization.IExtensibleDataObject, System.ComponentModel.INotifyPropertyChanged {
+        
+        [System.NonSerializedAttribute()]
+        private System.Runtime.Serialization.ExtensionDataObject extensionDataField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string linkNameField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string linkURLEnglishField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string linkURLGermanField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string linkURLFrenchField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string linkURLItalianField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string linkURLSpanishField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string linkURLSwedishField;
+        
+        [global::System.ComponentModel.BrowsableAttribute(false)]
+        public System.Runtime.Serialization.ExtensionDataObject ExtensionData {
+            get {
+                return this.extensionDataField;
+            }
+            set {
+                this.extensionDataField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false)]
+        public string linkName {
+            get {
+                return this.linkNameField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.linkNameField, value) != true)) {
+                    this.linkNameField = value;
+                    this.RaisePropertyChanged("linkName");
+                }
+            }
+        }
+        
+        /// <remarks/>
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=1)]
+        public string linkURLEnglish {
+            get {
+                return this.linkURLEnglishField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.linkURLEnglishField, value) != true)) {
+                    this.linkURLEnglishField = value;
+                    this.RaisePropertyChanged("linkURLEnglish");
+                }
+            }
+        }
+        
+        /// <remarks/>
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=2)]
+        public string linkURLGerman {
+            get {
+                return this.linkURLGermanField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.linkURLGermanField, value) != true)) {
+                    this.linkURLGermanField = value;
+                    this.RaisePropertyChanged("linkURLGerman");
+                }
+            }
+        }
+        
+        /// <remarks/>
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=3)]
+        public string linkURLFrench {
+            get {
+                return this.linkURLFrenchField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.linkURLFrenchField, value) != true)) {
+                    this.linkURLFrenchField = value;
+                    this.RaisePropertyChanged("linkURLFrench");
+                }
+            }
+        }
+        
+        /// <remarks/>
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=4)]
+        public string linkURLItalian {
+            get {
+                return this.linkURLItalianField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.linkURLItalianField, value) != true)) {
+                    this.linkURLItalianField = value;
+                    this.RaisePropertyChanged("linkURLItalian");
+                }
+            }
+        }
+        
+        /// <remarks/>
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=5)]
+        public string linkURLSpanish {
+            get {
+                return this.linkURLSpanishField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.linkURLSpanishField, value) != true)) {
+                    this.linkURLSpanishField = value;
+                    this.RaisePropertyChanged("linkURLSpanish");
+                }
+            }
+        }
+        
+        /// <remarks/>
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=6)]
+        public string linkURLSwedish {
+            get {
+                return this.linkURLSwedishField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.linkURLSwedishField, value) != true)) {
+                    this.linkURLSwedishField = value;
+                    this.RaisePropertyChanged("linkURLSwedish");
+                }
+            }
+        }
+        
+        /// <remarks/>
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        
+        /// <remarks/>
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+    
+    /// <remarks/>
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Runtime.Serialization.CollectionDataContractAttribute(Name="ArrayOfReviewOption", Namespace="http://localhost/SelnorixStatsService/", ItemName="reviewOption")]
+    public partial class ArrayOfReviewOption : System.Collections.Generic.List<KeyingToolUtilities.SelnorixStatsService.reviewOption> {
+    }
+    
+    /// <remarks/>
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="reviewOption", Namespace="http://localhost/SelnorixStatsService/")]
+    public partial class reviewOption : object, System.Runtime.Serialization.IExtensibleDataObject, System.ComponentModel.INotifyPropertyChanged {
+        
+        [System.NonSerializedAttribute()]
+        private System.Runtime.Serialization.ExtensionDataObject extensionDataField;
+        
+        private short reviewOptionIDField;
+        
+        private bool exclusiveFlagField;
+        
+        private bool commentFlagField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string optionTextEnglishField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string optionTextGermanField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string optionTextSpanishField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string optionTextFrenchField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string optionTextItalianField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string optionTextSwedishField;
+        
+        [global::System.ComponentModel.BrowsableAttribute(false)]
+        public System.Runtime.Serialization.ExtensionDataObject ExtensionData {
+            get {
+                return this.extensionDataField;
+            }
+            set {
+                this.extensionDataField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Runtime.Serialization.DataMemberAttribute(IsRequired=true)]
+        public short reviewOptionID {
+            get {
+                return this.reviewOptionIDField;
+            }
+            set {
+                if ((this.reviewOptionIDField.Equals(value) != true)) {
+                    this.reviewOptionIDField = value;
+                    this.RaisePropertyChanged("reviewOptionID");
+                }
+            }
+        }
+        
+        /// <remarks/>
+        [System.Runtime.Serialization.DataMemberAttribute(IsRequired=true, Order=1)]
+        public bool exclusiveFlag {
+            get {
+                return this.exclusiveFlagField;
+            }
+            set {
+                if ((this.exclusiveFlagField.Equals(value) != true)) {
+                    this.exclusiveFlagField = value;
+                    this.RaisePropertyChanged("exclusiveFlag");
+                }
+            }
+        }
+        
+        /// <remarks/>
+        [System.Runtime.Serialization.DataMemberAttribute(IsRequired=true, Order=2)]
+        public bool commentFlag {
+            get {
+                return this.commentFlagField;
+            }
+            set {
+                if ((this.commentFlagField.Equals(value) != true)) {
+                    this.commentFlagField = value;
+                    this.RaisePropertyChanged("commentFlag");
+                }
+            }
+        }
+        
+        /// <remarks/>
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=3)]
+        public string optionTextEnglish {
+            get {
+                return this.optionTextEnglishField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.optionTextEnglishField, value) != true)) {
+                    this.optionTextEnglishField = value;
+                    this.RaisePropertyChanged("optionTextEnglish");
+                }
+            }
+        }
+        
+        /// <remarks/>
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=4)]
+        public string optionTextGerman {
+            get {
+                return this.optionTextGermanField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.optionTextGermanField, value) != true)) {
+                    this.optionTextGermanField = value;
+                    this.RaisePropertyChanged("optionTextGerman");
+                }
+            }
+        }
+        
+        /// <remarks/>
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=5)]
+        public string optionTextSpanish {
+            get {
+                return this.optionTextSpanishField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.optionTextSpanishField, value) != true)) {
+                    this.optionTextSpanishField = value;
+                    this.RaisePropertyChanged("optionTextSpanish");
+                }
+            }
+        }
+        
+        /// <remarks/>
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=6)]
+        public string optionTextFrench {
+            get {
+                return this.optionTextFrenchField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.optionTextFrenchField, value) != true)) {
+                    this.optionTextFrenchField = value;
+                    this.RaisePropertyChanged("optionTextFrench");
+                }
+            }
+        }
+        
+        /// <remarks/>
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=7)]
+        public string optionTextItalian {
+            get {
+                return this.optionTextItalianField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.optionTextItalianField, value) != true)) {
+                    this.optionTextItalianField = value;
+                    this.RaisePropertyChanged("optionTextItalian");
+                }
+            }
+        }
+        
+        /// <remarks/>
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=8)]
+        public string optionTextSwedish {
+            get {
+                return this.optionTextSwedishField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.optionTextSwedishField, value) != true)) {
+                    this.optionTextSwedishField = value;
+                    this.RaisePropertyChanged("optionTextSwedish");
+                }
+            }
+        }
+        
+        /// <remarks/>
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        
+        /// <remarks/>
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+    
+    /// <remarks/>
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Runtime.Serialization.CollectionDataContractAttribute(Name="ArrayOfReviewResponse", Namespace="http://localhost/SelnorixStatsService/", ItemName="reviewResponse")]
+    public partial class ArrayOfReviewResponse : System.Collections.Generic.List<KeyingToolUtilities.SelnorixStatsService.reviewResponse> {
+    }
+    
+    /// <remarks/>
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="reviewResponse", Namespace="http://localhost/SelnorixStatsService/")]
+    public partial class reviewResponse : object, System.Runtime.Serialization.IExtensibleDataObject, System.ComponentModel.INotifyPropertyChanged {
+        
+        [System.NonSerializedAttribute()]
+        private System.Runtime.Serialization.ExtensionDataObject extensionDataField;
+        
+        private short reviewOptionIDField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string commentField;
+        
+        [global::System.ComponentModel.BrowsableAttribute(false)]
+        public System.Runtime.Serialization.ExtensionDataObject ExtensionData {
+            get {
+                return this.extensionDataField;
+            }
+            set {
+                this.extensionDataField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Runtime.Serialization.DataMemberAttribute(IsRequired=true)]
+        public short reviewOptionID {
+            get {
+                return this.reviewOptionIDField;
+            }
+            set {
+                if ((this.reviewOptionIDField.Equals(value) != true)) {
+                    this.reviewOptionIDField = value;
+                    this.RaisePropertyChanged("reviewOptionID");
+                }
+            }
+        }
+        
+        /// <remarks/>
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=1)]
+        public string comment {
+            get {
+                return this.commentField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.commentField, value) != true)) {
+                    this.commentField = value;
+                    this.RaisePropertyChanged("comment");
+                }
+            }
+        }
+        
+        /// <remarks/>
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        
+        /// <remarks/>
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+    
+    /// <remarks/>
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Runtime.Serialization.CollectionDataContractAttribute(Name="ArrayOfReviewResult", Namespace="http://localhost/SelnorixStatsService/", ItemName="reviewResult")]
+    public partial class ArrayOfReviewResult : System.Collections.Generic.List<KeyingToolUtilities.SelnorixStatsService.reviewResult> {
+    }
+    
+    /// <remarks/>
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="reviewResult", Namespace="http://localhost/SelnorixStatsService/")]
+    public partial class reviewResult : object, System.Runtime.Serialization.IExtensibleDataObject, System.ComponentModel.INotifyPropertyChanged {
+        
+        [System.NonSerializedAttribute()]
+        private System.Runtime.Serialization.ExtensionDataObject extensionDataField;
+        
+        [global::System.ComponentModel.BrowsableAttribute(false)]
+        public System.Runtime.Serialization.ExtensionDataObject ExtensionData {
+            get {
+                return this.extensionDataField;
+            }
+            set {
+                this.extensionDataField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        
+        /// <remarks/>
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
 }
 
 #pragma warning restore 1591

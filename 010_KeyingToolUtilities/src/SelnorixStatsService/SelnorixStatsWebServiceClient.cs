@@ -50,7 +50,8 @@ namespace KeyingToolUtilities.SelnorixStatsService {
         }
         
         public System.Threading.Tasks.Task<bool> DoesUserQualifyAsArbitratorAsync(System.Guid userID) {
-            return base.Channel.DoesUserQualifyAsArbitratorAsync(userID);
+            // Mono's WCF client cannot do task-based calls: run the blocking call in a task.
+            return System.Threading.Tasks.Task.Run(() => this.DoesUserQualifyAsArbitrator(userID));
         }
         
         public bool IsUserTopQuality(System.Guid userID) {
@@ -85,7 +86,8 @@ namespace KeyingToolUtilities.SelnorixStatsService {
             inValue.Body = new GetUserInfoRequestBody();
             inValue.Body.arbiter = arbiter;
             inValue.Body.userID = userID;
-            return ((ISelnorixStatsWebService)(this)).GetUserInfoAsync(inValue);
+            // Mono's WCF client cannot do task-based calls: run the blocking call in a task.
+            return System.Threading.Tasks.Task.Run(() => ((ISelnorixStatsWebService)(this)).GetUserInfo(inValue));
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
@@ -112,7 +114,8 @@ namespace KeyingToolUtilities.SelnorixStatsService {
             inValue.Body = new GetUserInfoRecentRequestBody();
             inValue.Body.arbiter = arbiter;
             inValue.Body.userID = userID;
-            return ((ISelnorixStatsWebService)(this)).GetUserInfoRecentAsync(inValue);
+            // Mono's WCF client cannot do task-based calls: run the blocking call in a task.
+            return System.Threading.Tasks.Task.Run(() => ((ISelnorixStatsWebService)(this)).GetUserInfoRecent(inValue));
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
@@ -910,7 +913,8 @@ namespace KeyingToolUtilities.SelnorixStatsService {
         public System.Threading.Tasks.Task<GetKeyingToolLinkURLsResponse> GetKeyingToolLinkURLsAsync() {
             GetKeyingToolLinkURLsRequest inValue = new GetKeyingToolLinkURLsRequest();
             inValue.Body = new GetKeyingToolLinkURLsRequestBody();
-            return ((ISelnorixStatsWebService)(this)).GetKeyingToolLinkURLsAsync(inValue);
+            // Mono's WCF client cannot do task-based calls: run the blocking call in a task.
+            return System.Threading.Tasks.Task.Run(() => ((ISelnorixStatsWebService)(this)).GetKeyingToolLinkURLs(inValue));
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
@@ -1047,7 +1051,8 @@ namespace KeyingToolUtilities.SelnorixStatsService {
         }
         
         public System.Threading.Tasks.Task<int> GetActivityBadgeThresholdAsync() {
-            return base.Channel.GetActivityBadgeThresholdAsync();
+            // Mono's WCF client cannot do task-based calls: run the blocking call in a task.
+            return System.Threading.Tasks.Task.Run(() => this.GetActivityBadgeThreshold());
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
@@ -1080,7 +1085,8 @@ namespace KeyingToolUtilities.SelnorixStatsService {
             inValue.Body.sEvent = sEvent;
             inValue.Body.source = source;
             inValue.Body.token = token;
-            return ((ISelnorixStatsWebService)(this)).LogEventAsync(inValue);
+            // Mono's WCF client cannot do task-based calls: run the blocking call in a task.
+            return System.Threading.Tasks.Task.Run(() => ((ISelnorixStatsWebService)(this)).LogEvent(inValue));
         }
     }
 }

@@ -1,0 +1,12 @@
+namespace KeyingToolUtilities
+{
+    /// <summary>
+    /// The order a comparer enforces; None accepts either order.
+    /// </summary>
+    public enum SortDirection
+    {
+        None,
+        Ascending,
+        Descending
+    }
+}
