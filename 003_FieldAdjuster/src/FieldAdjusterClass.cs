@@ -317,7 +317,7 @@ namespace FieldAdjuster
             this.OriginalRecordRectangles.Clear();
             this.OriginalHeaderRectangles.Clear();
             DataTable headerTable = configManager.GetConfigRowDataTable(this.DocType, ConfigTableTypes.Header, ConfigRowTypes.Header);
-            DataTable recordTable = configManager.GetConfigRowDataTable(this.DocType, ConfigTableTypes.Record, ConfigRowTypes.Record);
+            DataTable recordTable = configManager.GetConfigRowDataTable(this.DocType, ConfigTableTypes.table, ConfigRowTypes.column);
             int order;
             int i = 0;
             foreach (DataRow dr in headerTable.Rows)

@@ -336,7 +336,10 @@ namespace Interfaces
     VENDOR,
     VENDOR_REVIEW,
     ACCEPTANCE,
-    ACCEPTANCE_REVIEW
+    ACCEPTANCE_REVIEW,
+
+    // The names other parts use for the same audits.
+    AuditVendor = VENDOR, ReviewVendor = VENDOR_REVIEW, AuditAcceptance = ACCEPTANCE, ReviewAcceptance = ACCEPTANCE_REVIEW
   };
 
 }

@@ -9,6 +9,11 @@ namespace Interfaces
     NONE,
     NORMAL,
     REVIEW,
-    ARBITRATE
+    ARBITRATE,
+
+    // The names other parts use for the same three modes.
+    Key = NORMAL, Key1 = NORMAL, Keying = NORMAL, DataEntry = NORMAL, DataEntryOrAudit = NORMAL, Full = NORMAL,
+    Review = REVIEW, Reviewing = REVIEW, Verification = REVIEW, Arbitration2 = REVIEW,
+    Arbitrate = ARBITRATE, Arbitrating = ARBITRATE, Arbitration = ARBITRATE, ArbitrationFormType = ARBITRATE
   };
 }

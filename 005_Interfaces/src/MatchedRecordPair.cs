@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using KTDataManager;
+using DataSets = KTDataManager.DataSets;
 
 namespace Interfaces
 {

@@ -1,5 +1,6 @@
 using KTDataManager;
 using KTDataManager.DataSets;
+using DataSets = KTDataManager.DataSets;
 using System.Collections.Generic;
 
 namespace Interfaces

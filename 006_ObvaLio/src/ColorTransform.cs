@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.Collections.Generic;
 using System.ComponentModel;
+using IULib;
 
 namespace ObvaLio
 {

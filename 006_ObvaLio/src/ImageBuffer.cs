@@ -3,6 +3,7 @@ using System.IO;
 using System.Windows.Forms;
 using System.Drawing;
 using ObvaLio;
+using IULib;
 
 
 namespace ObvaLio

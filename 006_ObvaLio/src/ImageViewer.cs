@@ -10,6 +10,7 @@ namespace ObvaLio
 {
     public enum ImageFileFormat
     {
+        Undefined = 0,
         /// <summary>
         /// The values are single bits, so formats can be combined as flags.
         /// </summary>

@@ -7,6 +7,7 @@ using System.Drawing.Printing;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Reflection;
+using IULib;
 
 namespace ObvaLio
 {
@@ -1114,9 +1115,9 @@ namespace ObvaLio
         {
             // horizontal bar
             int width;
-            // In fit-none and fit-width modes the whole width is visible, so LargeChange covers
+            // In fit and fit-width modes the whole width is visible, so LargeChange covers
             // the full range. Otherwise it is the width of the visible region.
-            if (m_zoomPan.Mode == ZoomMode.ZoomFitNone || m_zoomPan.Mode == ZoomMode.ZoomFitWidth)
+            if (m_zoomPan.Mode == ZoomMode.ZoomFit || m_zoomPan.Mode == ZoomMode.ZoomFitWidth)
             {
                 width = m_zoomPan.ImageSize.Width;
             }
@@ -1138,7 +1139,7 @@ namespace ObvaLio
 
             // vertical bar
             int height;
-            if (m_zoomPan.Mode == ZoomMode.ZoomFitNone || m_zoomPan.Mode == ZoomMode.ZoomFitHeight)
+            if (m_zoomPan.Mode == ZoomMode.ZoomFit || m_zoomPan.Mode == ZoomMode.ZoomFitHeight)
             {
                 height = m_zoomPan.ImageSize.Height;
             }
@@ -1270,7 +1271,7 @@ namespace ObvaLio
 
         public void ZoomToFit()
         {
-            if (m_zoomPan.Mode != ZoomMode.ZoomFitNone)
+            if (m_zoomPan.Mode != ZoomMode.ZoomFit)
             {
                 m_zoomPan.ZoomToFit();
 
@@ -1359,9 +1360,9 @@ namespace ObvaLio
             Rectangle clientRect = ClientRectangle;
             base.OnResize(e);
 
-            // The scrollbar space is only subtracted in fit-none mode, because only in that mode
+            // The scrollbar space is not subtracted in fit mode, because only in that mode
             // are the bars hidden.
-            if (m_zoomPan.Mode == ZoomMode.ZoomFitNone)
+            if (m_zoomPan.Mode == ZoomMode.ZoomFit)
             {
                 m_zoomPan.ClientRect = clientRect;
             }

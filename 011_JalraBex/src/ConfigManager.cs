@@ -274,11 +274,11 @@ namespace JalraBex
         public List<string> GetColumnHeaders(string documentType, ConfigTableTypes configTableType, ConfigRowTypes configRowType)
         {
             List<string> headerList = new List<string>();
-            string tt = configRowType.ToString();
+            string tt = RowTypeText(configTableType, configRowType);
 
             // Returns the header text of every row of this row type in the table, in the order the
             // DataSet returns them.
-            foreach (ConfigDataSet.ConfigRowRow fer in ConfigDS.GetConfigRowRowList(documentType, configTableType.ToString(), tt))
+            foreach (ConfigDataSet.ConfigRowRow fer in ConfigDS.GetConfigRowRowList(documentType, TableTypeText(configTableType), tt))
             {
                 headerList.Add(fer.headerText);
             }
@@ -288,10 +288,10 @@ namespace JalraBex
         public List<int> GetConfigRowIds(string documentType, ConfigTableTypes configTableType, ConfigRowTypes configRowType)
         {
             List<int> idList = new List<int>();
-            string tt = configRowType.ToString();
+            string tt = RowTypeText(configTableType, configRowType);
 
             // A null result from the lookup yields an empty list, not an exception.
-            ConfigDataSet.ConfigRowRow[] fer2 = ConfigDS.GetConfigRowRowList(documentType, configTableType.ToString(), tt);
+            ConfigDataSet.ConfigRowRow[] fer2 = ConfigDS.GetConfigRowRowList(documentType, TableTypeText(configTableType), tt);
 
             if (fer2 != null)
             {
@@ -308,7 +308,7 @@ namespace JalraBex
         {
             // Returns -1 when no row matches, so callers must test for it before using the value
             // as an id.
-            ConfigDataSet.ConfigRowRow configRowRow = ConfigDS.GetConfigRowRow(documentType, configTableType.ToString(), order, configRowType.ToString());
+            ConfigDataSet.ConfigRowRow configRowRow = ConfigDS.GetConfigRowRow(documentType, TableTypeText(configTableType), order, RowTypeText(configTableType, configRowType));
             if (configRowRow != null)
             {
                 return configRowRow.id;
@@ -388,9 +388,9 @@ namespace JalraBex
         public List<string> GetAuditConfigRowHeaders(string documentType, ConfigTableTypes configTableType, ConfigRowTypes configRowType)
         {
             List<string> headerList = new List<string>();
-            string tt = configRowType.ToString();
+            string tt = RowTypeText(configTableType, configRowType);
 
-            foreach (ConfigDataSet.ConfigRowRow fer in ConfigDS.GetConfigRowRowList(documentType, configTableType.ToString(), tt))
+            foreach (ConfigDataSet.ConfigRowRow fer in ConfigDS.GetConfigRowRowList(documentType, TableTypeText(configTableType), tt))
             {
                 // Only rows flagged for audit contribute a header.
                 if (fer.audit)
@@ -411,15 +411,15 @@ namespace JalraBex
         /// <returns></returns>
         public DataTable GetConfigRowDataTable(string documentType, ConfigTableTypes configTableType, ConfigRowTypes configRowType)
         {
-            DataTable configRows = new DataTable(configTableType.ToString());
+            DataTable configRows = new DataTable(TableTypeText(configTableType));
             // Clone copies the ConfigRow schema without its rows. This replaces the table created
             // on the line above, so the result's name is the ConfigRow table's name, not the table
             // type.
             configRows = this.ConfigDS.ConfigRow.Clone();
 
 
-            ConfigDataSet.ConfigRowRow[] pRows = ConfigDS.GetConfigRowRowList(documentType, configTableType.ToString(),
-                configRowType.ToString());
+            ConfigDataSet.ConfigRowRow[] pRows = ConfigDS.GetConfigRowRowList(documentType, TableTypeText(configTableType),
+                RowTypeText(configTableType, configRowType));
 
             if (pRows != null)
             {
@@ -498,8 +498,8 @@ namespace JalraBex
         public T GetConfigRowAttribute<T>(string documentType, ConfigTableTypes configTableType, int order, 
             ConfigRowTypes configRowType, string attributeName, T defaultValue)
         {
-            string tt = configRowType.ToString();
-            return GetAttribute<T>(ConfigDS.GetConfigRowRow(documentType, configTableType.ToString(), order, tt), 
+            string tt = RowTypeText(configTableType, configRowType);
+            return GetAttribute<T>(ConfigDS.GetConfigRowRow(documentType, TableTypeText(configTableType), order, tt), 
                 attributeName, defaultValue);
         }
 
@@ -527,7 +527,7 @@ namespace JalraBex
 
         public T GetConfigTableRowAttribute<T>(string documentType, ConfigTableTypes configTableType, string attribute, T defaultValue)
         {
-            return GetAttribute<T>(ConfigDS.GetConfigTableRow(documentType, configTableType.ToString()), attribute, defaultValue);
+            return GetAttribute<T>(ConfigDS.GetConfigTableRow(documentType, TableTypeText(configTableType)), attribute, defaultValue);
         }
 
         #endregion
@@ -855,6 +855,28 @@ namespace JalraBex
             }
         }
 
+        /// <summary>
+        /// The stored "type" text of a table type. The enum's other names share these values, so
+        /// ToString could print any of them.
+        /// </summary>
+        public static string TableTypeText(ConfigTableTypes configTableType)
+        {
+            return configTableType == ConfigTableTypes.single ? "single" :
+                configTableType == ConfigTableTypes.table ? "table" : configTableType.ToString();
+        }
+
+        /// <summary>
+        /// The stored "type" text of a row type; Attributes means the field rows of the single
+        /// table and the column rows of the table table.
+        /// </summary>
+        public static string RowTypeText(ConfigTableTypes configTableType, ConfigRowTypes configRowType)
+        {
+            if (configRowType == ConfigRowTypes.Attributes)
+                configRowType = configTableType == ConfigTableTypes.single ? ConfigRowTypes.field : ConfigRowTypes.column;
+            return configRowType == ConfigRowTypes.field ? "field" :
+                configRowType == ConfigRowTypes.column ? "column" : configRowType.ToString();
+        }
+
         #endregion
 
         #region Config Table Methods
@@ -865,7 +887,7 @@ namespace JalraBex
         public void SetConfigTableRow(string documentType, ConfigTableTypes configTableType, decimal auditPercent)
         {
             // Get the configTableRow
-            string tableType = configTableType.ToString();
+            string tableType = TableTypeText(configTableType);
             ConfigDataSet.ConfigTableRow configTableRow = ConfigDS.GetConfigTableRow(documentType, tableType);
 
             if (configTableRow == null)
@@ -881,7 +903,7 @@ namespace JalraBex
         public void SetConfigTableRow(string documentType, ConfigTableTypes configTableType, decimal expectedQuality, decimal confidence, decimal confidenceMargin)
         {
             // Get the configTableRow
-            string tableType = configTableType.ToString();
+            string tableType = TableTypeText(configTableType);
             ConfigDataSet.ConfigTableRow configTableRow = ConfigDS.GetConfigTableRow(documentType, tableType);
 
             if (configTableRow == null)
@@ -910,7 +932,7 @@ namespace JalraBex
             // both exist.
             oldConfigTableRow.type = "tobedeleted";
             ConfigDataSet.ConfigTableRow configTableRow = ConfigDS.AddConfigTableRow(ConfigDS.GetDocumentTypeRow(documentType),
-                configTableType.ToString(), expectedQuality, confidence, confidenceMargin, auditPercent);
+                TableTypeText(configTableType), expectedQuality, confidence, confidenceMargin, auditPercent);
 
             ConfigDataSet.ConfigRowRow[] configRows = oldConfigTableRow.GetConfigRowRows();
             int configRowLength = configRows.Length;
@@ -938,7 +960,7 @@ namespace JalraBex
             decimal? expectedQuality, decimal? confidence, decimal? confidenceMargin, decimal? auditPercent)
         {
             ConfigDataSet.ConfigTableRow configTableRow = ConfigDS.AddConfigTableRow(ConfigDS.GetDocumentTypeRow(documentType),
-                configTableType.ToString(), expectedQuality, confidence, confidenceMargin, auditPercent);
+                TableTypeText(configTableType), expectedQuality, confidence, confidenceMargin, auditPercent);
 
             // A new "single" table always starts with two string columns, "Field Name" at order 0
             // and "Value" at order 1.
@@ -964,8 +986,8 @@ namespace JalraBex
             bool audit, string headerText, string dataPropertyName, string contextHelp, string toolTip, int failPercentAllowed,
             int qcBlank, int qcInvalid, int qcANotB, int qcArbNotAB)
         {
-            string tableType = configTableType.ToString();
-            string rowType = configRowType.ToString();
+            string tableType = TableTypeText(configTableType);
+            string rowType = RowTypeText(configTableType, configRowType);
 
             ConfigDataSet.ConfigRowRow[] rows = ConfigDS.GetConfigRowRowList(documentType, tableType, rowType);
 
@@ -996,8 +1018,8 @@ namespace JalraBex
         public int AddConfigRowRow(string documentType, ConfigTableTypes configTableType, ConfigRowTypes configRowType,
             bool audit, string headerText, string dataPropertyName, string contextHelp, string toolTip, int failPercentAllowed)
         {
-            string tableType = configTableType.ToString();
-            string rowType = configRowType.ToString();
+            string tableType = TableTypeText(configTableType);
+            string rowType = RowTypeText(configTableType, configRowType);
 
             ConfigDataSet.ConfigRowRow[] rows = ConfigDS.GetConfigRowRowList(documentType, tableType, rowType);
 
@@ -1029,7 +1051,7 @@ namespace JalraBex
         {
             // Addresses the row by order. Whether it edits or adds is up to
             // ConfigDataSet.SetConfigRowRow.
-            ConfigDS.SetConfigRowRow(documentType, configTableType.ToString(), order, configRowType.ToString(), audit,
+            ConfigDS.SetConfigRowRow(documentType, TableTypeText(configTableType), order, RowTypeText(configTableType, configRowType), audit,
                 headerText, dataPropertyName, contextHelp, toolTip, failPercentAllowed);
         }
 
@@ -1041,7 +1063,7 @@ namespace JalraBex
 
         public void RemoveConfigRow(string documentType, ConfigTableTypes configTableType, int order, ConfigRowTypes configRowType)
         {
-            ConfigDS.RemoveConfigRow(documentType, configTableType.ToString(), order, configRowType.ToString());
+            ConfigDS.RemoveConfigRow(documentType, TableTypeText(configTableType), order, RowTypeText(configTableType, configRowType));
         }
 
         public void RemoveConfigRow(int configRowId)
@@ -1052,8 +1074,8 @@ namespace JalraBex
         public void EditConfigRowAttribute(string documentType, ConfigTableTypes configTableType, int order,
             ConfigRowTypes configRowType, string attributeName, object value)
         {
-            SetAttribute(ConfigDS.GetConfigRowRow(documentType, configTableType.ToString(), order,
-                configRowType.ToString()), attributeName, value);
+            SetAttribute(ConfigDS.GetConfigRowRow(documentType, TableTypeText(configTableType), order,
+                RowTypeText(configTableType, configRowType)), attributeName, value);
         }
 
         public void EditConfigRowAttribute(int configRowId, string attributeName, object value)
@@ -1082,7 +1104,7 @@ namespace JalraBex
             ConfigRowTypes configRowType, Rectangle rect)
         {
             ConfigDataSet.ConfigRowRow row = ConfigDS.GetConfigRowRow(documentType,
-                configTableType.ToString(), order, configRowType.ToString());
+                TableTypeText(configTableType), order, RowTypeText(configTableType, configRowType));
 
             if (row == null)
                 return;
@@ -1124,7 +1146,7 @@ namespace JalraBex
         private ConfigDataSet.ConfigRowRow GetConfigRow_ThrowIfNull(string documentType, ConfigTableTypes configTableType,
             int order, ConfigRowTypes configRowType)
         {
-            ConfigDataSet.ConfigRowRow row = ConfigDS.GetConfigRowRow(documentType, configTableType.ToString(), order, configRowType.ToString());
+            ConfigDataSet.ConfigRowRow row = ConfigDS.GetConfigRowRow(documentType, TableTypeText(configTableType), order, RowTypeText(configTableType, configRowType));
             if (row == null)
             {
                 throw new Exception(string.Format("A row of table type  \"{0}\"" +
@@ -1143,9 +1165,9 @@ namespace JalraBex
             int order, ConfigRowTypes configRowType)
         {
             Dictionary<string, Dictionary<string, string>> propertyList = new Dictionary<string, Dictionary<string, string>>();
-            string tt = configRowType.ToString();
+            string tt = RowTypeText(configTableType, configRowType);
 
-            ConfigDataSet.PropertyRow[] pRows = ConfigDS.GetPropertyRows(documentType, configTableType.ToString(), order, tt);
+            ConfigDataSet.PropertyRow[] pRows = ConfigDS.GetPropertyRows(documentType, TableTypeText(configTableType), order, tt);
             if (pRows != null)
             {
                 foreach (ConfigDataSet.PropertyRow propRow in pRows)
@@ -1162,8 +1184,8 @@ namespace JalraBex
         public Dictionary<string, string> GetProperty(string documentType, ConfigTableTypes configTableType, int order,
             ConfigRowTypes configRowType, string propertyName)
         {
-            string tt = configRowType.ToString();
-            ConfigDataSet.ConfigRowRow row = ConfigDS.GetConfigRowRow(documentType, configTableType.ToString(), order, tt);
+            string tt = RowTypeText(configTableType, configRowType);
+            ConfigDataSet.ConfigRowRow row = ConfigDS.GetConfigRowRow(documentType, TableTypeText(configTableType), order, tt);
             Dictionary<string, string> propertyDictionary = null;
 
             if (row != null)
@@ -1205,8 +1227,8 @@ namespace JalraBex
         public string GetSingleProperty(string documentType, ConfigTableTypes configTableType, int order,
            ConfigRowTypes configRowType, string propertyName)
         {
-            string rowType = configRowType.ToString();
-            ConfigDataSet.ConfigRowRow row = ConfigDS.GetConfigRowRow(documentType, configTableType.ToString(), order, rowType);
+            string rowType = RowTypeText(configTableType, configRowType);
+            ConfigDataSet.ConfigRowRow row = ConfigDS.GetConfigRowRow(documentType, TableTypeText(configTableType), order, rowType);
 
             if (row != null)
             {
@@ -1236,8 +1258,8 @@ namespace JalraBex
         public bool TryGetSingleProperty<T>(string documentType, ConfigTableTypes configTableType,
             int order, ConfigRowTypes configRowType, string propertyName, out T retValue) where T : IComparable, IConvertible, IComparable<T>, IEquatable<T>
         {
-            string rowType = configRowType.ToString();
-            ConfigDataSet.ConfigRowRow row = ConfigDS.GetConfigRowRow(documentType, configTableType.ToString(), order, rowType);
+            string rowType = RowTypeText(configTableType, configRowType);
+            ConfigDataSet.ConfigRowRow row = ConfigDS.GetConfigRowRow(documentType, TableTypeText(configTableType), order, rowType);
 
             if (row != null)
             {
@@ -1437,7 +1459,7 @@ namespace JalraBex
             List<ConfigDataSet.DataCheckOnConfigRowRow> dataCheckOnConfigRowRows = new List<ConfigDataSet.DataCheckOnConfigRowRow>();
 
             ConfigDataSet.DataCheckOnConfigRowRow[] rows = ConfigDS.GetDataCheckOnConfigRowRows(documentType, 
-                configTableType.ToString(), order, configRowType.ToString());
+                TableTypeText(configTableType), order, RowTypeText(configTableType, configRowType));
 
             if (rows != null)
             {

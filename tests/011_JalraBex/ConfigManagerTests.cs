@@ -54,4 +54,20 @@ public class ConfigManagerTests
         Assert.Empty(config.GetConfigRowIds("Death", ConfigTableTypes.single, ConfigRowTypes.field));
         Assert.Throws<Exception>(() => config.GetSingleProperty("Death", ConfigTableTypes.single, 0, ConfigRowTypes.field, "maxLength"));
     }
+
+    [Fact]
+    public void OtherVersionNamesReachTheStoredTypes()
+    {
+        ConfigManager config = Load();
+
+        // Callers' names for the header table and its field rows read the "single"/"field" rows.
+        Assert.Equal(new[] { 11, 12 }, config.GetConfigRowIds("Birth", ConfigTableTypes.Header, ConfigRowTypes.Field));
+        // Attributes means the rows of the table it is used with: "column" in the detail table.
+        Assert.Equal("10", config.GetSingleProperty("Birth", ConfigTableTypes.Detail, 0, ConfigRowTypes.Attributes, "maxLength"));
+        // The parsed stored types compare equal to the names callers test against.
+        var tableTypes = config.GetTableTypeList("Birth");
+        Assert.True(tableTypes.Count == 2 && tableTypes[0] == ConfigTableTypes.Header && tableTypes[1] == ConfigTableTypes.Detail);
+        // Callers outside ConfigManager still store and compare ToString's text.
+        Assert.Equal("single table", ConfigTableTypes.Header + " " + ConfigTableTypes.Document);
+    }
 }

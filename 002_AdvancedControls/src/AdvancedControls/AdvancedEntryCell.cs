@@ -238,7 +238,7 @@ namespace AdvancedControls
             // current cell is an AdvancedEntryCell.
             if (m_markedState == MarkedState.NONE) 
             {
-                if( GetPaintState( rowIndex ) == DataGridViewElementStates.Selected )
+                if( GetInheritedState( rowIndex ) == DataGridViewElementStates.Selected )
                 {
                     using( Pen p = new Pen( Color.LightBlue, 4f ) ) 
                     {

@@ -15,7 +15,7 @@ namespace AdvancedEntryControl
 		{
 			InitializeComponent();
 			string app = Application.ExecutablePath;
-			string path = app.Substring(0, app.LastIndexOf('\\'));
+			string path = app.Substring(0, app.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
 
 			// Falls back to the fixed help file name when the resource-named file is not beside
 			// the executable.
@@ -54,7 +54,7 @@ namespace AdvancedEntryControl
 			string suggestions = "";
 			string text = txSearch.Text.Replace("+", @"\+"); // need to allow for words with +
 			suggestions = m_validator.FindMixedWords(text, m_dictionary,
-				100, 100, false, false, ref corrections);
+				100, 100, false, false, out corrections);
 			// Trimming newlines makes an empty result have zero length, so no blank item is added.
 			suggestions = suggestions.Trim('\n');
 

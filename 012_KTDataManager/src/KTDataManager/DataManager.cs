@@ -51,6 +51,43 @@ namespace KTDataManager
             }            
         }
 
+        public string GetBatchStatus()
+        {
+            return Status;
+        }
+
+        public string GetBatchName()
+        {
+            if (s_BatchDS != null && s_BatchDS.Batch.Count > 0)
+                return s_BatchDS.Batch[0].name;
+            return string.Empty;
+        }
+
+        public string GetBatchTask()
+        {
+            if (s_BatchDS != null && s_BatchDS.Batch.Count > 0)
+                return s_BatchDS.Batch[0].task;
+            return string.Empty;
+        }
+
+        /// <summary>
+        /// Names of the batch folders under localPath that hold a batch file (Batch.xml), one
+        /// folder per batch as the batches are kept locally.
+        /// </summary>
+        public List<string> GetLocalBatchList(string localPath)
+        {
+            List<string> batchList = new List<string>();
+            if (Directory.Exists(localPath))
+            {
+                foreach (string batchDir in Directory.GetDirectories(localPath))
+                {
+                    if (File.Exists(Path.Combine(batchDir, "Batch.xml")))
+                        batchList.Add(Path.GetFileName(batchDir));
+                }
+            }
+            return batchList;
+        }
+
         /// <summary>
         /// Totals the edit distance between keyer A's and keyer B's values across every document
         /// type whose previouslyLoaded flag is set. Document types whose sync with the config
@@ -661,7 +698,7 @@ namespace KTDataManager
         }
         /// <summary>
         /// Returns the stored A or B value and its marked state. When none exists, it returns an
-        /// empty string with MarkedState.none.
+        /// empty string with MarkedState.NONE.
         /// </summary>
         public string GetArbitrationFieldValue(int tableId, int fieldId, string fieldDataPropertyName, string keyerRoleAorB, out MarkedState markedState)
         {
@@ -670,7 +707,7 @@ namespace KTDataManager
             BatchDataSet.TableRow tableRow = BatchDS.GetTable(tableId);
             BatchDataSet.FieldRow currentfieldRow = GetField(fieldId);
             BatchDataSet.FieldRow field = null;
-            markedState = MarkedState.none;
+            markedState = MarkedState.NONE;
             
             if (tableRow.type.Equals("single", StringComparison.InvariantCultureIgnoreCase))
             {
@@ -846,14 +883,14 @@ namespace KTDataManager
 
         public int GetNumLines(string documentType, ConfigTableTypes configTableType)
         {
-            var lines = BatchDS.GetLineRowList(documentType, configTableType.ToString());
+            var lines = BatchDS.GetLineRowList(documentType, ConfigManager.TableTypeText(configTableType));
             return lines.Count;
         }
 
         public List<int> GetLineIdList(int documentId, ConfigTableTypes configTableType)
         {
             var lineIds = new List<int>();
-            var lines = BatchDS.GetLineRowList(documentId, configTableType.ToString());
+            var lines = BatchDS.GetLineRowList(documentId, ConfigManager.TableTypeText(configTableType));
             foreach (var lineRow in lines)
             {
                 lineIds.Add(lineRow.Line_Id);
@@ -864,7 +901,7 @@ namespace KTDataManager
         public List<int> GetLineIdList(string documentType, ConfigTableTypes configTableType)
         {
             var lineIds = new List<int>();
-            var lines = BatchDS.GetLineRowList(documentType, configTableType.ToString());
+            var lines = BatchDS.GetLineRowList(documentType, ConfigManager.TableTypeText(configTableType));
             foreach (var lineRow in lines)
             {
                 lineIds.Add(lineRow.Line_Id);
@@ -1170,7 +1207,7 @@ namespace KTDataManager
                 return true;
             }
 
-            List<BatchDataSet.LineRow> lineList = BatchDS.GetAuditLineRowList(docType, configTableType.ToString());
+            List<BatchDataSet.LineRow> lineList = BatchDS.GetAuditLineRowList(docType, ConfigManager.TableTypeText(configTableType));
 
             if (lineList != null && lineList.Count > 0)
             {
@@ -1248,7 +1285,7 @@ namespace KTDataManager
             int docId = docRow.Document_Id;
             string docType = docRow.currentType;
             int docTypeId = BatchDS.GetDocumentTypeRow(documentIndex, docType).DocumentType_Id;
-            BatchDataSet.TableRow tableRow = BatchDS.GetTable(documentIndex, docType, configTableType.ToString(), section);
+            BatchDataSet.TableRow tableRow = BatchDS.GetTable(documentIndex, docType, ConfigManager.TableTypeText(configTableType), section);
             tableId = tableRow.Table_Id;
             BatchDataSet.LineRow[] lines = BatchDS.GetLines(tableId);
 
@@ -1280,7 +1317,7 @@ namespace KTDataManager
                 {
                     // Each cell starts with empty defaults, so columns with no stored field still
                     // show a blank cell bound to their column.
-                    rowData[j] = new FieldData("", "", new Rectangle(), CoordSystem.LOCAL, ValidationState.pass, AuditState.ignore, MarkedState.none, MarkedState.none, 0, expectedColumns[j].id, expectedColumns[j].refConfigColumnId, Point.Empty);
+                    rowData[j] = new FieldData("", "", new Rectangle(), CoordSystem.LOCAL, ValidationState.VALID, AuditState.UNKNOWN, MarkedState.NONE, MarkedState.NONE, 0, expectedColumns[j].id, expectedColumns[j].refConfigColumnId, Point.Empty);
 
                     if (line != null)
                     {
@@ -1317,34 +1354,34 @@ namespace KTDataManager
                             BatchDataSet.AuditRow auditRow = BatchDS.GetAuditRow(fieldRow.Field_Id);
 
                             string oldValue = "";
-                            AuditState auditState = AuditState.ignore;
+                            AuditState auditState = AuditState.UNKNOWN;
                             if (auditRow != null)
                             {
                                 if (auditRow.accepted)
                                 {
-                                    auditState = AuditState.pass;
+                                    auditState = AuditState.PASS;
                                 }
                                 else
                                 {
-                                    auditState = AuditState.fail;
+                                    auditState = AuditState.FAIL;
                                 }
 
                                 oldValue = auditRow.OldValue;
                             }
 
-                            ValidationState vState = ValidationState.pass;
+                            ValidationState vState = ValidationState.VALID;
                             if (fieldRow.overrideValidation)
                             {
-                                vState = ValidationState.overridden;
+                                vState = ValidationState.OVERRIDDEN;
                             }
 
-                            MarkedState mState = MarkedState.none;
+                            MarkedState mState = MarkedState.NONE;
                             if (fieldRow.markedState != null && fieldRow.markedState.Length > 0)
                             {
                                 mState = (MarkedState)Enum.Parse(typeof(MarkedState), fieldRow.markedState);
                             }
 
-                            MarkedState oState = MarkedState.none;
+                            MarkedState oState = MarkedState.NONE;
                             // In review mode the original value comes from the field's first audit
                             // row, taking precedence over the one from GetAuditRow.
                             if (bIsReviewMode)
@@ -1445,13 +1482,13 @@ namespace KTDataManager
                 fieldrow.refKeyerId = 0;
                 fieldrow.LineRow = lineRow;
                 fieldrow.overrideValidation = bOverridden;
-                fieldrow.Value = cellValue.ScrubXml() ?? string.Empty;
+                fieldrow.Value = ExtensionMethods.ScrubXml(cellValue) ?? string.Empty;
                 fieldrow.markedState = Enum.GetName(typeof(MarkedState), markedState);
                 BatchDS.Field.AddFieldRow(fieldrow);
             }
             else
             {
-                fieldrow.Value = cellValue.ScrubXml() ?? string.Empty;
+                fieldrow.Value = ExtensionMethods.ScrubXml(cellValue) ?? string.Empty;
                 fieldrow.overrideValidation = bOverridden;
                 fieldrow.markedState = Enum.GetName(typeof(MarkedState), markedState);                               
             }
@@ -1467,12 +1504,12 @@ namespace KTDataManager
         {
             RemoveAuditData(fieldId);
 
-            if (auditState != AuditState.ignore)
+            if (auditState != AuditState.UNKNOWN)
             {
                 BatchDataSet.AuditRow auditRow = BatchDS.Audit.NewAuditRow();
                 auditRow.Field_Id = fieldId;
                 auditRow.OldValue = oldValue == null ? fieldValue : oldValue; 
-                if (auditState == AuditState.pass)
+                if (auditState == AuditState.PASS)
                 {
                     auditRow.accepted = true;
                 }
@@ -1701,7 +1738,7 @@ namespace KTDataManager
                 intDoc_Id = docRow.Document_Id;
             }
 
-            return s_BatchDS.GetLineRowList(intDoc_Id, ConfigTableTypes.table.ToString(), section).ToArray<BatchDataSet.LineRow>();
+            return s_BatchDS.GetLineRowList(intDoc_Id, ConfigManager.TableTypeText(ConfigTableTypes.table), section).ToArray<BatchDataSet.LineRow>();
         }
         public BatchDataSet.LineRow[] GetDetailLines(int documentIndex)
         {
@@ -1712,7 +1749,7 @@ namespace KTDataManager
                 intDoc_Id = docRow.Document_Id;
             }
 
-            return s_BatchDS.GetLineRowList(intDoc_Id, ConfigTableTypes.table.ToString()).ToArray<BatchDataSet.LineRow>();
+            return s_BatchDS.GetLineRowList(intDoc_Id, ConfigManager.TableTypeText(ConfigTableTypes.table)).ToArray<BatchDataSet.LineRow>();
         }
         public BatchDataSet.LineRow GetLineByLineId(int lineId)
         {
@@ -1728,7 +1765,7 @@ namespace KTDataManager
                 intDoc_Id = docRow.Document_Id;
             }
 
-            return s_BatchDS.GetLineRowList(intDoc_Id, ConfigTableTypes.single.ToString()).ToArray<BatchDataSet.LineRow>();
+            return s_BatchDS.GetLineRowList(intDoc_Id, ConfigManager.TableTypeText(ConfigTableTypes.single)).ToArray<BatchDataSet.LineRow>();
         }
         public BatchDataSet.LineRow[] GetHeaderLines(int documentIndex, int section)
         {
@@ -1739,7 +1776,7 @@ namespace KTDataManager
                 intDoc_Id = docRow.Document_Id;
             }
 
-            return s_BatchDS.GetLineRowList(intDoc_Id, ConfigTableTypes.single.ToString(), section).ToArray<BatchDataSet.LineRow>();
+            return s_BatchDS.GetLineRowList(intDoc_Id, ConfigManager.TableTypeText(ConfigTableTypes.single), section).ToArray<BatchDataSet.LineRow>();
         }
         public BatchDataSet.FieldRow[] GetDetailFields(int lineId)
         {
@@ -1758,7 +1795,7 @@ namespace KTDataManager
         {
             int intDoc_Id = -1;
             BatchDataSet.DocumentRow docRow = s_BatchDS.GetDocumentRow(documentIndex);
-            BatchDataSet.TableRow tableRow = GetTableRow(documentIndex, docRow.currentType, ConfigTableTypes.single.ToString(), section);
+            BatchDataSet.TableRow tableRow = GetTableRow(documentIndex, docRow.currentType, ConfigManager.TableTypeText(ConfigTableTypes.single), section);
             if (docRow != null)
             {
                 intDoc_Id = docRow.Document_Id;
@@ -1807,7 +1844,7 @@ namespace KTDataManager
         {
             int intDoc_Id = -1;
             BatchDataSet.DocumentRow docRow = s_BatchDS.GetDocumentRow(documentIndex);
-            BatchDataSet.TableRow tableRow = GetTableRow(documentIndex, docRow.currentType, ConfigTableTypes.single.ToString());
+            BatchDataSet.TableRow tableRow = GetTableRow(documentIndex, docRow.currentType, ConfigManager.TableTypeText(ConfigTableTypes.single));
             if (docRow != null)
             {
                 intDoc_Id = docRow.Document_Id;
@@ -1825,7 +1862,7 @@ namespace KTDataManager
         {
             int intDoc_Id = -1;
             BatchDataSet.DocumentRow docRow = s_BatchDS.GetDocumentRow(documentIndex);
-            BatchDataSet.TableRow tableRow = GetTableRow(documentIndex, docRow.currentType, ConfigTableTypes.single.ToString(), section);
+            BatchDataSet.TableRow tableRow = GetTableRow(documentIndex, docRow.currentType, ConfigManager.TableTypeText(ConfigTableTypes.single), section);
             if (docRow != null)
             {
                 intDoc_Id = docRow.Document_Id;
@@ -1837,7 +1874,7 @@ namespace KTDataManager
         {
             int intDoc_Id = -1;
             BatchDataSet.DocumentRow docRow = s_BatchDS.GetDocumentRow(documentIndex);
-            BatchDataSet.TableRow tableRow = GetTableRow(documentIndex, docRow.currentType, ConfigTableTypes.single.ToString());
+            BatchDataSet.TableRow tableRow = GetTableRow(documentIndex, docRow.currentType, ConfigManager.TableTypeText(ConfigTableTypes.single));
             if (docRow != null)
             {
                 intDoc_Id = docRow.Document_Id;
@@ -2001,7 +2038,7 @@ namespace KTDataManager
         /// </summary>
         public void SetFieldAuditState(int field_Id, AuditState auditState)
         {
-            if (field_Id == 0 || auditState == AuditState.ignore)
+            if (field_Id == 0 || auditState == AuditState.UNKNOWN)
             {
                 return;
             }
@@ -2012,7 +2049,7 @@ namespace KTDataManager
                 //create new audit record
                 row = BatchDS.Audit.NewAuditRow();
                 row.Field_Id = field_Id;
-                if (auditState == AuditState.fail)
+                if (auditState == AuditState.FAIL)
                 {
                     row.accepted = false;
                 }
@@ -2026,7 +2063,7 @@ namespace KTDataManager
             else
             {
                 //we already have an audit, update the existing one
-                if (auditState == AuditState.fail)
+                if (auditState == AuditState.FAIL)
                 {
                     row.accepted = false;
                 }
@@ -2251,13 +2288,13 @@ namespace KTDataManager
 
             try
             {
-                ConfigTableTypes[] configTableTypes = configManager.GetTableTypeList(documentType);
+                List<ConfigTableTypes> configTableTypes = configManager.GetTableTypeList(documentType);
 
                 foreach (ConfigTableTypes configTableType in configTableTypes)
                 {
                     List<int> refConfigColumnIds = configManager.GetConfigRowIds(documentType, configTableType, ConfigRowTypes.column);
 
-                    string tableType = configTableType.ToString();
+                    string tableType = ConfigManager.TableTypeText(configTableType);
 
                     var tableRow = BatchDS.GetTable(documentIndex, documentType, tableType, section, false);
 
@@ -2277,7 +2314,7 @@ namespace KTDataManager
                             {
                                 int lineId = AddLine(tableRow.Table_Id, lineOrder);
                                 string value = configManager.GetConfigRowAttribute<string>(fieldId, "headerText", "");
-                                int fieldUid = SetFieldValue(lineId, 0, tableRow.Table_Id, value, MarkedState.none, false, AuditState.ignore);
+                                int fieldUid = SetFieldValue(lineId, 0, tableRow.Table_Id, value, MarkedState.NONE, false, AuditState.UNKNOWN);
                                 string dataPropertyName = configManager.GetDataPropertyName(fieldId);
                                 // The data property name on the label cell is what
                                 // CountReviewDifferences and CopyMappedFields match fields by.
@@ -2333,7 +2370,7 @@ namespace KTDataManager
             BatchDataSet.FieldRow fieldRow;
             if (BatchDS.TryGetField(field_Id, out fieldRow))
             {
-                fieldRow.Value = value.ScrubXml();
+                fieldRow.Value = ExtensionMethods.ScrubXml(value);
             }
 
             return;
@@ -2378,7 +2415,7 @@ namespace KTDataManager
             BatchDataSet.ExpectedColumnRow expectedColRow;
             foreach (BatchDataSet.ExpectedColumnRow existingColumn in existingColumnRows)
             {
-                expectedColRow = BatchDS.GetExpectedColumnByRefConfigColumnId(documentIndex, configTableType.ToString(), parentTableRow.section, existingColumn.refConfigColumnId);
+                expectedColRow = BatchDS.GetExpectedColumnByRefConfigColumnId(documentIndex, ConfigManager.TableTypeText(configTableType), parentTableRow.section, existingColumn.refConfigColumnId);
                 SetExpectedColumnValues(configManager, existingColumn, existingColumn.refConfigColumnId);
             }
         }
@@ -2415,7 +2452,7 @@ namespace KTDataManager
         public List<int> GetAuditLineIdList(string documentType, ConfigTableTypes configTableType)
         {
             var lineIds = new List<int>();
-            var lines = BatchDS.GetAuditLineRowList(documentType, configTableType.ToString());
+            var lines = BatchDS.GetAuditLineRowList(documentType, ConfigManager.TableTypeText(configTableType));
             foreach (var lineRow in lines)
             {
                 lineIds.Add(lineRow.Line_Id);
@@ -2649,8 +2686,8 @@ namespace KTDataManager
             for (int i = 0; i < sectionCount; i++)
             {
                 // The "dest" tables here belong to sourceDocType and are the ones copied from.
-                BatchDataSet.TableRow destSingleTable = BatchDS.GetTable(docIndex, sourceDocType, ConfigTableTypes.single.ToString(), i);
-                BatchDataSet.TableRow destTable = BatchDS.GetTable(docIndex, sourceDocType, ConfigTableTypes.table.ToString(), i);
+                BatchDataSet.TableRow destSingleTable = BatchDS.GetTable(docIndex, sourceDocType, ConfigManager.TableTypeText(ConfigTableTypes.single), i);
+                BatchDataSet.TableRow destTable = BatchDS.GetTable(docIndex, sourceDocType, ConfigManager.TableTypeText(ConfigTableTypes.table), i);
 
                 if (destSingleTable != null)
                 {
@@ -2665,13 +2702,13 @@ namespace KTDataManager
                         thisFieldRows = GetHeaderFields(docIndex, i);
                     }
 
-                    //Create dictionary for comparison
+                    //Create dictionary for comparison; a header line keeps its name on its first (name) field
                     Dictionary<string, BatchDataSet.FieldRow> dict = new Dictionary<string, BatchDataSet.FieldRow>();
                     foreach (BatchDataSet.FieldRow field in thisFieldRows)
                     {
-                        if (!string.IsNullOrEmpty(field.DataPropertyName))
+                        if (!string.IsNullOrEmpty(field.LineRow.GetFieldRows()[0].DataPropertyName))
                         {
-                            string key = field.DataPropertyName.ToLower();
+                            string key = field.LineRow.GetFieldRows()[0].DataPropertyName.ToLower();
                             if (!dict.ContainsKey(key))
                             {
                                 dict.Add(key, field);
@@ -2682,9 +2719,9 @@ namespace KTDataManager
                     Dictionary<string, BatchDataSet.FieldRow> destDict = new Dictionary<string, BatchDataSet.FieldRow>();
                     foreach (BatchDataSet.FieldRow field in destFieldRows)
                     {
-                        if (!string.IsNullOrEmpty(field.DataPropertyName))
+                        if (!string.IsNullOrEmpty(field.LineRow.GetFieldRows()[0].DataPropertyName))
                         {
-                            string key = field.DataPropertyName.ToLower();
+                            string key = field.LineRow.GetFieldRows()[0].DataPropertyName.ToLower();
                             if (!destDict.ContainsKey(key))
                             {
                                 destDict.Add(key, field);
@@ -2699,7 +2736,7 @@ namespace KTDataManager
                         // SetArbitrationFieldValue below.
                         if (field.LineRow.lineOrder != 999)
                         {
-                            string key = field.DataPropertyName.ToLower();
+                            string key = field.LineRow.GetFieldRows()[0].DataPropertyName.ToLower();
                             if (dict.ContainsKey(key))
                             {
                                 dict[key].Value = field.Value;
@@ -2708,7 +2745,7 @@ namespace KTDataManager
                                 dict[key].AcceptChanges();
 
                                 var data = destDict[key].GetAuditRows();
-                                var auditState = AuditState.ignore;
+                                var auditState = AuditState.UNKNOWN;
                                 // Only the first audit row decides. A failed audit is carried as
                                 // fail, and an accepted one is dropped to ignore.
                                 if (data != null)
@@ -2721,7 +2758,7 @@ namespace KTDataManager
                                         }
                                         else
                                         {
-                                            auditState = AuditState.fail;
+                                            auditState = AuditState.FAIL;
                                             break;
                                         }
                                     }
@@ -2729,8 +2766,8 @@ namespace KTDataManager
 
                                 // Keys are lowercased to match destDict, whose keys were
                                 // lowercased when it was built.
-                                string arbFieldDataPropertyNameA = string.Format("{0}_KeyerA", field.DataPropertyName).ToLower();
-                                string arbFieldDataPropertyNameB = string.Format("{0}_KeyerB", field.DataPropertyName).ToLower();
+                                string arbFieldDataPropertyNameA = string.Format("{0}_KeyerA", field.LineRow.GetFieldRows()[0].DataPropertyName).ToLower();
+                                string arbFieldDataPropertyNameB = string.Format("{0}_KeyerB", field.LineRow.GetFieldRows()[0].DataPropertyName).ToLower();
                                 int fieldId = dict[key].Field_Id;
                                 int tableId = dict[key].LineRow.Table_Id;
 
@@ -2743,12 +2780,12 @@ namespace KTDataManager
                                 }
 
                                 //now reconcile the audit
-                                if (auditState == AuditState.fail)
+                                if (auditState == AuditState.FAIL)
                                 {
                                     // Only failed audits are recreated, so accepted is always
                                     // false here and the old value is cleared.
                                     BatchDataSet.AuditRow auditRow = BatchDS.Audit.NewAuditRow();
-                                    auditRow.accepted = auditState == AuditState.pass;
+                                    auditRow.accepted = auditState == AuditState.PASS;
                                     auditRow.Field_Id = fieldId;
                                     auditRow.OldValue = string.Empty;
                                     BatchDS.Audit.AddAuditRow(auditRow);
@@ -2760,7 +2797,7 @@ namespace KTDataManager
                                     string value2 = destDict[arbFieldDataPropertyNameA].Value;
                                     AdvancedControls.MarkedState mState = (AdvancedControls.MarkedState)Enum.Parse(typeof(AdvancedControls.MarkedState), destDict[arbFieldDataPropertyNameA].markedState, true);
                                     bool bOver = destDict[arbFieldDataPropertyNameA].overrideValidation;
-                                    SetArbitrationFieldValue(value2, mState, bOver, fieldId, tableId, field.DataPropertyName, "A");
+                                    SetArbitrationFieldValue(value2, mState, bOver, fieldId, tableId, field.LineRow.GetFieldRows()[0].DataPropertyName, "A");
                                 }
 
                                 if (destDict.ContainsKey(arbFieldDataPropertyNameB))
@@ -2768,7 +2805,7 @@ namespace KTDataManager
                                     string value2 = destDict[arbFieldDataPropertyNameB].Value;
                                     AdvancedControls.MarkedState mState = (AdvancedControls.MarkedState)Enum.Parse(typeof(AdvancedControls.MarkedState), destDict[arbFieldDataPropertyNameB].markedState, true);
                                     bool bOver = destDict[arbFieldDataPropertyNameB].overrideValidation;
-                                    SetArbitrationFieldValue(value2, mState, bOver, fieldId, tableId, field.DataPropertyName, "B");
+                                    SetArbitrationFieldValue(value2, mState, bOver, fieldId, tableId, field.LineRow.GetFieldRows()[0].DataPropertyName, "B");
                                 }
                             }
                         }
@@ -2779,7 +2816,7 @@ namespace KTDataManager
                 {
                     // The current type's table is emptied and refilled line by line, in source
                     // lineOrder.
-                    int destTableId = GetTableRow(docIndex, docType, ConfigTableTypes.table.ToString(), i).Table_Id;
+                    int destTableId = GetTableRow(docIndex, docType, ConfigManager.TableTypeText(ConfigTableTypes.table), i).Table_Id;
                     BatchDataSet.ExpectedColumnRow[] expectedColumns = GetExpectedColumns(destTableId);
                     DeleteDataRowsFromTable(destTableId);
 
@@ -2809,10 +2846,10 @@ namespace KTDataManager
                             BatchDataSet.ExpectedColumnRow column = expectedColumns[colIndex];
                             bool blnExists = dict.ContainsKey(column.dataPropertyName);
                             string value = blnExists ? dict[column.dataPropertyName].Value : string.Empty;
-                            MarkedState markedState =  blnExists ? (MarkedState)Enum.Parse(typeof(MarkedState), dict[column.dataPropertyName].markedState, true) : MarkedState.none;
+                            MarkedState markedState =  blnExists ? (MarkedState)Enum.Parse(typeof(MarkedState), dict[column.dataPropertyName].markedState, true) : MarkedState.NONE;
                             bool bOverride = blnExists ? dict[column.dataPropertyName].overrideValidation : false;
                             var data = blnExists ? dict[column.dataPropertyName].GetAuditRows() : null;
-                            var auditState = AuditState.ignore;
+                            var auditState = AuditState.UNKNOWN;
                             if (data != null)
                             {
                                 foreach (var row in data)
@@ -2823,7 +2860,7 @@ namespace KTDataManager
                                     }
                                     else
                                     {
-                                        auditState = AuditState.fail;
+                                        auditState = AuditState.FAIL;
                                         break;
                                     }
                                 }
@@ -2845,10 +2882,10 @@ namespace KTDataManager
                             }
                             
                             //now reconcile the audit
-                            if (auditState == AuditState.fail)
+                            if (auditState == AuditState.FAIL)
                             {
                                 BatchDataSet.AuditRow auditRow = BatchDS.Audit.NewAuditRow();
-                                auditRow.accepted = auditState == AuditState.pass;
+                                auditRow.accepted = auditState == AuditState.PASS;
                                 auditRow.Field_Id = fieldId;
                                 auditRow.OldValue = string.Empty;
                                 BatchDS.Audit.AddAuditRow(auditRow);
@@ -2882,7 +2919,7 @@ namespace KTDataManager
         /// </summary>
         public void CopyLineToSection(int docIndex, string docType, int lineId, int section)
         {
-            int destTableId = GetTableRow(docIndex, docType, ConfigTableTypes.table.ToString(), section).Table_Id;
+            int destTableId = GetTableRow(docIndex, docType, ConfigManager.TableTypeText(ConfigTableTypes.table), section).Table_Id;
             BatchDataSet.ExpectedColumnRow[] expectedColumns = GetExpectedColumns(destTableId);
 
             BatchDataSet.LineRow line = GetLineByLineId(lineId);
@@ -2904,10 +2941,10 @@ namespace KTDataManager
                 BatchDataSet.ExpectedColumnRow column = expectedColumns[colIndex];
                 bool blnExists = dict.ContainsKey(column.dataPropertyName);
                 string value = blnExists ? dict[column.dataPropertyName].Value : string.Empty;
-                MarkedState markedState = blnExists ? (MarkedState)Enum.Parse(typeof(MarkedState), dict[column.dataPropertyName].markedState, true) : MarkedState.none;
+                MarkedState markedState = blnExists ? (MarkedState)Enum.Parse(typeof(MarkedState), dict[column.dataPropertyName].markedState, true) : MarkedState.NONE;
                 bool bOverride = blnExists ? dict[column.dataPropertyName].overrideValidation : false;
                 var data = blnExists ?  dict[column.dataPropertyName].GetAuditRows() : null;
-                var auditState = AuditState.ignore;
+                var auditState = AuditState.UNKNOWN;
                 if(data != null)
                 {
                     foreach (var row in data)
@@ -2918,7 +2955,7 @@ namespace KTDataManager
                         }
                         else
                         {
-                            auditState = AuditState.fail;
+                            auditState = AuditState.FAIL;
                             break;
                         }
                     }
@@ -2935,10 +2972,10 @@ namespace KTDataManager
                 }
 
                 //now reconcile the audit
-                if (auditState == AuditState.fail)
+                if (auditState == AuditState.FAIL)
                 {
                     BatchDataSet.AuditRow auditRow = BatchDS.Audit.NewAuditRow();
-                    auditRow.accepted = auditState == AuditState.pass;
+                    auditRow.accepted = auditState == AuditState.PASS;
                     auditRow.Field_Id = fieldId;
                     auditRow.OldValue = string.Empty;
                     BatchDS.Audit.AddAuditRow(auditRow);
