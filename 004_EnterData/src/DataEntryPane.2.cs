@@ -144,7 +144,7 @@ namespace EnterData
                 m_ViewerContainer.LoadSettings(ParentView.ConfigData);
 
                 // Moved this up here so we show the image before potentially maximizing it.
-                KeyingToolUtilities.MainForm mainForm = KeyingToolUtilities.MainForm.Instance;
+                IMainForm mainForm = KeyingToolUtilities.MainForm.Instance;
                 // A doc type with no entry fields disables and subdues both grids and skips
                 // populating them.
                 if (mainForm.DocTypeHasNoEntryFields(currentDoc))
@@ -233,7 +233,7 @@ namespace EnterData
         public void SetDetailColOrderAndWidths()
         {
             string docType = this.ParentView.BatchData.GetDocType(this.ParentView.Batch.CurrentDocIndex);
-            KeyingToolUtilities.MainForm mainForm = KeyingToolUtilities.MainForm.Instance;
+            IMainForm mainForm = KeyingToolUtilities.MainForm.Instance;
             if (mainForm.DocTypeHasNoEntryFields(docType))
             {
                 return;
@@ -778,7 +778,7 @@ namespace EnterData
             // assumes all cells in the row are AdvancedEntryCell.
             foreach (AdvancedEntryCell cell in currentCell.OwningRow.Cells)
             {
-                cell.MarkedState = MarkedState.None;
+                cell.MarkedState = MarkedState.NONE;
                 cell.Value = string.Empty;
                 cell.CellState = ValidationState.None;
                 DoCellValidation(cell);
@@ -802,7 +802,7 @@ namespace EnterData
         {
             AdvancedEntryCell currentCell = this.CurrentGridView.CurrentCell as AdvancedEntryCell;
             
-            currentCell.MarkedState = MarkedState.None;
+            currentCell.MarkedState = MarkedState.NONE;
             currentCell.Value = string.Empty;
             currentCell.CellState = ValidationState.None;
             
@@ -834,7 +834,7 @@ namespace EnterData
 
             // The one-time illegible prompt shows only when the cell is not already illegible, the
             // FirstIllegible setting is still true, and the batch is a full keying batch.
-            if (markType == MarkedState.Illegible && (cell as AdvancedEntryCell).MarkedState != MarkedState.Illegible
+            if (markType == MarkedState.ILLEGIBLE && (cell as AdvancedEntryCell).MarkedState != MarkedState.ILLEGIBLE
                 && (bool)(this.ParentView as PreviousNextControl).AppSettings["FirstIllegible"]
                 && this.ParentView.Batch.KeyType == KeyType.Full) //first time marking illegible, only in keying batch
             {
@@ -892,7 +892,7 @@ namespace EnterData
             // Figure out if all or any of the selected cells are marked.
             // When all are marked it toggles, if only some are marked it sets all of them 
             // to the markType
-            MarkedState newMarkedState = MarkedState.None;
+            MarkedState newMarkedState = MarkedState.NONE;
             if (selectedCells != null && selectedCells.Length != 0 && selectedCells[0] is AdvancedEntryCell)
             {
                 bool anyMarked = false;
@@ -919,7 +919,7 @@ namespace EnterData
                 bool some = anyMarked && anyNotMarked;
                 bool invert = some || noneMarked;
 
-                newMarkedState = invert ? markType : MarkedState.None;
+                newMarkedState = invert ? markType : MarkedState.NONE;
             
  				// Now mark all the cells
                 foreach (DataGridViewCell cell2 in selectedCells)
@@ -957,7 +957,7 @@ namespace EnterData
                             }
                         }
                         
-                        if (newMarkedState != MarkedState.None)
+                        if (newMarkedState != MarkedState.NONE)
 						{
                             // This does not trigger CellValueChanged which means we skip the duplicates check
                             if (!string.Empty.Equals(cell2.Value))
@@ -1032,8 +1032,8 @@ namespace EnterData
                             (cell2 as AdvancedEntryCell).CellAuditState = AuditState.None;
                             SaveDifferences(cell2 as AdvancedEntryCell,
                                 new VirtualAdvancedEntryCell(cellValToBeKept,
-                                    ValidationState.None, MarkedState.None),
-                                new VirtualAdvancedEntryCell(String.Empty, ValidationState.None, MarkedState.None), tableType);
+                                    ValidationState.None, MarkedState.NONE),
+                                new VirtualAdvancedEntryCell(String.Empty, ValidationState.None, MarkedState.NONE), tableType);
                         }
                         // Marked cells count as edits in the document, record and field totals.
                         UpdateEditMap(cell2);

@@ -395,7 +395,7 @@ namespace EnterData
 
 					Point tmpAdj = Point.Empty;
 
-					FieldAdjusterClass.FieldType ftype = cell.DataGridView == dgDetail ? FieldAdjusterClass.FieldType.Detail : FieldAdjusterClass.FieldType.Header;
+					FieldAdjusterClass.FieldType ftype = cell.DataGridView == dgDetail ? FieldAdjusterClass.FieldType.RecordFields : FieldAdjusterClass.FieldType.HeaderFields;
 
 					entryCell.FocusRectangle = m_fieldAdjuster.GetRectangleForField(ftype, fieldId, topLeftAdjacentCell, tmpAdj);
 
@@ -626,7 +626,7 @@ namespace EnterData
 
 				Rectangle focusRect = cell.FocusRectangle;
 				Point calcedRectPnt = Point.Empty;
-				FieldAdjusterClass.FieldType ftype = FieldAdjusterClass.FieldType.Detail;
+				FieldAdjusterClass.FieldType ftype = FieldAdjusterClass.FieldType.RecordFields;
 				Rectangle calcedRect = m_fieldAdjuster.GetRectangleForField(ftype, fieldId, topLeftAdjacentCell, calcedRectPnt);
 
 				// Shifts the field right by one full record width, keeping the Y of the computed

@@ -7,7 +7,7 @@ using KeyingToolUtilities;
 using JalraBex;
 using KTDataManager;
 using System.Collections;
-using ImageViewerControl;
+using ObvaLio;
 using AdornedViewerContainer;
 using System.Threading;
 using Interfaces;
@@ -937,7 +937,7 @@ namespace EnterData
 
       // Loop thru each row, override the same column where possible.
 
-      IEnumerator rows = cell.DataGridView.Rows.GetEnumerator();
+      IEnumerator rows = ((IEnumerable)cell.DataGridView.Rows).GetEnumerator();
       while (rows.MoveNext())
       {
 

@@ -70,7 +70,7 @@ namespace EnterData
 
             //
             // if cell is marked missing, invalid or save value, don't check it
-            if (cellOldState != ValidationState.Saved && cellMarkedState == MarkedState.UnMarked &&
+            if (cellOldState != ValidationState.Saved && cellMarkedState == MarkedState.NONE &&
                 int.TryParse(cell.OwningColumn.Name, out columnIdx)) 
             // for now just do this for header fields, which have numeric column names
             {
@@ -113,13 +113,13 @@ namespace EnterData
 
 
                     if (props.ContainsValue("required") && editedCellValue.Length == 0 &&
-                        cell.MarkedState == MarkedState.UnMarked)
+                        cell.MarkedState == MarkedState.NONE)
                     {
                         cell.CellState = ValidationState.Invalid;
                         // we want to use the regular cue for this message, not a particular invalidation cue for marking "not blank"
                         cell.UseValidationTextCue = false;
                         string toolTipKeyboardShortcut = string.Empty;
-                        ParentView.MainMenu.GetItemShortcutKeyDisplay("markFieldBlankToolStripMenuItem", ref toolTipKeyboardShortcut);
+                        ParentView.MainMenu.GetItemShortcutKeyDisplay("markFieldBlankToolStripMenuItem", out toolTipKeyboardShortcut);
                         cell.ToolTipText = Properties.Resources.RequiredField;
                         GetNumInvalidFields();
                         return; // don't need to check the rest
@@ -538,7 +538,7 @@ namespace EnterData
 
             //
             // if cell is marked missing, don't check it
-            if (cellOldState != ValidationState.Saved && cellMarkedState == MarkedState.UnMarked &&
+            if (cellOldState != ValidationState.Saved && cellMarkedState == MarkedState.NONE &&
                 int.TryParse(cell.OwningColumn.Name, out columnIdx)) // for now just do this for header fields, which have numeric column names
             {
                 int fieldIndex = cell.ColumnIndex;

@@ -383,11 +383,11 @@ namespace EnterData
             {
                 switch (cell.MarkedState)
                 {
-                    case MarkedState.Blank:
+                    case MarkedState.BLANK:
                         ParentView.MainMenu.SetItemCheckedState("markFieldIllegibleToolStripMenuItem", false);
                         ParentView.MainMenu.SetItemCheckedState("markFieldBlankToolStripMenuItem", true);
                         break;
-                    case MarkedState.Illegible:
+                    case MarkedState.ILLEGIBLE:
                         ParentView.MainMenu.SetItemCheckedState("markFieldBlankToolStripMenuItem", false);
                         ParentView.MainMenu.SetItemCheckedState("markFieldIllegibleToolStripMenuItem", true);
                         break;
@@ -559,22 +559,22 @@ namespace EnterData
         /// </summary>
         private void headerKeyingToolStrip_MarkCellBlank(object sender, EventArgs e)
         {
-            MarkCellOrRow(MarkedState.Blank, false);
+            MarkCellOrRow(MarkedState.BLANK, false);
         }
 
         private void headerKeyingToolStrip_MarkCellIllegible(object sender, EventArgs e)
         {
-            MarkCellOrRow(MarkedState.Illegible, false);
+            MarkCellOrRow(MarkedState.ILLEGIBLE, false);
         }
 
         private void headerKeyingToolStrip_MarkRowBlank(object sender, EventArgs e)
         {
-            MarkCellOrRow(MarkedState.Blank, true);
+            MarkCellOrRow(MarkedState.BLANK, true);
         }
 
         private void headerKeyingToolStrip_MarkRowIllegible(object sender, EventArgs e)
         {
-            MarkCellOrRow(MarkedState.Illegible, true);
+            MarkCellOrRow(MarkedState.ILLEGIBLE, true);
         }
 
         private void headerKeyingToolStrip_NavigateToNextInvalid(object sender, EventArgs e)
@@ -643,23 +643,23 @@ namespace EnterData
 
         private void gridKeyingToolStrip_MarkCellBlank(object sender, EventArgs e)
         {
-            MarkCellOrRow(MarkedState.Blank, false);
+            MarkCellOrRow(MarkedState.BLANK, false);
 
         }
 
         private void gridKeyingToolStrip_MarkCellIllegible(object sender, EventArgs e)
         {
-            MarkCellOrRow(MarkedState.Illegible, false);
+            MarkCellOrRow(MarkedState.ILLEGIBLE, false);
         }
 
         private void gridKeyingToolStrip_MarkRowBlank(object sender, EventArgs e)
         {
-            MarkCellOrRow(MarkedState.Blank, true);
+            MarkCellOrRow(MarkedState.BLANK, true);
         }
 
         private void gridKeyingToolStrip_MarkRowIllegible(object sender, EventArgs e)
         {
-            MarkCellOrRow(MarkedState.Illegible, true);
+            MarkCellOrRow(MarkedState.ILLEGIBLE, true);
         }
 
         private void gridKeyingToolStrip_NavigateToNextInvalid(object sender, EventArgs e)
@@ -885,7 +885,7 @@ namespace EnterData
             // Always reset the marked state and the cell state when we enter edit mode.
             if (dgDetail.CurrentCell is AdvancedEntryCell)
             {
-                ((AdvancedEntryCell)dgDetail.CurrentCell).MarkedState = MarkedState.Normal;
+                ((AdvancedEntryCell)dgDetail.CurrentCell).MarkedState = MarkedState.NONE;
                 ((AdvancedEntryCell)dgDetail.CurrentCell).CellState = ValidationState.Normal;
             }
 

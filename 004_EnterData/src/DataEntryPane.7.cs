@@ -19,7 +19,7 @@ namespace EnterData
 		{
 			if ((this.dgHeaderFields.CurrentCell) is AdvancedEntryCell)
 			{
-				((AdvancedEntryCell)this.dgHeaderFields.CurrentCell).MarkedState = MarkedState.UnMarked;
+				((AdvancedEntryCell)this.dgHeaderFields.CurrentCell).MarkedState = MarkedState.NONE;
 				((AdvancedEntryCell)this.dgHeaderFields.CurrentCell).CellState = ValidationState.Unknown;
 			}
 
@@ -146,7 +146,7 @@ namespace EnterData
 			bool isHandwritingEntryMode = false;
 			if (dgDetail.CurrentCell is AdvancedEntryCell)
 			{
-				if (((AdvancedEntryCell)dgDetail.CurrentCell).MarkedState != MarkedState.UnMarked)
+				if (((AdvancedEntryCell)dgDetail.CurrentCell).MarkedState != MarkedState.NONE)
 				{
 					isHandwritingEntryMode = true;
 				}
@@ -305,7 +305,7 @@ namespace EnterData
 
 		private void StoreChangedCell(DataGridViewCell cell, ConfigTableTypes tableType)
 		{
-			MarkedState markedState = MarkedState.UnMarked;
+			MarkedState markedState = MarkedState.NONE;
 			bool bIsCellInvalid = false;
 			AuditState newAuditState = AuditState.AuditUnmodified;
 			string originalValue = null;
@@ -339,8 +339,8 @@ namespace EnterData
 			// If processing a review or audit 
 			if (ReviewMode && !m_bRowIsMoving)
 			{
-				SaveDifferences(cell as AdvancedEntryCell, new VirtualAdvancedEntryCell(originalValue == null ? string.Empty : originalValue,ValidationState.Unknown,MarkedState.UnMarked),
-								new VirtualAdvancedEntryCell(String.Empty, ValidationState.Unknown, MarkedState.UnMarked),
+				SaveDifferences(cell as AdvancedEntryCell, new VirtualAdvancedEntryCell(originalValue == null ? string.Empty : originalValue,ValidationState.Unknown,MarkedState.NONE),
+								new VirtualAdvancedEntryCell(String.Empty, ValidationState.Unknown, MarkedState.NONE),
 								tableType);
 				// newAuditState is set only after SetFieldValue has already used it, so stored
 				// values always get AuditUnmodified here.
@@ -357,7 +357,7 @@ namespace EnterData
 				if (e.ColumnIndex != -1)  // Prevent bugs if user opens the add a column menu and cancels.
 				{
 					DataGridViewCell cell = dgHeaderFields.Rows[e.RowIndex].Cells[e.ColumnIndex];
-					MarkedState markedState = MarkedState.UnMarked;
+					MarkedState markedState = MarkedState.NONE;
 					bool bIsCellInvalid = false;
 					AuditState newAuditState = AuditState.AuditUnmodified;
 					string originalValue = string.Empty;
@@ -388,8 +388,8 @@ namespace EnterData
 					// If processing a review or audit 
 					if (ReviewMode && cell is AdvancedEntryCell)
 					{
-						SaveDifferences(cell as AdvancedEntryCell, new VirtualAdvancedEntryCell(originalValue,ValidationState.Unknown,MarkedState.UnMarked),
-								new VirtualAdvancedEntryCell(String.Empty, ValidationState.Unknown, MarkedState.UnMarked),
+						SaveDifferences(cell as AdvancedEntryCell, new VirtualAdvancedEntryCell(originalValue,ValidationState.Unknown,MarkedState.NONE),
+								new VirtualAdvancedEntryCell(String.Empty, ValidationState.Unknown, MarkedState.NONE),
 								ConfigTableTypes.Header);
 						newAuditState = ((AdvancedEntryCell)cell).CellAuditState;
 					}

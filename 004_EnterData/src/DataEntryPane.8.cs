@@ -7,7 +7,7 @@ using AdvancedControls;
 using KeyingToolUtilities;
 using KTDataManager;
 using JalraBex;
-using ImageViewerControl;
+using ObvaLio;
 using System.Windows.Forms.VisualStyles;
 using System.ComponentModel;
 namespace EnterData

@@ -128,7 +128,7 @@ namespace EnterData
             // In review mode, when the first entry matches, a blank initial value or a marked cell counts as a match.
             if (ParentView.Batch.KeyType == KeyType.Review && bAMatches)
             {
-                if (string.IsNullOrEmpty(sOrigValue) || cell.MarkedState != MarkedState.None)
+                if (string.IsNullOrEmpty(sOrigValue) || cell.MarkedState != MarkedState.NONE)
                 {
                     bBMatches = true;
                 }                
@@ -363,7 +363,7 @@ namespace EnterData
 
             //Now add rows
             var headerLineId = -1; //This will be set to the header line Id if the header has an index line
-            var headerLines = ParentView.BatchData.GetDisplayList(ParentView.Batch.CurrentDocIndex, HeadersTable, m_ViewerContainer.ImageViewer.ImageSize.Width, m_ViewerContainer.ImageViewer.ImageSize.Height, m_section, ReviewMode, ref headerLineId);
+            var headerLines = ParentView.BatchData.GetDisplayList(ParentView.Batch.CurrentDocIndex, HeadersTable, m_ViewerContainer.ImageViewer.ImageSize.Width, m_ViewerContainer.ImageViewer.ImageSize.Height, m_section, ReviewMode, out headerLineId);
 
             if (m_bHasHeaderFields)
             {
@@ -402,7 +402,7 @@ namespace EnterData
                                     // A negative field id means the field is not yet stored, so it
                                     // is created with state Pending, and the returned id is used
                                     // for the cell.
-                                    headerFieldId = ParentView.BatchData.SetFieldValue(headerLineIdx, 1, headerLineId, headerFieldVal1.Value, MarkedState.None, false, AuditState.Pending);
+                                    headerFieldId = ParentView.BatchData.SetFieldValue(headerLineIdx, 1, headerLineId, headerFieldVal1.Value, MarkedState.NONE, false, AuditState.Pending);
                                 }
 
                                 //Only re-validate the current document when we're in auditing mode
@@ -462,7 +462,7 @@ namespace EnterData
                                 {
                                     bLocked = true;
                                 }
-                                else if (ecHeader.MarkedState != MarkedState.None)
+                                else if (ecHeader.MarkedState != MarkedState.NONE)
                                 {
                                     bLocked = true;
                                 }
@@ -524,7 +524,7 @@ namespace EnterData
             }
 
             var detailLineId = -1;
-            var detailLines = ParentView.BatchData.GetDisplayList(ParentView.Batch.CurrentDocIndex, DetailsTable, m_ViewerContainer.ImageViewer.ImageSize.Width, m_ViewerContainer.ImageViewer.ImageSize.Height, m_section, ReviewMode, ref detailLineId);
+            var detailLines = ParentView.BatchData.GetDisplayList(ParentView.Batch.CurrentDocIndex, DetailsTable, m_ViewerContainer.ImageViewer.ImageSize.Width, m_ViewerContainer.ImageViewer.ImageSize.Height, m_section, ReviewMode, out detailLineId);
             
             dgDetail.TopLeftHeaderCell.Value = Resources.Records;
             dgDetail.TopLeftHeaderCell.Style.Font = new Font(dgDetail.Font.FontFamily, ParentView.OptionsForm.FontSize, FontStyle.Bold);
@@ -704,7 +704,7 @@ namespace EnterData
                 if (lineId < 0)
                 {
                     lineId = ParentView.BatchData.AddLine(this.DetailTableId, rowIndex);
-                    var mark_state = MarkedState.None;
+                    var mark_state = MarkedState.NONE;
                     var bLocked = false;
                     var auditState = AuditState.Pending;
                     foreach (DataGridViewCell cell in row.Cells)

@@ -551,7 +551,7 @@ namespace EnterData
             else
             {
                 // is this truly the last form?
-                m_mainMenu.SetItemEnabledState("nextDocumenextNavToolStripMenuItemntToolStripMenuItem", false);
+                m_mainMenu.SetItemEnabledState("nextNavToolStripMenuItem", false);
             }
         }
         #endregion // Constructors
@@ -1099,6 +1099,8 @@ namespace EnterData
                 new EventHandler(MoveNextHandler));
             this.m_mainMenu.SubscribeMenuClick("previousNavToolStripMenuItem",
                 new EventHandler(MovePrevHandler));
+            this.m_mainMenu.SubscribeMenuClick("jumpToDocumentToolStripMenuItem",
+                new EventHandler(JumpToDocumentHandler));
             this.m_mainMenu.SubscribeMenuClick("changeFormTypeToolStripMenuItem",
                 new EventHandler(this.changeFormTypeToolStripMenuItem_Click));
         }
@@ -1140,6 +1142,7 @@ namespace EnterData
         {
             this.m_mainMenu.UnsubscribeMenuClick("nextNavToolStripMenuItem");
             this.m_mainMenu.UnsubscribeMenuClick("previousNavToolStripMenuItem");
+            this.m_mainMenu.UnsubscribeMenuClick("jumpToDocumentToolStripMenuItem");
             this.m_mainMenu.SubscribeMenuClick("changeFormTypeToolStripMenuItem",
                 new EventHandler(this.changeFormTypeToolStripMenuItem_Click));
         }
@@ -1295,22 +1298,22 @@ namespace EnterData
 
         private void cmnuMarkCellBlank_Click(object sender, EventArgs e)
         {
-            CurrentSection.MarkCellOrRow(MarkedState.MarkedBlank, false);
+            CurrentSection.MarkCellOrRow(MarkedState.BLANK, false);
         }
 
         private void cmnuMarkCellUnreadable_Click(object sender, EventArgs e)
         {
-            CurrentSection.MarkCellOrRow(MarkedState.MarkedUnreadable, false);
+            CurrentSection.MarkCellOrRow(MarkedState.ILLEGIBLE, false);
         }
 
         private void cmnuMarkRowBlank_Click(object sender, EventArgs e)
         {
-            CurrentSection.MarkCellOrRow(MarkedState.MarkedBlank, true);
+            CurrentSection.MarkCellOrRow(MarkedState.BLANK, true);
         }
 
         private void cmnuMarkRowUnreadable_Click(object sender, EventArgs e)
         {
-            CurrentSection.MarkCellOrRow(MarkedState.MarkedUnreadable, true);
+            CurrentSection.MarkCellOrRow(MarkedState.ILLEGIBLE, true);
         }
 
         private void addSectionToolStripMenuItem_Click(object sender, EventArgs e)
@@ -1831,6 +1834,20 @@ namespace EnterData
             // Stats are counted before leaving, because the previous document reloads this view.
             this.CountStats();
             MainForm.Instance.RequestPreviousDocument();
+        }
+
+        private void JumpToDocumentHandler(object sender, EventArgs e)
+        {
+            // Any document up to the furthest one visited can be chosen. The moves go through the
+            // usual previous/next requests, so each document left is saved (and validated going
+            // forward); a move that is refused stops the jump there.
+            m_JumpToDlg.MaxDocIndex = m_MaxDocIndexVisited;
+            m_JumpToDlg.DocIndex = m_Batch.CurrentDocIndex;
+            if (m_JumpToDlg.ShowDialog(this) != DialogResult.OK)
+                return;
+            this.CountStats();
+            while (m_Batch.CurrentDocIndex > m_JumpToDlg.DocIndex && MainForm.Instance.RequestPreviousDocument()) { }
+            while (m_Batch.CurrentDocIndex < m_JumpToDlg.DocIndex && MainForm.Instance.RequestNextDocument()) { }
         }
 
         /// <summary>
@@ -3010,7 +3027,7 @@ namespace EnterData
             // gstShortcuts
             // 
             this.gstShortcuts.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(225)))));
-            this.gstShortcuts.BorderArrowType = GettingStartedTooltip.ArrowType.LeftBottom;
+            this.gstShortcuts.BorderArrowType = GettingStartedTooltip.ArrowType.Left_Bottom;
             this.gstShortcuts.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(105)))), ((int)(((byte)(94)))), ((int)(((byte)(73)))));
             this.gstShortcuts.BorderDashStyle = System.Drawing.Drawing2D.DashStyle.Solid;
             this.gstShortcuts.ID = "ED1";
@@ -3023,7 +3040,7 @@ namespace EnterData
             // gstFormType
             // 
             this.gstFormType.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(225)))));
-            this.gstFormType.BorderArrowType = GettingStartedTooltip.ArrowType.TopMiddle;
+            this.gstFormType.BorderArrowType = GettingStartedTooltip.ArrowType.Top_Middle;
             this.gstFormType.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(105)))), ((int)(((byte)(94)))), ((int)(((byte)(73)))));
             this.gstFormType.BorderDashStyle = System.Drawing.Drawing2D.DashStyle.Solid;
             this.gstFormType.ID = "ED3";

@@ -496,7 +496,7 @@ namespace EnterData {
       }
 
       List<int> masterRows = m_ConfigData.GetConfigRowIds(docType, ConfigTableTypes.Header, ConfigRowTypes.DataField);
-      List<int> tableRows = m_ConfigData.GetConfigRowIds(docType, ConfigTableTypes.Table);
+      List<int> tableRows = m_ConfigData.GetConfigRowIds(docType, ConfigTableTypes.Table, ConfigRowTypes.TableColumn);
       return (masterRows.Count == 0 && tableRows.Count == 0);
     }
     // ------------------------------------------------------------------------------------------------------------------
@@ -567,7 +567,7 @@ namespace EnterData {
           lvItem.Group = listFormFields.Groups[0];
           listFormFields.Items.Add(lvItem);
         }
-        foreach (Int32 tableRowId in m_ConfigData.GetConfigRowIds(docType, ConfigTableTypes.Table)) {
+        foreach (Int32 tableRowId in m_ConfigData.GetConfigRowIds(docType, ConfigTableTypes.Table, ConfigRowTypes.TableColumn)) {
           ListViewItem lvItem = new ListViewItem(m_ConfigData.GetConfigRowAttribute<String>(tableRowId, "headerText", ""));
           lvItem.Group = listFormFields.Groups[1];
           listFormFields.Items.Add(lvItem);

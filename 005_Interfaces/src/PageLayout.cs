@@ -13,5 +13,9 @@ namespace Interfaces
     TWOPAGE_RIGHT,
     TWOPAGE_TOP,
     TWOPAGE_BOTTOM,
+
+    // The names the data entry view uses.
+    CurrentSection, FrontTall, BackTall,
+    Undefined = UNDEFINED, Unknown = NONE, Single = ONEPAGE, Dual = TWOPAGE_ALL, FrontSection = TWOPAGE_LEFT, BackSection = TWOPAGE_RIGHT
   };
 }

@@ -8,7 +8,6 @@ using System.Runtime.CompilerServices;
 
 using Interfaces;
 using SelectBatch;
-using ImageViewerControl;
 using KeyingToolUtilities;
 using KTDataManager;
 using JalraBex;

@@ -6,20 +6,12 @@ using System.Security.Principal;
 using System.ServiceModel;
 using System.Text;
 using System.Windows.Forms;
-using Interfaces.Data;
 using KeyingToolUtilities;
 using JalraBex;
 using Timer = System.Windows.Forms.Timer;
 using Interfaces;
 using KTDataManager;
-using Interfaces.ErrorLog;
-using Interfaces.IWorkTimer;
-using Interfaces.IComponents;
 using AdornedViewerContainer;
-using Interfaces.Containers;
-using ImageViewerControl;
-using KTManager;
-using System.Deployment.Application;
 using KeyingTool.Shared;
 
 
@@ -1738,7 +1730,7 @@ namespace KeyingTool
 			resources.ApplyResources(this.gstImageTools, "gstImageTools");
 			this.gstImageTools.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(225)))));
 			this.gstImageTools.BackgroundImage = null;
-			this.gstImageTools.BorderArrowType = KeyingToolUtilities.GettingStartedTooltip.ArrowType.Down;
+			this.gstImageTools.BorderArrowType = KeyingToolUtilities.GettingStartedTooltip.ArrowType.Bottom_Middle;
 			this.gstImageTools.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(105)))), ((int)(((byte)(94)))), ((int)(((byte)(73)))));
 			this.gstImageTools.BorderDashStyle = System.Drawing.Drawing2D.DashStyle.Solid;
 			this.gstImageTools.Font = null;
@@ -1759,7 +1751,7 @@ namespace KeyingTool
 			resources.ApplyResources(this.gstHighlights, "gstHighlights");
 			this.gstHighlights.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(225)))));
 			this.gstHighlights.BackgroundImage = null;
-			this.gstHighlights.BorderArrowType = KeyingToolUtilities.GettingStartedTooltip.ArrowType.Down;
+			this.gstHighlights.BorderArrowType = KeyingToolUtilities.GettingStartedTooltip.ArrowType.Bottom_Middle;
 			this.gstHighlights.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(105)))), ((int)(((byte)(94)))), ((int)(((byte)(73)))));
 			this.gstHighlights.BorderDashStyle = System.Drawing.Drawing2D.DashStyle.Solid;
 			this.gstHighlights.Font = null;

@@ -13,6 +13,8 @@ using JalraBex;
 using KTDataManager;
 using RenmeNix;
 using SelectBatch;
+using SelnorixService = KeyingToolUtilities.SelnorixService;
+using SelnorixStatsService = KeyingToolUtilities.SelnorixStatsService;
 
 namespace KeyingTool
 {
@@ -224,7 +226,7 @@ namespace KeyingTool
             imageList.Images.Add(KeyingTool.Properties.Resources.arrow);
             // help file initialize
             var currentPath = Application.ExecutablePath;   // It's a path string like "C:\\Program Files\\Selnorix OBTETOR Keying Bundle\\OBTETOR Keying Tool 2.0.1.4\\KeyingTool.exe"
-            var currentDirectoryPath = currentPath.Substring(0, currentPath.LastIndexOf('\\'));
+            var currentDirectoryPath = currentPath.Substring(0, currentPath.LastIndexOf(Path.DirectorySeparatorChar));
             var helpFilename = $"{currentDirectoryPath}\\{KeyingTool.Properties.Resources.HelpFilename}";
             if (!File.Exists(helpFilename))
                 helpFilename = $"{currentDirectoryPath}\\KeyingTool.chm";

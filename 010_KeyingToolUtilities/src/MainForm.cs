@@ -298,6 +298,9 @@ namespace KeyingToolUtilities
 
         public static void MakeFileWritable(string filename)
         {
+            // Windows access rules open the file to everyone; other platforms have none.
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT)
+                return;
             FileSecurity fileSecurity = File.GetAccessControl(filename);
             string account = (new SecurityIdentifier(WellKnownSidType.WorldSid, null).Translate(typeof(NTAccount)) as NTAccount).ToString();
             fileSecurity.AddAccessRule(new FileSystemAccessRule(account, FileSystemRights.FullControl, AccessControlType.Allow));

@@ -457,13 +457,17 @@ namespace KeyingToolUtilities
         FileStream s = new FileStream(System.Environment.GetEnvironmentVariable("TEMP") + "\\" + MruFileName, FileMode.OpenOrCreate);
         // Specify permissions
         FileSecurity fsec;
-        fsec = File.GetAccessControl(System.Environment.GetEnvironmentVariable("TEMP") + "\\" + MruFileName);
         // The access rule is written with the localised account name for the Everyone SID, so the
         // same code works on non-English Windows.
         SecurityIdentifier everyone = new SecurityIdentifier(WellKnownSidType.WorldSid, null);
         string Usr = (everyone.Translate(typeof(NTAccount)) as NTAccount).ToString();
-        fsec.AddAccessRule(new FileSystemAccessRule(Usr, FileSystemRights.FullControl, AccessControlType.Allow));
-        File.SetAccessControl(System.Environment.GetEnvironmentVariable("TEMP") + "\\" + MruFileName, fsec);
+        // Windows access rules open the file to everyone; other platforms have none.
+        if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+        {
+            fsec = File.GetAccessControl(System.Environment.GetEnvironmentVariable("TEMP") + "\\" + MruFileName);
+            fsec.AddAccessRule(new FileSystemAccessRule(Usr, FileSystemRights.FullControl, AccessControlType.Allow));
+            File.SetAccessControl(System.Environment.GetEnvironmentVariable("TEMP") + "\\" + MruFileName, fsec);
+        }
 
         Hashtable mruTable = null;
         try
@@ -518,9 +522,13 @@ namespace KeyingToolUtilities
         s = new FileStream(System.Environment.GetEnvironmentVariable("TEMP") + "\\" + MruFileName, FileMode.OpenOrCreate);
         // Specify permissions
         fsec = null;
-        fsec = File.GetAccessControl(System.Environment.GetEnvironmentVariable("TEMP") + "\\" + MruFileName);
-        fsec.AddAccessRule(new FileSystemAccessRule(Usr, FileSystemRights.FullControl, AccessControlType.Allow));
-        File.SetAccessControl(System.Environment.GetEnvironmentVariable("TEMP") + "\\" + MruFileName, fsec);
+        // Windows access rules open the file to everyone; other platforms have none.
+        if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+        {
+            fsec = File.GetAccessControl(System.Environment.GetEnvironmentVariable("TEMP") + "\\" + MruFileName);
+            fsec.AddAccessRule(new FileSystemAccessRule(Usr, FileSystemRights.FullControl, AccessControlType.Allow));
+            File.SetAccessControl(System.Environment.GetEnvironmentVariable("TEMP") + "\\" + MruFileName, fsec);
+        }
         formatter.Serialize(s, mruTable);
         s.Close();
         return;
@@ -549,11 +557,15 @@ namespace KeyingToolUtilities
         FileStream s = new FileStream(System.Environment.GetEnvironmentVariable("TEMP") + "\\" + MruFileName, FileMode.OpenOrCreate);
         // Specify permissions
         FileSecurity fsec;
-        fsec = File.GetAccessControl(System.Environment.GetEnvironmentVariable("TEMP") + "\\" + MruFileName);
-        SecurityIdentifier everyone = new SecurityIdentifier(WellKnownSidType.WorldSid, null);
-        string Usr = (everyone.Translate(typeof(NTAccount)) as NTAccount).ToString();
-        fsec.AddAccessRule(new FileSystemAccessRule(Usr, FileSystemRights.FullControl, AccessControlType.Allow));
-        File.SetAccessControl(System.Environment.GetEnvironmentVariable("TEMP") + "\\" + MruFileName, fsec);
+        // Windows access rules open the file to everyone; other platforms have none.
+        if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+        {
+            fsec = File.GetAccessControl(System.Environment.GetEnvironmentVariable("TEMP") + "\\" + MruFileName);
+            SecurityIdentifier everyone = new SecurityIdentifier(WellKnownSidType.WorldSid, null);
+            string Usr = (everyone.Translate(typeof(NTAccount)) as NTAccount).ToString();
+            fsec.AddAccessRule(new FileSystemAccessRule(Usr, FileSystemRights.FullControl, AccessControlType.Allow));
+            File.SetAccessControl(System.Environment.GetEnvironmentVariable("TEMP") + "\\" + MruFileName, fsec);
+        }
 
         Hashtable mruTable = new Hashtable();
         formatter.Serialize(s, mruTable);
@@ -588,11 +600,15 @@ namespace KeyingToolUtilities
         FileStream s = new FileStream(System.Environment.GetEnvironmentVariable("TEMP") + "\\" + MruFileName, FileMode.OpenOrCreate);
         // Specify permissions
         FileSecurity fsec;
-        fsec = File.GetAccessControl(System.Environment.GetEnvironmentVariable("TEMP") + "\\" + MruFileName);
-        SecurityIdentifier everyone = new SecurityIdentifier(WellKnownSidType.WorldSid, null);
-        string Usr = (everyone.Translate(typeof(NTAccount)) as NTAccount).ToString();
-        fsec.AddAccessRule(new FileSystemAccessRule(Usr, FileSystemRights.FullControl, AccessControlType.Allow));
-        File.SetAccessControl(System.Environment.GetEnvironmentVariable("TEMP") + "\\" + MruFileName, fsec);
+        // Windows access rules open the file to everyone; other platforms have none.
+        if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+        {
+            fsec = File.GetAccessControl(System.Environment.GetEnvironmentVariable("TEMP") + "\\" + MruFileName);
+            SecurityIdentifier everyone = new SecurityIdentifier(WellKnownSidType.WorldSid, null);
+            string Usr = (everyone.Translate(typeof(NTAccount)) as NTAccount).ToString();
+            fsec.AddAccessRule(new FileSystemAccessRule(Usr, FileSystemRights.FullControl, AccessControlType.Allow));
+            File.SetAccessControl(System.Environment.GetEnvironmentVariable("TEMP") + "\\" + MruFileName, fsec);
+        }
 
         Hashtable mruTable = null;
         mruTable = (Hashtable)formatter.Deserialize(s);

@@ -9,8 +9,13 @@ using Xunit;
 
 // Windows Forms under Mono is not safe across threads: these run one after another.
 [Collection("WinForms")]
-public class ViewerContainerTests
+public class ViewerContainerTests : IDisposable
 {
+    public void Dispose()
+    {
+        Application.Idle -= AnswerMessages;
+    }
+
     // The keyer answers the rulers tip when it shows.
     static void AnswerMessages(object sender, EventArgs e)
     {

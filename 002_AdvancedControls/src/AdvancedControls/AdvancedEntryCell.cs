@@ -44,7 +44,10 @@ namespace AdvancedControls
         {
             base.InitializeEditingControl(rowIndex, initialFormattedValue,
                 dataGridViewCellStyle);
-            ((DataGridView.EditingControl as AdvancedGridEditingControl) as AdvancedGridEditingControl).Enter += ctl_Enter;
+            // Mono's text box cell puts in its own editing control, which has no Enter handling of ours.
+            AdvancedGridEditingControl editingControl = DataGridView.EditingControl as AdvancedGridEditingControl;
+            if (editingControl != null)
+                editingControl.Enter += ctl_Enter;
         }
 
         public override bool KeyEntersEditMode(KeyEventArgs e)

@@ -24,6 +24,9 @@ namespace AdvancedControls
         /// Forces the text into uppercase or lowercase based on which character comes first
         /// </summary>
         AUTO,
+
+        // The names the data entry view uses.
+        None = MIXED, NoCapitalization = MIXED,
     }
     
     /// <summary>
@@ -43,6 +46,11 @@ namespace AdvancedControls
         /// Invalid that has been forcibly overriden
         /// </summary>
         OVERRIDDEN,
+
+        // The names the data entry view uses.
+        Inactive,
+        Valid = VALID, Invalid = INVALID, Overridden = OVERRIDDEN, Saved = OVERRIDDEN, Warning = OVERRIDDEN,
+        None = VALID, Unknown = VALID, Undefined = VALID, Normal = VALID,
     }
 
     /// <summary>
@@ -62,6 +70,10 @@ namespace AdvancedControls
         /// Marked as illegible
         /// </summary>
         ILLEGIBLE,
+
+        // Further states the data entry view uses. MarkedState is stored by name, so it takes no other names.
+        Inactive,
+        Spaces,
     }
 
     /// <summary>
@@ -81,6 +93,10 @@ namespace AdvancedControls
         /// Correction mode
         /// </summary>
         CORRECT,
+
+        // Further modes the data entry view uses.
+        NoMenus,
+        EditOnKeystrokeOrF2,
     }
     
     /// <summary>
@@ -100,6 +116,10 @@ namespace AdvancedControls
         /// Unaudited
         /// </summary>
         UNKNOWN, //for validation grid mode
+
+        // The names the data entry view uses.
+        Pending, AuditUnmodified, AuditModified, Flagged, BlankEntered,
+        None = UNKNOWN, Passed = PASS, Failed = FAIL,
     }
 
     /// <summary>

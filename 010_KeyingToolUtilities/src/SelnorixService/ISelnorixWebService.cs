@@ -2,7 +2,8 @@ namespace KeyingToolUtilities.SelnorixService {
     
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.ServiceModel.ServiceContractAttribute(Namespace="http://localhost/SelnorixWebService", ConfigurationName="SelnorixService.ISelnorixWebService")]
+    // The configuration name is the type's full name: Mono looks the endpoint's contract up by it.
+    [System.ServiceModel.ServiceContractAttribute(Namespace="http://localhost/SelnorixWebService", ConfigurationName="KeyingToolUtilities.SelnorixService.ISelnorixWebService")]
     public interface ISelnorixWebService {
         
         // CODEGEN: Generating message contract since the operation GetUserRole is neither RPC nor document wrapped.

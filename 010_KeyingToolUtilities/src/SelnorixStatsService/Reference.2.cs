@@ -18,7 +18,8 @@ namespace KeyingToolUtilities.SelnorixStatsService {
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.ServiceModel.ServiceContractAttribute(Namespace="http://localhost/SelnorixStatsService/", ConfigurationName="SelnorixStatsService.ISelnorixStatsWebService")]
+    // The configuration name is the type's full name: Mono looks the endpoint's contract up by it.
+    [System.ServiceModel.ServiceContractAttribute(Namespace="http://localhost/SelnorixStatsService/", ConfigurationName="KeyingToolUtilities.SelnorixStatsService.ISelnorixStatsWebService")]
     public interface ISelnorixStatsWebService {
         
         [System.ServiceModel.OperationContractAttribute(Action="http://localhost/SelnorixStatsService/SetUserRole", ReplyAction="*")]

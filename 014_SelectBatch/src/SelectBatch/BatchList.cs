@@ -79,6 +79,8 @@ namespace SelectBatch
             {
                 gettingStartedFile = Application.StartupPath + Path.DirectorySeparatorChar + "HTML_GettingStarted\\GettingStarted.htm";
             }
+            // The browser navigates only once it has its window (Mono's browser fails before).
+            IntPtr browserHandle = webBrowser1.Handle;
             webBrowser1.Url = new System.Uri(gettingStartedFile);
             this.webBrowser1.DocumentCompleted += new WebBrowserDocumentCompletedEventHandler(
                 WebBrowserUtilities.AutoHideScrollbarsBrowserGettingStartedOnDocumentCompleted);
@@ -960,7 +962,7 @@ namespace SelectBatch
 
             // first get all projects (dirs)
             List<string> projectDirs = Directory.GetDirectories(clsOBTETORDirectories.ProjectRootPath).ToList();
-            List<string> projectIds = projectDirs.Select(dir => dir.Substring(dir.LastIndexOf("\\") + 1)).ToList();
+            List<string> projectIds = projectDirs.Select(dir => dir.Substring(dir.LastIndexOf(Path.DirectorySeparatorChar) + 1)).ToList();
 
             // Lock on the catalog object
             lock (SyncLock.CatalogLockObject)
@@ -1352,8 +1354,8 @@ namespace SelectBatch
                 sorter.ColumnSortTypes.Add(2, ColumnSortType.String);
                 sorter.ColumnSortTypes.Add(3, ColumnSortType.String);
                 sorter.ColumnSortTypes.Add(4, ColumnSortType.String);
-                sorter.ColumnSortTypes.Add(5, ColumnSortType.Int);
-                sorter.ColumnSortTypes.Add(6, ColumnSortType.Date);
+                sorter.ColumnSortTypes.Add(5, ColumnSortType.Integer);
+                sorter.ColumnSortTypes.Add(6, ColumnSortType.DateTime);
                 sorter.ColumnSortTypes.Add(7, ColumnSortType.String);
 
                 listView.ListViewItemSorter = sorter;
@@ -2164,7 +2166,7 @@ namespace SelectBatch
                     }
                 }
                 // The table name is the enum name of the table type, "Single" here.
-                Result resultRow = new Result(sDocType, ConfigTableTypes.Single.ToString(), sColHeader, nTotalRecords, bUseAuditPercent, expQual, conf, confMargin, failAllowed, failCount, passCount, 0, colRecords);
+                Result resultRow = new Result(sDocType, ConfigManager.TableTypeText(ConfigTableTypes.Single), sColHeader, nTotalRecords, bUseAuditPercent, expQual, conf, confMargin, failAllowed, failCount, passCount, 0, colRecords);
                 resultList.Add(resultRow);
             }
             // ---- Line rows
@@ -2272,7 +2274,7 @@ namespace SelectBatch
 
                     }
                 }
-                Result resultRow = new Result(sDocType, ConfigTableTypes.Document.ToString(), sColHeader, nTotalRecords, bUseAuditPercent, expQual, conf, confMargin, failAllowed, failCount, passCount, 0, colRecords);
+                Result resultRow = new Result(sDocType, ConfigManager.TableTypeText(ConfigTableTypes.Document), sColHeader, nTotalRecords, bUseAuditPercent, expQual, conf, confMargin, failAllowed, failCount, passCount, 0, colRecords);
                 resultList.Add(resultRow);
             }
             return resultList;
@@ -3087,6 +3089,8 @@ namespace SelectBatch
                 // bRekey is set only in the arbitrator branch above.
                 LoadBatchXML(m_Batch.FilePath + @"\Batch.xml", bRekey);
 
+                ShowPartnerProgramSurvey(m_Batch.ConfigFilename);
+
                 RaiseBatchLoadedEvent();
 
                 if (m_Batch.KeyType == KeyType.Verification)
@@ -3637,13 +3641,14 @@ namespace SelectBatch
             this.listView.Font = null;
             this.listView.FullRowSelect = true;
             this.listView.GridLines = true;
+            // The groups are built from their header text: Mono cannot add a deserialized group that holds no items.
             this.listView.Groups.AddRange(new System.Windows.Forms.ListViewGroup[] {
-            ((System.Windows.Forms.ListViewGroup)(resources.GetObject("listView.Groups"))),
-            ((System.Windows.Forms.ListViewGroup)(resources.GetObject("listView.Groups1"))),
-            ((System.Windows.Forms.ListViewGroup)(resources.GetObject("listView.Groups2"))),
-            ((System.Windows.Forms.ListViewGroup)(resources.GetObject("listView.Groups3"))),
-            ((System.Windows.Forms.ListViewGroup)(resources.GetObject("listView.Groups4"))),
-            ((System.Windows.Forms.ListViewGroup)(resources.GetObject("listView.Groups5")))});
+            new System.Windows.Forms.ListViewGroup(resources.GetString("listView.Groups.Header"), System.Windows.Forms.HorizontalAlignment.Left) { Name = "lvgDataEntry" },
+            new System.Windows.Forms.ListViewGroup(resources.GetString("listView.Groups1.Header"), System.Windows.Forms.HorizontalAlignment.Left) { Name = "lvgDataEntryComplete" },
+            new System.Windows.Forms.ListViewGroup(resources.GetString("listView.Groups2.Header"), System.Windows.Forms.HorizontalAlignment.Left) { Name = "lvgArbitrate" },
+            new System.Windows.Forms.ListViewGroup(resources.GetString("listView.Groups3.Header"), System.Windows.Forms.HorizontalAlignment.Left) { Name = "lvgArbitrateComplete" },
+            new System.Windows.Forms.ListViewGroup(resources.GetString("listView.Groups4.Header"), System.Windows.Forms.HorizontalAlignment.Left) { Name = "lvgAudit" },
+            new System.Windows.Forms.ListViewGroup(resources.GetString("listView.Groups5.Header"), System.Windows.Forms.HorizontalAlignment.Left) { Name = "lvgAuditComplete" }});
             this.listView.HideSelection = false;
             this.listView.Name = "listView";
             this.listView.SmallImageList = this.imageList;

@@ -58,7 +58,7 @@ namespace SelectBatch
 
         private void OnLearnMoreClick(object sender, RoutedEventArgs e)
         {
-            KeyingToolUtilities.Utils.OpenUrlInBrowser(Properties.Resources.LearnMoreUrl);
+            MainForm.LaunchUrl(Properties.Resources.LearnMoreUrl);
         }
 
         private void OnCreateClick(object sender, RoutedEventArgs e)

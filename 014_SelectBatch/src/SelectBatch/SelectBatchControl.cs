@@ -24,7 +24,6 @@ using System.Xml.Serialization;
 using System.Xml.Xsl;
 using Interfaces;
 using ObvaLio;
-using ucVoting;
 
 using Application = System.Windows.Forms.Application;
 using Control = System.Windows.Forms.Control;
@@ -113,7 +112,7 @@ namespace SelectBatch
             InitSurveyItemContextMenu();
 
             // The survey list starts in the waiting state. The finish or logout handlers end it.
-            Wait(waitControl, surveyResultsListView);
+            Wait(waitControl, surveyResultsListView, true);
         }
 
         private void InitSurveyItemContextMenu()
@@ -145,7 +144,7 @@ namespace SelectBatch
         {
             if(surveyResultsListView.SelectedItems.Count > 0)
             {
-                Form parenForm = (MainForm.Instance);
+                Form parenForm = (Form)(MainForm.Instance);
                 ListViewItem selectedItem = surveyResultsListView.SelectedItems[0];
                 // The WPF window gets the main form as owner through its handle, so the modal
                 // dialog stays tied to the WinForms window.
@@ -341,7 +340,7 @@ namespace SelectBatch
                 sorter.ColumnSortTypes.Add(1, ColumnSortType.String);
                 sorter.ColumnSortTypes.Add(2, ColumnSortType.String);
                 sorter.ColumnSortTypes.Add(3, ColumnSortType.String);
-                sorter.ColumnSortTypes.Add(4, ColumnSortType.DateNormal);
+                sorter.ColumnSortTypes.Add(4, ColumnSortType.DateTime);
 
                 // And finally attach it to the listview
                 surveyResultsListView.ListViewItemSorter = sorter;
@@ -452,10 +451,10 @@ namespace SelectBatch
                 m_batchList.LogoutOfApplication();
                 
                 // Clear the news
-                webNews.Url = null;
+                webNews.Url = new Uri("about:blank");
 
                 // Clear the stats
-                webStats.Url = null;
+                webStats.Url = new Uri("about:blank");
 
                 // And clear our batches too
                 m_batchList.Clear();
@@ -808,7 +807,7 @@ namespace SelectBatch
 
         private void SurveyManagerOnStartFeedbackListUpdate(object sender, EventArgs eventArgs)
         {
-            Wait(waitControl, surveyResultsListView);
+            Wait(waitControl, surveyResultsListView, true);
         }
 
         /// <summary>
@@ -1291,7 +1290,7 @@ namespace SelectBatch
         /// </summary>
         public void NotifyNeedsReload()
         {
-            webNews.Url = null;
+            webNews.Url = new Uri("about:blank");
 
             if (m_Batch.IsBatchLoaded)
             {
@@ -1563,7 +1562,7 @@ namespace SelectBatch
                             {
                                 // become an arbitrator
                                 Guid userID = Auth.Singleton.SelnorixUserID;
-                                MainForm.StatsServer.SetUserRole(userID, batchRole.Arbitrator);
+                                MainForm.StatsServer.SetUserRole(userID, batchRole.Arbiter);
 
                                 Auth.Singleton.SetArbitratorRole();
                                 RefreshStats();
@@ -1622,7 +1621,7 @@ namespace SelectBatch
         /// </summary>
         private async Task RefreshStats()
         {
-            Wait(waitStatisticsControl, webStats);
+            Wait(waitStatisticsControl, webStats, true);
             string htmlFile = await WriteStatsHTML();
             Wait(waitStatisticsControl, webStats, false);
             if (File.Exists(htmlFile))
@@ -1731,7 +1730,6 @@ namespace SelectBatch
             webNews.MinimumSize = new Size(20, 20);
             webNews.Name = "webNews";
             webNews.TabIndex = 6;
-            webNews.Url = new Uri("", UriKind.Relative);
             webNews.Navigating += webNews_Navigating;
             //
             // webStats
@@ -1746,7 +1744,6 @@ namespace SelectBatch
             webStats.ScriptErrorsSuppressed = true;
             webStats.Size = new Size(310, 397);
             webStats.TabIndex = 7;
-            webStats.Url = new Uri("", UriKind.Relative);
             webStats.WebBrowserShortcutsEnabled = false;
             webStats.Navigating += webStats_Navigating;
             //

@@ -7,6 +7,7 @@ using System.Drawing.Drawing2D;
 
 using KeyingToolUtilities;
 using Newtonsoft.Json;
+using SelnorixStatsService = KeyingToolUtilities.SelnorixStatsService;
 
 
 namespace SelectBatch

@@ -1,0 +1,65 @@
+using System;
+using System.Configuration;
+using System.Windows.Forms;
+using KeyingToolUtilities;
+using KeyingToolUtilities.SelnorixService;
+
+/// <summary>
+/// What the tests put in MainForm.Instance in place of the program's main window: the settings
+/// the select-batch view reads and the web service client (null when the test runs offline).
+/// </summary>
+public class MainWindowDouble : IMainForm
+{
+    public MainWindowDouble(SelnorixWebServiceClient server = null)
+    {
+        Server = server;
+    }
+
+    public ApplicationSettingsBase AppSettings { get; } = new TestSettings();
+    public SelnorixWebServiceClient Server { get; }
+    public string StagingUrl => string.Empty;
+    public string ViewMessage { get; set; } = string.Empty;
+
+    public bool IsBatchLoaded() => false;
+    public bool DocTypeHasNoEntryFields(string docType) => false;
+    public bool RequestNextDocument() => false;
+    public bool RequestPreviousDocument() => false;
+    public void StartNewBatch() { }
+    public void HandleDuplicate() { }
+    public void HandleProjectClose(bool forced) { }
+    public void ResetAppTitle() { }
+    public void SetHelpKeyword(string keyword) { }
+    public void GetProjectAnswers(string prjId) { }
+    public string GetLaunchLinkURL(string linkName) => "about:blank";
+    public void LaunchLinkURL(string linkName) { }
+    public void ViewOnlineHelp() { }
+    public void ViewOnlineGuidelines() { }
+    public void ViewOnlineTutorial() { }
+    public void ViewGettingStartedGuide() { }
+
+    /// <summary>The menu items the sign-in and sign-out update, named as in the main window.</summary>
+    public static AutoStateMenuStrip Menu()
+    {
+        var menu = new AutoStateMenuStrip();
+        menu.Items.Add(new ToolStripMenuItem { Name = "logoutMenuItem2" });
+        menu.Items.Add(new ToolStripLabel { Name = "logoutWelcome" });
+        return menu;
+    }
+
+    /// <summary>The settings the view reads; kept in memory only.</summary>
+    public class TestSettings : ApplicationSettingsBase
+    {
+        [UserScopedSetting, DefaultSettingValue("")] public string UserName { get => (string)this["UserName"]; set => this["UserName"] = value; }
+        [UserScopedSetting, DefaultSettingValue("")] public string Password { get => (string)this["Password"]; set => this["Password"] = value; }
+        [UserScopedSetting, DefaultSettingValue("")] public string ApplicationLanguage { get => (string)this["ApplicationLanguage"]; set => this["ApplicationLanguage"] = value; }
+        [UserScopedSetting, DefaultSettingValue("")] public string PartnerProjects { get => (string)this["PartnerProjects"]; set => this["PartnerProjects"] = value; }
+        [UserScopedSetting, DefaultSettingValue("False")] public bool UseProjectLanguage { get => (bool)this["UseProjectLanguage"]; set => this["UseProjectLanguage"] = value; }
+        [UserScopedSetting, DefaultSettingValue("False")] public bool MigrateProjectsFromOldVersion { get => (bool)this["MigrateProjectsFromOldVersion"]; set => this["MigrateProjectsFromOldVersion"] = value; }
+        [UserScopedSetting, DefaultSettingValue("False")] public bool ShowAutoSubmitMessage { get => (bool)this["ShowAutoSubmitMessage"]; set => this["ShowAutoSubmitMessage"] = value; }
+        [UserScopedSetting, DefaultSettingValue("True")] public bool ShowActiveMsg { get => (bool)this["ShowActiveMsg"]; set => this["ShowActiveMsg"] = value; }
+
+        public override void Save()
+        {
+        }
+    }
+}
