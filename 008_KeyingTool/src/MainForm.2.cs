@@ -561,7 +561,7 @@ namespace KeyingTool
             if (securityElement != null)
             {
                 // Lets the client accept responses that carry no security header.
-                securityElement.EnableUnsecuredResponse = true;
+                AcceptUnsecuredResponse(securityElement);
             }
 
             // The initializer reads these timeouts from the configured binding before the new
@@ -574,6 +574,14 @@ namespace KeyingTool
                 ReceiveTimeout = m_webService.Endpoint.Binding.ReceiveTimeout
             };
 
+        }
+
+        // Kept out of GenerateSelnorixService: Mono lacks this property and fails the whole method
+        // that names it, which would stop every client where no security element is configured.
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private static void AcceptUnsecuredResponse(SecurityBindingElement securityElement)
+        {
+            securityElement.EnableUnsecuredResponse = true;
         }
 
         private CustomBinding CreateCustomBinding()
