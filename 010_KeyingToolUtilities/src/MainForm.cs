@@ -126,7 +126,7 @@ namespace KeyingToolUtilities
 
                     BindingElementCollection bindingElements = s_StatsServer.Endpoint.Binding.CreateBindingElements();
                     bindingElements.Remove<HttpTransportBindingElement>();
-                    bindingElements.Add(new HttpsTransportBindingElement());
+                    bindingElements.Add(new HttpsTransportBindingElement { KeepAliveEnabled = false });
                     s_StatsServer.Endpoint.Binding = new CustomBinding(bindingElements);
                 }
                 return s_StatsServer;

@@ -24,7 +24,8 @@ public class MainWindowDouble : IMainForm
     public bool DocTypeHasNoEntryFields(string docType) => false;
     public bool RequestNextDocument() => false;
     public bool RequestPreviousDocument() => false;
-    public void StartNewBatch() { }
+    public int BatchesStarted { get; private set; }
+    public void StartNewBatch() { BatchesStarted++; }
     public void HandleDuplicate() { }
     public void HandleProjectClose(bool forced) { }
     public void ResetAppTitle() { }

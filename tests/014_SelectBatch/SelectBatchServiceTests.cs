@@ -8,17 +8,20 @@ using System.ServiceModel;
 using System.ServiceModel.Channels;
 using System.Windows.Forms;
 using Interfaces;
+using JalraBex;
 using KeyingToolUtilities;
 using KeyingToolUtilities.SelnorixService;
 using ObvaLio;
 using RenmeNix;
 using SelectBatch;
 using Xunit;
+using KTDataManager;
 using DC = SelectBatch.Properties.Resources;
 
 /// <summary>
-/// Sign-in, download, cancel and submit through the select-batch view against the running
-/// stand-in services (stubs/start-standin.sh). Each test signs in a new user.
+/// Sign-in, download, open, cancel, submit and voting through the select-batch view against the
+/// running stand-in services (stubs/start-standin.sh, default output folder). Each test signs in a
+/// new user; each download takes one of the stand-in's image sets.
 /// </summary>
 [Collection("SelectBatchServiceTests")]
 public class SelectBatchServiceTests : IDisposable
@@ -81,12 +84,23 @@ public class SelectBatchServiceTests : IDisposable
         Application.Idle += onIdle;
     }
 
+    private const string Sweden = "Sweden, household examinations 1890";
+    private const string Germany = "Germany, church book baptisms 1875";
+
+    /// <summary>Where the stand-in keeps what the client sent (start-standin.sh's default).</summary>
+    private static readonly string StandInOutput = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), ".local/share/selnorix-standin");
+
     private SelectBatchControl ShowView(IMainForm main)
     {
+        // The parts MainForm.InitializeView hands every view.
         var view = new SelectBatchControl
         {
             AppSettings = main.AppSettings,
             Batch = new BatchInfo(),
+            BatchData = new DataManager(),
+            BatchDataA = new DataManager(),
+            BatchDataB = new DataManager(),
+            ConfigData = new ConfigManager(),
             MainMenu = MainWindowDouble.Menu(),
             ImageViewer = new ImageViewerControl(),
             Dock = DockStyle.Fill
@@ -102,6 +116,239 @@ public class SelectBatchServiceTests : IDisposable
         m_window.Show();
         Application.DoEvents();
         return view;
+    }
+
+    private static void PumpUntil(Func<bool> done)
+    {
+        var watch = Stopwatch.StartNew();
+        while (!done() && watch.Elapsed < TimeSpan.FromSeconds(30))
+        {
+            Application.DoEvents();
+            System.Threading.Thread.Sleep(20);
+        }
+    }
+
+    /// <summary>
+    /// Signs user in as the next start after a first sign-in does (terms accepted, credentials
+    /// stored) and waits for the batch list.
+    /// </summary>
+    private SelectBatchControl SignedIn(string user, out MainWindowDouble main)
+    {
+        SelnorixWebServiceClient server = Client();
+        server.ClientCredentials.UserName.UserName = user;
+        server.ClientCredentials.UserName.Password = "secret";
+        server.SetTCAcceptedDate3((int)SourceType.GenealogySociety, "Rydaholm", "SE");
+        main = new MainWindowDouble(server);
+        MainForm.Instance = main;
+        main.AppSettings["UserName"] = SecurityHelper.EncryptString(user);
+        main.AppSettings["Password"] = SecurityHelper.EncryptString("secret");
+        m_window?.Dispose();
+        SelectBatchControl view = ShowView(main);
+        bool exit;
+        view.LoadForm(out exit);
+        Assert.False(exit);
+        PumpUntil(() => !Worker(view).IsBusy);
+        return view;
+    }
+
+    private static System.ComponentModel.BackgroundWorker Worker(SelectBatchControl view)
+    {
+        return Field<System.ComponentModel.BackgroundWorker>(view.TopPanelControl, "backgroundWorker");
+    }
+
+    private static ListViewItem[] BatchItems(SelectBatchControl view)
+    {
+        return Field<ListView>(view.TopPanelControl, "listView").Items.Cast<ListViewItem>().ToArray();
+    }
+
+    private static void Press(SelectBatchControl view, string button)
+    {
+        Field<Button>(view.TopPanelControl, button).PerformClick();
+        PumpUntil(() => !Worker(view).IsBusy);
+        Application.DoEvents();
+    }
+
+    /// <summary>Opens the download dialog; in it, choose does what the user does.</summary>
+    private void Download(SelectBatchControl view, Action<frmProjects> choose)
+    {
+        Answer<frmProjects>(choose);
+        Press(view, "btnDownloadRefresh");
+    }
+
+    /// <summary>Downloads one batch of the named project from the dialog's keying list.</summary>
+    private void Download(SelectBatchControl view, string project)
+    {
+        Download(view, dialog =>
+        {
+            Field<ListView>(dialog, "lvKeying").Items.Cast<ListViewItem>().Single(i => i.Text == project).Selected = true;
+            Field<Button>(dialog, "btnDownload").PerformClick();
+        });
+    }
+
+    [Fact]
+    public void DownloadedBatchIsListedAndOpensAfterTheSocietyIsChosen()
+    {
+        MainWindowDouble main;
+        SelectBatchControl view = SignedIn(m_user, out main);
+        string[] projects = null;
+        Download(view, dialog =>
+        {
+            projects = Field<ListView>(dialog, "lvKeying").Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
+            Field<ListView>(dialog, "lvKeying").Items.Cast<ListViewItem>().Single(i => i.Text == Sweden).Selected = true;
+            Field<Button>(dialog, "btnDownload").PerformClick();
+        });
+
+        Assert.Equal(new[] { Germany, Sweden }, projects.OrderBy(p => p));
+        ListViewItem item = BatchItems(view).Single();
+        var record = (BatchRecord)item.Tag;
+        Assert.Equal("SE-HFL-1890", record.projectID);
+        Assert.True(item.Selected);
+        Assert.Equal(DC.NotStarted, item.SubItems[4].Text);
+        Assert.Equal("lvgDataEntry", item.Group.Name);
+        string images = clsOBTETORDirectories.ImagePath(m_user, record.projectID) + "\\" + record.batchID;
+        Assert.Equal(record.documentCount, Directory.GetFiles(images).Length);
+        Assert.True(File.Exists(clsOBTETORDirectories.ProjectPath(m_user, record.projectID) + "\\SE-HFL-1890_Config.xml"));
+
+        string society = null;
+        Answer<frmSocity>(dialog =>
+        {
+            var first = (RadioButton)Field<Panel>(dialog, "pnlOptions").Controls[0];
+            first.Checked = true;
+            society = first.Text;
+            Field<Button>(dialog, "btnSubmit").PerformClick();
+        });
+        Press(view, "btnOpen");
+
+        Assert.Equal(1, main.BatchesStarted);
+        Assert.True(view.Batch.IsBatchLoaded);
+        Assert.Equal(record.batchID, view.Batch.BatchID);
+        Assert.Equal(KeyType.Keying, view.Batch.KeyType);
+        Assert.Equal(record.documentCount, view.Batch.ImageNames.Count - 1);
+        Assert.Equal("Household", view.Batch.DocTypes[1]);
+        Assert.Equal(view.Batch.ConfigFilename, view.ConfigData.ConfigFilename);
+        // The society went to the service, which then asks no more; the settings remember it.
+        Assert.Equal("Rydaholms hembygdsförening", society);
+        int count;
+        Assert.Empty(main.Server.GetSocietyListForProject(record.projectID, out count));
+        Assert.Contains("SE-HFL-1890;", (string)main.AppSettings["PartnerProjects"]);
+    }
+
+    [Fact]
+    public void SubmitUploadsTheCompletedBatchWithItsStatsAndDropsIt()
+    {
+        MainWindowDouble main;
+        SelectBatchControl view = SignedIn(m_user, out main);
+        Download(view, Germany);
+        var record = (BatchRecord)BatchItems(view).Single().Tag;
+        Press(view, "btnOpen");
+        // Keyed to the end, as the data entry view leaves it.
+        for (int doc = 1; doc <= record.documentCount; doc++)
+        {
+            view.BatchData.SetDocComplete(doc, true);
+        }
+        view.BatchData.SaveBatch();
+        ((BatchList)view.TopPanelControl).RefreshBatchList(string.Empty);
+        PumpUntil(() => !Worker(view).IsBusy);
+        Assert.Equal(DC.Done, BatchItems(view).Single().SubItems[4].Text);
+
+        Answer<frmMessage>(dialog => dialog.DialogResult = DialogResult.Yes);
+        Press(view, "btnSubmitClose");
+        PumpUntil(() => BatchItems(view).Length == 0);
+
+        Assert.Empty(BatchItems(view));
+        Assert.False(view.Batch.IsBatchLoaded);
+        Assert.False(Directory.Exists(clsOBTETORDirectories.BatchesPath(m_user, record.projectID) + "\\" + record.batchID));
+        string uploaded = Path.Combine(StandInOutput, "batches", record.batchID.ToString());
+        Assert.Contains("complete=\"true\"", File.ReadAllText(Path.Combine(uploaded, "Batch.xml")));
+        Assert.Contains(record.batchName, File.ReadAllText(Path.Combine(uploaded, record.batchName + "-stats.xml")));
+        // A batch once completed is not handed out again.
+        Assert.DoesNotContain(main.Server.GetCancelledBatches(batchOP.Key, out int err), c => c.batchInstanceID == record.batchID);
+    }
+
+    [Fact]
+    public void BatchTheServiceCancelledIsDroppedAndAnotherUserTakesItOver()
+    {
+        MainWindowDouble main;
+        SelectBatchControl view = SignedIn(m_user, out main);
+        Download(view, Germany);
+        var record = (BatchRecord)BatchItems(view).Single().Tag;
+        string folder = clsOBTETORDirectories.BatchesPath(m_user, record.projectID) + "\\" + record.batchID;
+        Assert.True(Directory.Exists(folder));
+
+        // Cancelled on the service's side, not in this program: the download dialog drops it.
+        main.Server.CancelBatch(record.batchID, BatchCancelReason.PoorImageQuality, "faded ink");
+        Download(view, dialog => dialog.DialogResult = DialogResult.Cancel);
+
+        Assert.False(Directory.Exists(folder));
+        Assert.Empty(BatchItems(view));
+
+        // The next user finds it on the cancelled tab, with the reason, and takes it over.
+        string explanation = null;
+        string other = "kt" + Guid.NewGuid().ToString("N").Substring(0, 12);
+        Auth.Singleton.Logout();
+        view = SignedIn(other, out main);
+        Download(view, dialog =>
+        {
+            Field<TabControl>(dialog, "tabControl").SelectedTab = Field<TabPage>(dialog, "tpCancelled");
+            ListViewItem cancelled = Field<ListView>(dialog, "lvCancelled").Items.Cast<ListViewItem>().Single(i => ((CancelBatchRecord)i.Tag).batchInstanceID == record.batchID);
+            explanation = cancelled.SubItems[2].Text;
+            cancelled.Selected = true;
+            Field<Button>(dialog, "btnDownload").PerformClick();
+        });
+        Directory.Delete(Path.Combine(clsOBTETORDirectories.ProjectRootPath, record.projectID, other), true);
+
+        Assert.Equal("PoorImageQuality: faded ink", explanation);
+        ListViewItem taken = BatchItems(view).Single();
+        Assert.Equal(record.batchName, taken.Text);
+        Assert.NotEqual(record.batchID, ((BatchRecord)taken.Tag).batchID);
+    }
+
+    [Fact]
+    public void VotingSpendsTheCreditsOfTheKeyedRecordsOnTheChosenOption()
+    {
+        // Setup: a signed-in user who has returned a batch with the records of a first keying.
+        SelnorixWebServiceClient server = Client();
+        server.ClientCredentials.UserName.UserName = m_user;
+        server.ClientCredentials.UserName.Password = "secret";
+        server.SetTCAcceptedDate3((int)SourceType.GenealogySociety, "Rydaholm", "SE");
+        var main = new MainWindowDouble(server);
+        MainForm.Instance = main;
+        Assert.True(Auth.Singleton.TryRestoreConnection(m_user, "secret"));
+        var download = new frmProjects { UserName = m_user, DownloadMax = 1 };
+        Assert.Equal(1, download.DownloadBatches("DE-KB-1875", batchOP.Key, 1));
+        var catalog = new System.Data.DataSet();
+        catalog.ReadXml(clsOBTETORDirectories.ProjectPath(m_user, "DE-KB-1875", false) + "\\DE-KB-1875_config_local.xml");
+        long batchId = long.Parse((string)catalog.Tables["Batch"].Rows[0]["BatchID"]);
+        string keyed = Path.Combine(Path.GetDirectoryName(SourceFile()), "..", "..", "stubs", "SelnorixStandIn", "data", "projects", "SE-HFL-1890", "imagesets", "HFL1890_0001", "BatchA.xml");
+        int result;
+        Assert.True(main.Server.UploadBatchData(batchId, File.ReadAllBytes(keyed), out result));
+        main.Server.CompleteBatch(batchId);
+
+        Guid id = Auth.Singleton.SelnorixUserID;
+        var voting = new ucVotingControl();
+        m_window = new Form();
+        m_window.Controls.Add(voting);
+        m_window.Show();
+        voting.LoadVotingControl(MainForm.StatsServer.GetUserVoteInfo(id));
+        var options = Field<TableLayoutPanel>(voting, "pnlVote").Controls.OfType<RadioButton>().ToArray();
+        int before = MainForm.StatsServer.GetUserVoteInfo(id).surveyOptions.Single(o => o.surveyOptionID == 2).voteCount;
+        Assert.Equal(2, options.Length);
+        string message = null;
+        Answer<Form>(box => { message = box.Text; box.DialogResult = DialogResult.OK; });
+        options[1].PerformClick();
+        Field<Button>(voting, "_btnVote").PerformClick();
+
+        var after = MainForm.StatsServer.GetUserVoteInfo(id);
+        Assert.Equal(0, after.userAvailableVoteCount);
+        Assert.Equal(before + 1, after.surveyOptions.Single(o => o.surveyOptionID == 2).voteCount);
+        Assert.Equal(DC.Vote_Title, message);
+        // With no credits left the control shows the results.
+        Assert.True(Field<TableLayoutPanel>(voting, "pnlResults").Visible);
+    }
+
+    private static string SourceFile([System.Runtime.CompilerServices.CallerFilePath] string path = null)
+    {
+        return path;
     }
 
     [Fact]
