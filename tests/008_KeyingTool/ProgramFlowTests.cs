@@ -1,0 +1,231 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.ServiceModel.Channels;
+using System.Windows.Forms;
+using AdvancedControls;
+using EnterData;
+using KeyingToolUtilities;
+using KeyingToolUtilities.SelnorixService;
+using RenmeNix;
+using SelectBatch;
+using Xunit;
+
+/// <summary>
+/// The whole flow through the program as its executable runs it: Program.Main, run on the test's
+/// thread, against the stand-in (stubs/start-standin.sh, default output folder). It runs after the
+/// web service tests and before the tests that open documents without the program (tests/AssemblyInfo.cs).
+/// </summary>
+[Collection("ProgramFlow")]
+public class ProgramFlowTests
+{
+    readonly string m_user = "kt" + Guid.NewGuid().ToString("N").Substring(0, 12);
+
+    static readonly string StandInOutput = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), ".local/share/selnorix-standin");
+
+    static void PumpUntil(Func<bool> done)
+    {
+        var watch = Stopwatch.StartNew();
+        while (!done() && watch.Elapsed < TimeSpan.FromSeconds(30))
+        {
+            Application.DoEvents();
+            System.Threading.Thread.Sleep(20);
+        }
+    }
+
+    static T Find<T>(Control parent, string name = null) where T : Control
+    {
+        return All(parent).OfType<T>().First(c => name == null || c.Name == name);
+    }
+
+    static System.Collections.Generic.IEnumerable<Control> All(Control parent)
+    {
+        foreach (Control child in parent.Controls)
+        {
+            yield return child;
+            foreach (Control grandChild in All(child))
+                yield return grandChild;
+        }
+    }
+
+    static ToolStripItem Item(KeyingTool.MainForm form, string name)
+    {
+        return Items(form.MainMenu.Items).Single(i => i.Name == name);
+    }
+
+    static System.Collections.Generic.IEnumerable<ToolStripItem> Items(ToolStripItemCollection items)
+    {
+        foreach (ToolStripItem item in items)
+        {
+            yield return item;
+            if (item is ToolStripDropDownItem)
+                foreach (ToolStripItem child in Items(((ToolStripDropDownItem)item).DropDownItems))
+                    yield return child;
+        }
+    }
+
+    static T Field<T>(object owner, string name)
+    {
+        return (T)owner.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(owner);
+    }
+
+    /// <summary>What the user answers in the program's dialogs while the flow runs.</summary>
+    void AnswerDialogs(object sender, EventArgs e)
+    {
+        Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Modal);
+        if (dialog is frmLogin)
+        {
+            Field<TextBox>(dialog, "txtUserName").Text = m_user;
+            Field<TextBox>(dialog, "txtPassword").Text = "secret";
+            Field<Button>(dialog, "btnConnect").PerformClick();
+        }
+        else if (dialog is frmProjects)
+        {
+            Field<ListView>(dialog, "lvKeying").Items.Cast<ListViewItem>().Single(i => i.Text == "Germany, church book baptisms 1875").Selected = true;
+            Field<Button>(dialog, "btnDownload").PerformClick();
+        }
+        else if (dialog is frmMessage || dialog?.GetType().Name == "MessageBoxForm")
+        {
+            // Go on: close the batch, no records on this page, submit.
+            dialog.DialogResult = DialogResult.Yes;
+        }
+        else if (dialog is frmAutoSubmit)
+        {
+            dialog.DialogResult = DialogResult.OK;
+        }
+    }
+
+    /// <summary>No stored credentials: the program asks for them when it starts.</summary>
+    static void ForgetStoredUser()
+    {
+        var settings = (System.Configuration.ApplicationSettingsBase)typeof(KeyingTool.MainForm).Assembly
+            .GetType("KeyingTool.Properties.Settings").GetProperty("Default").GetValue(null);
+        settings["UserName"] = string.Empty;
+        settings["Password"] = string.Empty;
+        settings.Save();
+    }
+
+    [Fact]
+    public void SignInGetABatchKeyItCloseReopenSubmitAndExit()
+    {
+        // The terms were accepted on the service before.
+        var server = new SelnorixWebServiceClient("SelnorixAmazon");
+        BindingElementCollection elements = server.Endpoint.Binding.CreateBindingElements();
+        elements.Find<MessageEncodingBindingElement>().MessageVersion = MessageVersion.Soap12;
+        server.Endpoint.Binding = new CustomBinding(elements);
+        server.ClientCredentials.UserName.UserName = m_user;
+        server.ClientCredentials.UserName.Password = "secret";
+        server.SetTCAcceptedDate3((int)SourceType.GenealogySociety, "Rydaholm", "SE");
+        server.Close();
+        ForgetStoredUser();
+        Auth.Singleton.Logout();
+
+        Exception failure = null;
+        KeyingTool.MainForm main = null;
+        BatchRecord record = null;
+        EventHandler drive = null;
+        drive = (s, e) =>
+        {
+            main = Application.OpenForms.OfType<KeyingTool.MainForm>().FirstOrDefault(f => f.Visible);
+            if (main == null || Application.OpenForms.Cast<Form>().Any(f => f.Modal))
+                return;
+            Application.Idle -= drive;
+            try
+            {
+                record = Flow(main);
+            }
+            catch (Exception ex)
+            {
+                failure = ex;
+            }
+            finally
+            {
+                Item(main, "exitToolStripMenuItem").PerformClick();
+            }
+        };
+        Application.Idle += AnswerDialogs;
+        Application.Idle += drive;
+        try
+        {
+            AppDomain.CurrentDomain.ExecuteAssembly(typeof(KeyingTool.MainForm).Assembly.Location);
+        }
+        finally
+        {
+            Application.Idle -= AnswerDialogs;
+            Application.Idle -= drive;
+            ForgetStoredUser();
+            Auth.Singleton.Logout();
+        }
+
+        if (failure != null)
+            throw new Xunit.Sdk.XunitException(failure.ToString());
+        // Exit ended Program.Main with the main window closed.
+        Assert.True(main.IsDisposed);
+        // The service holds the keyed value and the statistics.
+        string uploaded = Path.Combine(StandInOutput, "batches", record.batchID.ToString());
+        Assert.Contains("Value=\"1874\"", File.ReadAllText(Path.Combine(uploaded, "Batch.xml")));
+        Assert.True(File.Exists(Path.Combine(uploaded, record.batchName + "-stats.xml")));
+    }
+
+    BatchRecord Flow(KeyingTool.MainForm main)
+    {
+        // Signed in through the login dialog; the Select Batch view shows.
+        Assert.Equal(m_user, Auth.Singleton.UserName);
+        var select = Find<SelectBatchControl>(main);
+        var enter = Find<EnterFlexDataControl>(main);
+        var batches = (BatchList)select.TopPanelControl;
+        var list = Field<ListView>(batches, "listView");
+        var worker = Field<System.ComponentModel.BackgroundWorker>(batches, "backgroundWorker");
+        PumpUntil(() => !worker.IsBusy);
+
+        // Get a batch.
+        Field<Button>(batches, "btnDownloadRefresh").PerformClick();
+        PumpUntil(() => list.Items.Count == 1 && !worker.IsBusy);
+        var record = (BatchRecord)list.Items[0].Tag;
+        Assert.Equal(2, record.documentCount);
+
+        // Open it: the data entry view shows its first page.
+        Field<Button>(batches, "btnOpen").PerformClick();
+        PumpUntil(() => enter.Visible);
+        Assert.True(enter.Visible);
+        Assert.Equal(1, select.Batch.CurrentDocIndex);
+
+        // The image menu reaches the viewer.
+        var viewer = Find<ObvaLio.ImageViewerControl>(main);
+        float zoom = viewer.ZoomPercent;
+        Item(main, "zoomInToolStripMenuItem").PerformClick();
+        Assert.True(viewer.ZoomPercent > zoom);
+
+        // Key a birth year into the first record, go to the next page.
+        var grid = Find<AdvancedDataGridView>(enter.Sections[0], "dgDetail");
+        grid.Focus();
+        grid.CurrentCell = grid[1, 0];
+        grid.BeginEdit(true);
+        grid.EditingControl.Text = "1874";
+        grid.EndEdit();
+        Application.DoEvents();
+        Item(main, "nextNavToolStripMenuItem").PerformClick();
+        Application.DoEvents();
+        Assert.Equal(2, select.Batch.CurrentDocIndex);
+
+        // Close the batch: it is saved and the Select Batch view shows again.
+        Item(main, "closeBatchToolStripMenuItem").PerformClick();
+        PumpUntil(() => select.Visible && list.Items.Count == 1 && !worker.IsBusy);
+        Assert.True(select.Visible);
+        Assert.False(select.Batch.IsBatchLoaded);
+        string batchFile = clsOBTETORDirectories.BatchesPath(m_user, record.projectID) + "\\" + record.batchID + "\\Batch.xml";
+        Assert.Contains("Value=\"1874\"", File.ReadAllText(batchFile));
+
+        // Reopen it on the page left; nothing on it to key: the batch is submitted.
+        list.Items[0].Selected = true;
+        Field<Button>(batches, "btnOpen").PerformClick();
+        PumpUntil(() => enter.Visible);
+        Assert.Equal(2, select.Batch.CurrentDocIndex);
+        Item(main, "nextNavToolStripMenuItem").PerformClick();
+        PumpUntil(() => select.Visible && list.Items.Count == 0 && !worker.IsBusy);
+        Assert.Empty(list.Items);
+        Assert.False(Directory.Exists(Path.GetDirectoryName(batchFile)));
+        return record;
+    }
+}
