@@ -135,11 +135,17 @@ public class MainFormServiceTests : IDisposable
     }
 
     [Fact]
-    public void MenusOpenOptionsResizeShowAboutAndBuildHelpLinksFromTheStatsService()
+    public void MenusOpenOptionsKeepAChangeResizeShowAboutAndBuildHelpLinksFromTheStatsService()
     {
         Item("optionsToolStripMenuItem").PerformClick();
         var options = Application.OpenForms.OfType<frmOptions>().Single();
         Assert.True(options.Visible);
+        // A font size chosen there is kept in the settings.
+        var fontSize = (ComboBox)typeof(frmOptions).GetField("cbFontSize", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(options);
+        object before = m_form.AppSettings["FontSize"];
+        fontSize.SelectedIndex = 2;
+        Assert.Equal(12f, m_form.AppSettings["FontSize"]);
+        m_form.AppSettings["FontSize"] = before;
         options.Hide();
 
         Item("x600ToolStripMenuItem").PerformClick();

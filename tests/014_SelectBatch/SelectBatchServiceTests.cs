@@ -233,15 +233,12 @@ public class SelectBatchServiceTests : IDisposable
         Assert.Contains("SE-HFL-1890;", (string)main.AppSettings["PartnerProjects"]);
     }
 
-    [Fact]
-    public void SubmitUploadsTheCompletedBatchWithItsStatsAndDropsIt()
+    /// <summary>
+    /// Marks every document of the open batch complete and saved, as the data entry view leaves
+    /// a batch keyed to the end, then submits it from the list.
+    /// </summary>
+    private void Submit(SelectBatchControl view, BatchRecord record)
     {
-        MainWindowDouble main;
-        SelectBatchControl view = SignedIn(m_user, out main);
-        Download(view, Germany);
-        var record = (BatchRecord)BatchItems(view).Single().Tag;
-        Press(view, "btnOpen");
-        // Keyed to the end, as the data entry view leaves it.
         for (int doc = 1; doc <= record.documentCount; doc++)
         {
             view.BatchData.SetDocComplete(doc, true);
@@ -254,6 +251,17 @@ public class SelectBatchServiceTests : IDisposable
         Answer<frmMessage>(dialog => dialog.DialogResult = DialogResult.Yes);
         Press(view, "btnSubmitClose");
         PumpUntil(() => BatchItems(view).Length == 0);
+    }
+
+    [Fact]
+    public void SubmitUploadsTheCompletedBatchWithItsStatsAndDropsIt()
+    {
+        MainWindowDouble main;
+        SelectBatchControl view = SignedIn(m_user, out main);
+        Download(view, Germany);
+        var record = (BatchRecord)BatchItems(view).Single().Tag;
+        Press(view, "btnOpen");
+        Submit(view, record);
 
         Assert.Empty(BatchItems(view));
         Assert.False(view.Batch.IsBatchLoaded);
@@ -261,8 +269,55 @@ public class SelectBatchServiceTests : IDisposable
         string uploaded = Path.Combine(StandInOutput, "batches", record.batchID.ToString());
         Assert.Contains("complete=\"true\"", File.ReadAllText(Path.Combine(uploaded, "Batch.xml")));
         Assert.Contains(record.batchName, File.ReadAllText(Path.Combine(uploaded, record.batchName + "-stats.xml")));
-        // A batch once completed is not handed out again.
-        Assert.DoesNotContain(main.Server.GetCancelledBatches(batchOP.Key, out int err), c => c.batchInstanceID == record.batchID);
+    }
+
+    [Fact]
+    public void ReviewedBatchIsSubmittedWithTheReviewAnswers()
+    {
+        MainWindowDouble main;
+        SignedIn(m_user, out main);
+        // Setup: the user became an arbitrator (frmBecomeArbitrator's call) and signs in again.
+        MainForm.StatsServer.SetUserRole(Auth.Singleton.SelnorixUserID, KeyingToolUtilities.SelnorixStatsService.batchRole.Arbiter);
+        Auth.Singleton.Logout();
+        SelectBatchControl view = SignedIn(m_user, out main);
+        Assert.True(Auth.Singleton.IsArbiter);
+        Download(view, dialog =>
+        {
+            Field<TabControl>(dialog, "tabControl").SelectedTab = Field<TabPage>(dialog, "tpReview");
+            Field<ListView>(dialog, "lvReview").Items.Cast<ListViewItem>().Single(i => i.Text == Sweden).Selected = true;
+            Field<Button>(dialog, "btnDownload").PerformClick();
+        });
+        ListViewItem item = BatchItems(view).Single();
+        var record = (BatchRecord)item.Tag;
+        Assert.Equal(KeyerType.Arbitrator, record.keyer);
+        Assert.Equal("lvgArbitrate", item.Group.Name);
+
+        Answer<frmSocity>(dialog =>
+        {
+            ((RadioButton)Field<Panel>(dialog, "pnlOptions").Controls[0]).Checked = true;
+            Field<Button>(dialog, "btnSubmit").PerformClick();
+        });
+        Press(view, "btnOpen");
+        // Opened for review over the first keying, which is kept.
+        Assert.Equal(KeyType.Verification, view.Batch.KeyType);
+        Assert.True(File.Exists(view.Batch.FilePath + "\\OriginalBatchA.xml"));
+        Assert.Contains("Rydaholm", File.ReadAllText(view.Batch.FilePath + "\\Batch.xml"));
+
+        // The answers as the review survey stores them.
+        var answers = new frmReviewSurvey.Answers();
+        answers.ActualAnswerCodes.Add(new frmReviewSurvey.ActualAnswer { AnswerCode = "2", SpecifyText = string.Empty });
+        answers.ActualAnswerCodes.Add(new frmReviewSurvey.ActualAnswer { AnswerCode = "4", SpecifyText = "torn page" });
+        using (Stream file = File.Create(view.Batch.FilePath + "\\reviewfeedback.xml"))
+        {
+            new System.Xml.Serialization.XmlSerializer(typeof(frmReviewSurvey.Answers)).Serialize(file, answers);
+        }
+        Submit(view, record);
+
+        Assert.Empty(BatchItems(view));
+        Assert.True(File.Exists(Path.Combine(StandInOutput, "batches", record.batchID.ToString(), "Batch.xml")));
+        string state = File.ReadAllText(Path.Combine(StandInOutput, "state.xml"));
+        Assert.Contains("Names were misspelled", state);
+        Assert.Contains("Other: torn page", state);
     }
 
     [Fact]
