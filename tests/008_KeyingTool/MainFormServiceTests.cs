@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics;
 using System.Linq;
-using System.ServiceModel.Channels;
 using System.Windows.Forms;
 using KeyingToolUtilities;
 using KeyingToolUtilities.SelnorixService;
@@ -24,14 +23,7 @@ public class MainFormServiceTests : IDisposable
     public MainFormServiceTests()
     {
         // Terms and country accepted before, so the sign-in asks for neither.
-        var server = new SelnorixWebServiceClient("SelnorixAmazon");
-        BindingElementCollection elements = server.Endpoint.Binding.CreateBindingElements();
-        elements.Find<MessageEncodingBindingElement>().MessageVersion = MessageVersion.Soap12;
-        server.Endpoint.Binding = new CustomBinding(elements);
-        server.ClientCredentials.UserName.UserName = m_user;
-        server.ClientCredentials.UserName.Password = "secret";
-        server.SetTCAcceptedDate3((int)SourceType.GenealogySociety, "Rydaholm", "SE");
-        server.Close();
+        MainWindowDouble.TermsAccepted(m_user).Close();
 
         Auth.Singleton.Logout();
         m_form = new Program();

@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.ServiceModel.Channels;
 using System.Windows.Forms;
 using AdvancedControls;
 using EnterData;
@@ -109,15 +108,8 @@ public class ProgramFlowTests
     [Fact]
     public void SignInGetABatchKeyItCloseReopenSubmitAndExit()
     {
-        // The terms were accepted on the service before.
-        var server = new SelnorixWebServiceClient("SelnorixAmazon");
-        BindingElementCollection elements = server.Endpoint.Binding.CreateBindingElements();
-        elements.Find<MessageEncodingBindingElement>().MessageVersion = MessageVersion.Soap12;
-        server.Endpoint.Binding = new CustomBinding(elements);
-        server.ClientCredentials.UserName.UserName = m_user;
-        server.ClientCredentials.UserName.Password = "secret";
-        server.SetTCAcceptedDate3((int)SourceType.GenealogySociety, "Rydaholm", "SE");
-        server.Close();
+        // Terms and country accepted before, so the sign-in asks for neither.
+        MainWindowDouble.TermsAccepted(m_user).Close();
         ForgetStoredUser();
         Auth.Singleton.Logout();
 

@@ -1,5 +1,6 @@
 using System;
 using System.Configuration;
+using System.ServiceModel.Channels;
 using System.Windows.Forms;
 using KeyingToolUtilities;
 using KeyingToolUtilities.SelnorixService;
@@ -37,6 +38,26 @@ public class MainWindowDouble : IMainForm
     public void ViewOnlineGuidelines() { }
     public void ViewOnlineTutorial() { }
     public void ViewGettingStartedGuide() { }
+
+    /// <summary>The web service client as MainForm.GenerateSelnorixService makes it.</summary>
+    public static SelnorixWebServiceClient Client(string address = null)
+    {
+        var server = address == null ? new SelnorixWebServiceClient("SelnorixAmazon") : new SelnorixWebServiceClient("SelnorixAmazon", address);
+        BindingElementCollection elements = server.Endpoint.Binding.CreateBindingElements();
+        elements.Find<MessageEncodingBindingElement>().MessageVersion = MessageVersion.Soap12;
+        server.Endpoint.Binding = new CustomBinding(elements);
+        return server;
+    }
+
+    /// <summary>A client signed in as user, who accepted the terms (with a country) before.</summary>
+    public static SelnorixWebServiceClient TermsAccepted(string user)
+    {
+        SelnorixWebServiceClient server = Client();
+        server.ClientCredentials.UserName.UserName = user;
+        server.ClientCredentials.UserName.Password = "secret";
+        server.SetTCAcceptedDate3((int)SourceType.GenealogySociety, "Rydaholm", "SE");
+        return server;
+    }
 
     /// <summary>The menu items the sign-in and sign-out update, named as in the main window.</summary>
     public static AutoStateMenuStrip Menu()

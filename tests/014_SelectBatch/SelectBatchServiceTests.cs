@@ -52,16 +52,6 @@ public class SelectBatchServiceTests : IDisposable
         }
     }
 
-    /// <summary>The web service client as MainForm.GenerateSelnorixService makes it.</summary>
-    private static SelnorixWebServiceClient Client(string address = null)
-    {
-        var server = address == null ? new SelnorixWebServiceClient("SelnorixAmazon") : new SelnorixWebServiceClient("SelnorixAmazon", address);
-        BindingElementCollection elements = server.Endpoint.Binding.CreateBindingElements();
-        elements.Find<MessageEncodingBindingElement>().MessageVersion = MessageVersion.Soap12;
-        server.Endpoint.Binding = new CustomBinding(elements);
-        return server;
-    }
-
     private static T Field<T>(object owner, string name)
     {
         return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
@@ -134,11 +124,7 @@ public class SelectBatchServiceTests : IDisposable
     /// </summary>
     private SelectBatchControl SignedIn(string user, out MainWindowDouble main)
     {
-        SelnorixWebServiceClient server = Client();
-        server.ClientCredentials.UserName.UserName = user;
-        server.ClientCredentials.UserName.Password = "secret";
-        server.SetTCAcceptedDate3((int)SourceType.GenealogySociety, "Rydaholm", "SE");
-        main = new MainWindowDouble(server);
+        main = new MainWindowDouble(MainWindowDouble.TermsAccepted(user));
         MainForm.Instance = main;
         main.AppSettings["UserName"] = SecurityHelper.EncryptString(user);
         main.AppSettings["Password"] = SecurityHelper.EncryptString("secret");
@@ -253,13 +239,21 @@ public class SelectBatchServiceTests : IDisposable
         PumpUntil(() => BatchItems(view).Length == 0);
     }
 
+    /// <summary>A signed-in user with one new batch of the project in the list.</summary>
+    private SelectBatchControl WithNewBatch(string project, out MainWindowDouble main, out BatchRecord record)
+    {
+        SelectBatchControl view = SignedIn(m_user, out main);
+        Download(view, project);
+        record = (BatchRecord)BatchItems(view).Single().Tag;
+        return view;
+    }
+
     [Fact]
     public void SubmitUploadsTheCompletedBatchWithItsStatsAndDropsIt()
     {
         MainWindowDouble main;
-        SelectBatchControl view = SignedIn(m_user, out main);
-        Download(view, Germany);
-        var record = (BatchRecord)BatchItems(view).Single().Tag;
+        BatchRecord record;
+        SelectBatchControl view = WithNewBatch(Germany, out main, out record);
         Press(view, "btnOpen");
         Submit(view, record);
 
@@ -324,9 +318,8 @@ public class SelectBatchServiceTests : IDisposable
     public void BatchTheServiceCancelledIsDroppedAndAnotherUserTakesItOver()
     {
         MainWindowDouble main;
-        SelectBatchControl view = SignedIn(m_user, out main);
-        Download(view, Germany);
-        var record = (BatchRecord)BatchItems(view).Single().Tag;
+        BatchRecord record;
+        SelectBatchControl view = WithNewBatch(Germany, out main, out record);
         string folder = clsOBTETORDirectories.BatchesPath(m_user, record.projectID) + "\\" + record.batchID;
         Assert.True(Directory.Exists(folder));
 
@@ -362,11 +355,7 @@ public class SelectBatchServiceTests : IDisposable
     public void VotingSpendsTheCreditsOfTheKeyedRecordsOnTheChosenOption()
     {
         // Setup: a signed-in user who has returned a batch with the records of a first keying.
-        SelnorixWebServiceClient server = Client();
-        server.ClientCredentials.UserName.UserName = m_user;
-        server.ClientCredentials.UserName.Password = "secret";
-        server.SetTCAcceptedDate3((int)SourceType.GenealogySociety, "Rydaholm", "SE");
-        var main = new MainWindowDouble(server);
+        var main = new MainWindowDouble(MainWindowDouble.TermsAccepted(m_user));
         MainForm.Instance = main;
         Assert.True(Auth.Singleton.TryRestoreConnection(m_user, "secret"));
         var download = new frmProjects { UserName = m_user, DownloadMax = 1 };
@@ -409,7 +398,7 @@ public class SelectBatchServiceTests : IDisposable
     [Fact]
     public void SignInThroughTheLoginDialogAsksForTheTermsOnce()
     {
-        var main = new MainWindowDouble(Client());
+        var main = new MainWindowDouble(MainWindowDouble.Client());
         MainForm.Instance = main;
         Answer<frmLogin>(dialog =>
         {
@@ -442,12 +431,12 @@ public class SelectBatchServiceTests : IDisposable
     public void UnreachableServiceGivesTheLoginErrors()
     {
         // No such host: offline.
-        MainForm.Instance = new MainWindowDouble(Client("http://selnorix.invalid:18731/svc/Selnorix.svc"));
+        MainForm.Instance = new MainWindowDouble(MainWindowDouble.Client("http://selnorix.invalid:18731/svc/Selnorix.svc"));
         Assert.False(Auth.Singleton.IsConnectedToInternet());
         Assert.Equal(DC.NoInternet, Assert.Throws<ApplicationException>(() => frmLogin.OnlineLogin(m_user, "secret")).Message);
 
         // The host answers but the service does not.
-        MainForm.Instance = new MainWindowDouble(Client("http://127.0.0.1:18739/svc/Selnorix.svc"));
+        MainForm.Instance = new MainWindowDouble(MainWindowDouble.Client("http://127.0.0.1:18739/svc/Selnorix.svc"));
         Assert.True(Auth.Singleton.IsConnectedToInternet());
         ApplicationException error = Assert.Throws<ApplicationException>(() => frmLogin.OnlineLogin(m_user, "secret"));
         Assert.Equal(DC.WsErr, error.Message);
