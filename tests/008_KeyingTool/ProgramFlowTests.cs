@@ -89,6 +89,10 @@ public class ProgramFlowTests
             // Go on: close the batch, no records on this page, submit.
             dialog.DialogResult = DialogResult.Yes;
         }
+        else if (dialog is CancelReason)
+        {
+            dialog.DialogResult = DialogResult.OK;
+        }
         else if (dialog is frmAutoSubmit)
         {
             dialog.DialogResult = DialogResult.OK;
@@ -106,7 +110,7 @@ public class ProgramFlowTests
     }
 
     [Fact]
-    public void SignInGetABatchKeyItCloseReopenSubmitAndExit()
+    public void SignInGetABatchKeyItCloseReopenSubmitCancelAnotherAndExit()
     {
         // Terms and country accepted before, so the sign-in asks for neither.
         MainWindowDouble.TermsAccepted(m_user).Close();
@@ -218,6 +222,18 @@ public class ProgramFlowTests
         PumpUntil(() => select.Visible && list.Items.Count == 0 && !worker.IsBusy);
         Assert.Empty(list.Items);
         Assert.False(Directory.Exists(Path.GetDirectoryName(batchFile)));
+
+        // Get another batch and cancel it: it leaves the list and the disk, and others may take it.
+        Field<Button>(batches, "btnDownloadRefresh").PerformClick();
+        PumpUntil(() => list.Items.Count == 1 && !worker.IsBusy);
+        var cancelled = (BatchRecord)list.Items[0].Tag;
+        list.Items[0].Selected = true;
+        Field<Button>(batches, "btnCancelSuspend").PerformClick();
+        PumpUntil(() => list.Items.Count == 0 && !worker.IsBusy);
+        Assert.Empty(list.Items);
+        Assert.False(Directory.Exists(clsOBTETORDirectories.BatchesPath(m_user, cancelled.projectID) + "\\" + cancelled.batchID));
+        int errCode;
+        Assert.Contains(main.Server.GetCancelledBatches(batchOP.Key, out errCode), c => c.batchInstanceID == cancelled.batchID);
         return record;
     }
 }
