@@ -72,7 +72,7 @@ public class ProgramFlowTests
     /// <summary>What the user answers in the program's dialogs while the flow runs.</summary>
     void AnswerDialogs(object sender, EventArgs e)
     {
-        Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Modal);
+        Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(MainWindowDouble.Waits);
         if (dialog is frmLogin)
         {
             Field<TextBox>(dialog, "txtUserName").Text = m_user;

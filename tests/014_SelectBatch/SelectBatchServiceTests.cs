@@ -63,7 +63,7 @@ public class SelectBatchServiceTests : IDisposable
         EventHandler onIdle = null;
         onIdle = (s, e) =>
         {
-            T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && f.Modal);
+            T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(MainWindowDouble.Waits);
             if (dialog != null)
             {
                 Application.Idle -= onIdle;
