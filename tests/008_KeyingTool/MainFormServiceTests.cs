@@ -43,49 +43,19 @@ public class MainFormServiceTests : IDisposable
         KeyingToolUtilities.MainForm.Instance = m_previous;
     }
 
-    static void PumpUntil(Func<bool> done)
-    {
-        var watch = Stopwatch.StartNew();
-        while (!done() && watch.Elapsed < TimeSpan.FromSeconds(20))
-        {
-            Application.DoEvents();
-            System.Threading.Thread.Sleep(20);
-        }
-    }
-
     // The one control of type T in the window.
     T Find<T>() where T : Control
     {
-        return All(m_form).OfType<T>().Single();
-    }
-
-    static System.Collections.Generic.IEnumerable<Control> All(Control parent)
-    {
-        foreach (Control child in parent.Controls)
-        {
-            yield return child;
-            foreach (Control grandChild in All(child))
-                yield return grandChild;
-        }
+        return Ui.All(m_form).OfType<T>().Single();
     }
 
     // The title while no batch is open.
     static readonly string ClosedTitle = new System.Resources.ResourceManager("KeyingTool.Properties.Resources",
         typeof(Program).Assembly).GetString("TitleBarWAPClosed");
 
-    ToolStripMenuItem Item(string name)
+    ToolStripItem Item(string name)
     {
-        return Items(m_form.MainMenu.Items).Single(i => i.Name == name);
-    }
-
-    static System.Collections.Generic.IEnumerable<ToolStripMenuItem> Items(ToolStripItemCollection items)
-    {
-        foreach (ToolStripMenuItem item in items.OfType<ToolStripMenuItem>())
-        {
-            yield return item;
-            foreach (ToolStripMenuItem child in Items(item.DropDownItems))
-                yield return child;
-        }
+        return Ui.Items(m_form.MainMenu.Items).Single(i => i.Name == name);
     }
 
     // Answers the next modal dialog of type T while it waits, after letting inspect act on it.
@@ -154,7 +124,7 @@ public class MainFormServiceTests : IDisposable
         try
         {
             m_form.UpdateLinkURLs();
-            PumpUntil(() => m_form.GetLaunchLinkURL("LinkOnlineTutorial") != null);
+            Ui.PumpUntil(() => m_form.GetLaunchLinkURL("LinkOnlineTutorial") != null, 20);
             Assert.Equal("https://help.keyingtool.example/de/help.html", m_form.GetLaunchLinkURL("LinkOnlineHelp"));
             Assert.Equal("https://help.keyingtool.example/en/tutorial.html", m_form.GetLaunchLinkURL("LinkOnlineTutorial"));
         }

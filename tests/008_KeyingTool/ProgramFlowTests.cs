@@ -21,52 +21,14 @@ public class ProgramFlowTests
 {
     readonly string m_user = "kt" + Guid.NewGuid().ToString("N").Substring(0, 12);
 
-    static readonly string StandInOutput = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), ".local/share/selnorix-standin");
-
-    static void PumpUntil(Func<bool> done)
-    {
-        var watch = Stopwatch.StartNew();
-        while (!done() && watch.Elapsed < TimeSpan.FromSeconds(30))
-        {
-            Application.DoEvents();
-            System.Threading.Thread.Sleep(20);
-        }
-    }
-
     static T Find<T>(Control parent, string name = null) where T : Control
     {
-        return All(parent).OfType<T>().First(c => name == null || c.Name == name);
-    }
-
-    static System.Collections.Generic.IEnumerable<Control> All(Control parent)
-    {
-        foreach (Control child in parent.Controls)
-        {
-            yield return child;
-            foreach (Control grandChild in All(child))
-                yield return grandChild;
-        }
+        return Ui.All(parent).OfType<T>().First(c => name == null || c.Name == name);
     }
 
     static ToolStripItem Item(KeyingTool.MainForm form, string name)
     {
-        return Items(form.MainMenu.Items).Single(i => i.Name == name);
-    }
-
-    static System.Collections.Generic.IEnumerable<ToolStripItem> Items(ToolStripItemCollection items)
-    {
-        foreach (ToolStripItem item in items)
-        {
-            yield return item;
-            if (item is ToolStripDropDownItem)
-                foreach (ToolStripItem child in Items(((ToolStripDropDownItem)item).DropDownItems))
-                    yield return child;
-        }
-    }
-
-    static T Field<T>(object owner, string name)
-    {
-        return (T)owner.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(owner);
+        return Ui.Items(form.MainMenu.Items).Single(i => i.Name == name);
     }
 
     /// <summary>What the user answers in the program's dialogs while the flow runs.</summary>
@@ -75,14 +37,14 @@ public class ProgramFlowTests
         Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(MainWindowDouble.Waits);
         if (dialog is frmLogin)
         {
-            Field<TextBox>(dialog, "txtUserName").Text = m_user;
-            Field<TextBox>(dialog, "txtPassword").Text = "secret";
-            Field<Button>(dialog, "btnConnect").PerformClick();
+            Ui.Field<TextBox>(dialog, "txtUserName").Text = m_user;
+            Ui.Field<TextBox>(dialog, "txtPassword").Text = "secret";
+            Ui.Field<Button>(dialog, "btnConnect").PerformClick();
         }
         else if (dialog is frmProjects)
         {
-            Field<ListView>(dialog, "lvKeying").Items.Cast<ListViewItem>().Single(i => i.Text == "Germany, church book baptisms 1875").Selected = true;
-            Field<Button>(dialog, "btnDownload").PerformClick();
+            Ui.Field<ListView>(dialog, "lvKeying").Items.Cast<ListViewItem>().Single(i => i.Text == "Germany, church book baptisms 1875").Selected = true;
+            Ui.Field<Button>(dialog, "btnDownload").PerformClick();
         }
         else if (dialog is frmMessage || dialog?.GetType().Name == "MessageBoxForm")
         {
@@ -159,7 +121,7 @@ public class ProgramFlowTests
         // Exit ended Program.Main with the main window closed.
         Assert.True(main.IsDisposed);
         // The service holds the keyed value and the statistics.
-        string uploaded = Path.Combine(StandInOutput, "batches", record.batchID.ToString());
+        string uploaded = Path.Combine(MainWindowDouble.StandInOutput, "batches", record.batchID.ToString());
         Assert.Contains("Value=\"1874\"", File.ReadAllText(Path.Combine(uploaded, "Batch.xml")));
         Assert.True(File.Exists(Path.Combine(uploaded, record.batchName + "-stats.xml")));
     }
@@ -171,19 +133,19 @@ public class ProgramFlowTests
         var select = Find<SelectBatchControl>(main);
         var enter = Find<EnterFlexDataControl>(main);
         var batches = (BatchList)select.TopPanelControl;
-        var list = Field<ListView>(batches, "listView");
-        var worker = Field<System.ComponentModel.BackgroundWorker>(batches, "backgroundWorker");
-        PumpUntil(() => !worker.IsBusy);
+        var list = Ui.Field<ListView>(batches, "listView");
+        var worker = Ui.Field<System.ComponentModel.BackgroundWorker>(batches, "backgroundWorker");
+        Ui.PumpUntil(() => !worker.IsBusy);
 
         // Get a batch.
-        Field<Button>(batches, "btnDownloadRefresh").PerformClick();
-        PumpUntil(() => list.Items.Count == 1 && !worker.IsBusy);
+        Ui.Field<Button>(batches, "btnDownloadRefresh").PerformClick();
+        Ui.PumpUntil(() => list.Items.Count == 1 && !worker.IsBusy);
         var record = (BatchRecord)list.Items[0].Tag;
         Assert.Equal(2, record.documentCount);
 
         // Open it: the data entry view shows its first page.
-        Field<Button>(batches, "btnOpen").PerformClick();
-        PumpUntil(() => enter.Visible);
+        Ui.Field<Button>(batches, "btnOpen").PerformClick();
+        Ui.PumpUntil(() => enter.Visible);
         Assert.True(enter.Visible);
         Assert.Equal(1, select.Batch.CurrentDocIndex);
 
@@ -207,7 +169,7 @@ public class ProgramFlowTests
 
         // Close the batch: it is saved and the Select Batch view shows again.
         Item(main, "closeBatchToolStripMenuItem").PerformClick();
-        PumpUntil(() => select.Visible && list.Items.Count == 1 && !worker.IsBusy);
+        Ui.PumpUntil(() => select.Visible && list.Items.Count == 1 && !worker.IsBusy);
         Assert.True(select.Visible);
         Assert.False(select.Batch.IsBatchLoaded);
         string batchFile = clsOBTETORDirectories.BatchesPath(m_user, record.projectID) + "\\" + record.batchID + "\\Batch.xml";
@@ -215,21 +177,21 @@ public class ProgramFlowTests
 
         // Reopen it on the page left; nothing on it to key: the batch is submitted.
         list.Items[0].Selected = true;
-        Field<Button>(batches, "btnOpen").PerformClick();
-        PumpUntil(() => enter.Visible);
+        Ui.Field<Button>(batches, "btnOpen").PerformClick();
+        Ui.PumpUntil(() => enter.Visible);
         Assert.Equal(2, select.Batch.CurrentDocIndex);
         Item(main, "nextNavToolStripMenuItem").PerformClick();
-        PumpUntil(() => select.Visible && list.Items.Count == 0 && !worker.IsBusy);
+        Ui.PumpUntil(() => select.Visible && list.Items.Count == 0 && !worker.IsBusy);
         Assert.Empty(list.Items);
         Assert.False(Directory.Exists(Path.GetDirectoryName(batchFile)));
 
         // Get another batch and cancel it: it leaves the list and the disk, and others may take it.
-        Field<Button>(batches, "btnDownloadRefresh").PerformClick();
-        PumpUntil(() => list.Items.Count == 1 && !worker.IsBusy);
+        Ui.Field<Button>(batches, "btnDownloadRefresh").PerformClick();
+        Ui.PumpUntil(() => list.Items.Count == 1 && !worker.IsBusy);
         var cancelled = (BatchRecord)list.Items[0].Tag;
         list.Items[0].Selected = true;
-        Field<Button>(batches, "btnCancelSuspend").PerformClick();
-        PumpUntil(() => list.Items.Count == 0 && !worker.IsBusy);
+        Ui.Field<Button>(batches, "btnCancelSuspend").PerformClick();
+        Ui.PumpUntil(() => list.Items.Count == 0 && !worker.IsBusy);
         Assert.Empty(list.Items);
         Assert.False(Directory.Exists(clsOBTETORDirectories.BatchesPath(m_user, cancelled.projectID) + "\\" + cancelled.batchID));
         int errCode;

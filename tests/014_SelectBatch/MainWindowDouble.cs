@@ -39,6 +39,9 @@ public class MainWindowDouble : IMainForm
     public void ViewOnlineTutorial() { }
     public void ViewGettingStartedGuide() { }
 
+    /// <summary>Where the stand-in keeps what the client sent (start-standin.sh's default).</summary>
+    public static readonly string StandInOutput = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), ".local/share/selnorix-standin");
+
     /// <summary>The web service client as MainForm.GenerateSelnorixService makes it.</summary>
     public static SelnorixWebServiceClient Client(string address = null)
     {

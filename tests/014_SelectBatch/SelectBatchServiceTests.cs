@@ -52,11 +52,6 @@ public class SelectBatchServiceTests : IDisposable
         }
     }
 
-    private static T Field<T>(object owner, string name)
-    {
-        return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
-    }
-
     /// <summary>Does what the user does in the next modal dialog of type T when it shows.</summary>
     private void Answer<T>(Action<T> answer) where T : Form
     {
@@ -76,9 +71,6 @@ public class SelectBatchServiceTests : IDisposable
 
     private const string Sweden = "Sweden, household examinations 1890";
     private const string Germany = "Germany, church book baptisms 1875";
-
-    /// <summary>Where the stand-in keeps what the client sent (start-standin.sh's default).</summary>
-    private static readonly string StandInOutput = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), ".local/share/selnorix-standin");
 
     private SelectBatchControl ShowView(IMainForm main)
     {
@@ -108,16 +100,6 @@ public class SelectBatchServiceTests : IDisposable
         return view;
     }
 
-    private static void PumpUntil(Func<bool> done)
-    {
-        var watch = Stopwatch.StartNew();
-        while (!done() && watch.Elapsed < TimeSpan.FromSeconds(30))
-        {
-            Application.DoEvents();
-            System.Threading.Thread.Sleep(20);
-        }
-    }
-
     /// <summary>
     /// Signs user in as the next start after a first sign-in does (terms accepted, credentials
     /// stored) and waits for the batch list.
@@ -133,24 +115,24 @@ public class SelectBatchServiceTests : IDisposable
         bool exit;
         view.LoadForm(out exit);
         Assert.False(exit);
-        PumpUntil(() => !Worker(view).IsBusy);
+        Ui.PumpUntil(() => !Worker(view).IsBusy);
         return view;
     }
 
     private static System.ComponentModel.BackgroundWorker Worker(SelectBatchControl view)
     {
-        return Field<System.ComponentModel.BackgroundWorker>(view.TopPanelControl, "backgroundWorker");
+        return Ui.Field<System.ComponentModel.BackgroundWorker>(view.TopPanelControl, "backgroundWorker");
     }
 
     private static ListViewItem[] BatchItems(SelectBatchControl view)
     {
-        return Field<ListView>(view.TopPanelControl, "listView").Items.Cast<ListViewItem>().ToArray();
+        return Ui.Field<ListView>(view.TopPanelControl, "listView").Items.Cast<ListViewItem>().ToArray();
     }
 
     private static void Press(SelectBatchControl view, string button)
     {
-        Field<Button>(view.TopPanelControl, button).PerformClick();
-        PumpUntil(() => !Worker(view).IsBusy);
+        Ui.Field<Button>(view.TopPanelControl, button).PerformClick();
+        Ui.PumpUntil(() => !Worker(view).IsBusy);
         Application.DoEvents();
     }
 
@@ -166,8 +148,8 @@ public class SelectBatchServiceTests : IDisposable
     {
         Download(view, dialog =>
         {
-            Field<ListView>(dialog, "lvKeying").Items.Cast<ListViewItem>().Single(i => i.Text == project).Selected = true;
-            Field<Button>(dialog, "btnDownload").PerformClick();
+            Ui.Field<ListView>(dialog, "lvKeying").Items.Cast<ListViewItem>().Single(i => i.Text == project).Selected = true;
+            Ui.Field<Button>(dialog, "btnDownload").PerformClick();
         });
     }
 
@@ -179,9 +161,9 @@ public class SelectBatchServiceTests : IDisposable
         string[] projects = null;
         Download(view, dialog =>
         {
-            projects = Field<ListView>(dialog, "lvKeying").Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
-            Field<ListView>(dialog, "lvKeying").Items.Cast<ListViewItem>().Single(i => i.Text == Sweden).Selected = true;
-            Field<Button>(dialog, "btnDownload").PerformClick();
+            projects = Ui.Field<ListView>(dialog, "lvKeying").Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
+            Ui.Field<ListView>(dialog, "lvKeying").Items.Cast<ListViewItem>().Single(i => i.Text == Sweden).Selected = true;
+            Ui.Field<Button>(dialog, "btnDownload").PerformClick();
         });
 
         Assert.Equal(new[] { Germany, Sweden }, projects.OrderBy(p => p));
@@ -198,10 +180,10 @@ public class SelectBatchServiceTests : IDisposable
         string society = null;
         Answer<frmSocity>(dialog =>
         {
-            var first = (RadioButton)Field<Panel>(dialog, "pnlOptions").Controls[0];
+            var first = (RadioButton)Ui.Field<Panel>(dialog, "pnlOptions").Controls[0];
             first.Checked = true;
             society = first.Text;
-            Field<Button>(dialog, "btnSubmit").PerformClick();
+            Ui.Field<Button>(dialog, "btnSubmit").PerformClick();
         });
         Press(view, "btnOpen");
 
@@ -231,12 +213,12 @@ public class SelectBatchServiceTests : IDisposable
         }
         view.BatchData.SaveBatch();
         ((BatchList)view.TopPanelControl).RefreshBatchList(string.Empty);
-        PumpUntil(() => !Worker(view).IsBusy);
+        Ui.PumpUntil(() => !Worker(view).IsBusy);
         Assert.Equal(DC.Done, BatchItems(view).Single().SubItems[4].Text);
 
         Answer<frmMessage>(dialog => dialog.DialogResult = DialogResult.Yes);
         Press(view, "btnSubmitClose");
-        PumpUntil(() => BatchItems(view).Length == 0);
+        Ui.PumpUntil(() => BatchItems(view).Length == 0);
     }
 
     /// <summary>A signed-in user with one new batch of the project in the list.</summary>
@@ -260,7 +242,7 @@ public class SelectBatchServiceTests : IDisposable
         Assert.Empty(BatchItems(view));
         Assert.False(view.Batch.IsBatchLoaded);
         Assert.False(Directory.Exists(clsOBTETORDirectories.BatchesPath(m_user, record.projectID) + "\\" + record.batchID));
-        string uploaded = Path.Combine(StandInOutput, "batches", record.batchID.ToString());
+        string uploaded = Path.Combine(MainWindowDouble.StandInOutput, "batches", record.batchID.ToString());
         Assert.Contains("complete=\"true\"", File.ReadAllText(Path.Combine(uploaded, "Batch.xml")));
         Assert.Contains(record.batchName, File.ReadAllText(Path.Combine(uploaded, record.batchName + "-stats.xml")));
     }
@@ -277,9 +259,9 @@ public class SelectBatchServiceTests : IDisposable
         Assert.True(Auth.Singleton.IsArbiter);
         Download(view, dialog =>
         {
-            Field<TabControl>(dialog, "tabControl").SelectedTab = Field<TabPage>(dialog, "tpReview");
-            Field<ListView>(dialog, "lvReview").Items.Cast<ListViewItem>().Single(i => i.Text == Sweden).Selected = true;
-            Field<Button>(dialog, "btnDownload").PerformClick();
+            Ui.Field<TabControl>(dialog, "tabControl").SelectedTab = Ui.Field<TabPage>(dialog, "tpReview");
+            Ui.Field<ListView>(dialog, "lvReview").Items.Cast<ListViewItem>().Single(i => i.Text == Sweden).Selected = true;
+            Ui.Field<Button>(dialog, "btnDownload").PerformClick();
         });
         ListViewItem item = BatchItems(view).Single();
         var record = (BatchRecord)item.Tag;
@@ -288,8 +270,8 @@ public class SelectBatchServiceTests : IDisposable
 
         Answer<frmSocity>(dialog =>
         {
-            ((RadioButton)Field<Panel>(dialog, "pnlOptions").Controls[0]).Checked = true;
-            Field<Button>(dialog, "btnSubmit").PerformClick();
+            ((RadioButton)Ui.Field<Panel>(dialog, "pnlOptions").Controls[0]).Checked = true;
+            Ui.Field<Button>(dialog, "btnSubmit").PerformClick();
         });
         Press(view, "btnOpen");
         // Opened for review over the first keying, which is kept.
@@ -308,8 +290,8 @@ public class SelectBatchServiceTests : IDisposable
         Submit(view, record);
 
         Assert.Empty(BatchItems(view));
-        Assert.True(File.Exists(Path.Combine(StandInOutput, "batches", record.batchID.ToString(), "Batch.xml")));
-        string state = File.ReadAllText(Path.Combine(StandInOutput, "state.xml"));
+        Assert.True(File.Exists(Path.Combine(MainWindowDouble.StandInOutput, "batches", record.batchID.ToString(), "Batch.xml")));
+        string state = File.ReadAllText(Path.Combine(MainWindowDouble.StandInOutput, "state.xml"));
         Assert.Contains("Names were misspelled", state);
         Assert.Contains("Other: torn page", state);
     }
@@ -337,11 +319,11 @@ public class SelectBatchServiceTests : IDisposable
         view = SignedIn(other, out main);
         Download(view, dialog =>
         {
-            Field<TabControl>(dialog, "tabControl").SelectedTab = Field<TabPage>(dialog, "tpCancelled");
-            ListViewItem cancelled = Field<ListView>(dialog, "lvCancelled").Items.Cast<ListViewItem>().Single(i => ((CancelBatchRecord)i.Tag).batchInstanceID == record.batchID);
+            Ui.Field<TabControl>(dialog, "tabControl").SelectedTab = Ui.Field<TabPage>(dialog, "tpCancelled");
+            ListViewItem cancelled = Ui.Field<ListView>(dialog, "lvCancelled").Items.Cast<ListViewItem>().Single(i => ((CancelBatchRecord)i.Tag).batchInstanceID == record.batchID);
             explanation = cancelled.SubItems[2].Text;
             cancelled.Selected = true;
-            Field<Button>(dialog, "btnDownload").PerformClick();
+            Ui.Field<Button>(dialog, "btnDownload").PerformClick();
         });
         Directory.Delete(Path.Combine(clsOBTETORDirectories.ProjectRootPath, record.projectID, other), true);
 
@@ -374,20 +356,20 @@ public class SelectBatchServiceTests : IDisposable
         m_window.Controls.Add(voting);
         m_window.Show();
         voting.LoadVotingControl(MainForm.StatsServer.GetUserVoteInfo(id));
-        var options = Field<TableLayoutPanel>(voting, "pnlVote").Controls.OfType<RadioButton>().ToArray();
+        var options = Ui.Field<TableLayoutPanel>(voting, "pnlVote").Controls.OfType<RadioButton>().ToArray();
         int before = MainForm.StatsServer.GetUserVoteInfo(id).surveyOptions.Single(o => o.surveyOptionID == 2).voteCount;
         Assert.Equal(2, options.Length);
         string message = null;
         Answer<Form>(box => { message = box.Text; box.DialogResult = DialogResult.OK; });
         options[1].PerformClick();
-        Field<Button>(voting, "_btnVote").PerformClick();
+        Ui.Field<Button>(voting, "_btnVote").PerformClick();
 
         var after = MainForm.StatsServer.GetUserVoteInfo(id);
         Assert.Equal(0, after.userAvailableVoteCount);
         Assert.Equal(before + 1, after.surveyOptions.Single(o => o.surveyOptionID == 2).voteCount);
         Assert.Equal(DC.Vote_Title, message);
         // With no credits left the control shows the results.
-        Assert.True(Field<TableLayoutPanel>(voting, "pnlResults").Visible);
+        Assert.True(Ui.Field<TableLayoutPanel>(voting, "pnlResults").Visible);
     }
 
     private static string SourceFile([System.Runtime.CompilerServices.CallerFilePath] string path = null)
@@ -402,16 +384,16 @@ public class SelectBatchServiceTests : IDisposable
         MainForm.Instance = main;
         Answer<frmLogin>(dialog =>
         {
-            Field<TextBox>(dialog, "txtUserName").Text = m_user;
-            Field<TextBox>(dialog, "txtPassword").Text = "secret";
-            Field<Button>(dialog, "btnConnect").PerformClick();
+            Ui.Field<TextBox>(dialog, "txtUserName").Text = m_user;
+            Ui.Field<TextBox>(dialog, "txtPassword").Text = "secret";
+            Ui.Field<Button>(dialog, "btnConnect").PerformClick();
         });
         Answer<frmTerms>(dialog =>
         {
-            Field<ComboBox>(dialog, "cboQuestion").SelectedIndex = 0;
-            ComboBox country = Field<ComboBox>(dialog, "cboCountry");
+            Ui.Field<ComboBox>(dialog, "cboQuestion").SelectedIndex = 0;
+            ComboBox country = Ui.Field<ComboBox>(dialog, "cboCountry");
             country.SelectedItem = country.Items.Cast<CountryCombo.CountryWithCode>().First(c => c.Code == "SE");
-            Field<Button>(dialog, "btnAccept").PerformClick();
+            Ui.Field<Button>(dialog, "btnAccept").PerformClick();
         });
         SelectBatchControl view = ShowView(main);
 

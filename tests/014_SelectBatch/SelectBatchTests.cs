@@ -67,16 +67,6 @@ public class SelectBatchOfflineTests : IDisposable
         return (ListView)typeof(BatchList).GetField("listView", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view.TopPanelControl);
     }
 
-    private static void PumpUntil(Func<bool> done)
-    {
-        var watch = Stopwatch.StartNew();
-        while (!done() && watch.Elapsed < TimeSpan.FromSeconds(20))
-        {
-            Application.DoEvents();
-            System.Threading.Thread.Sleep(20);
-        }
-    }
-
     /// <summary>
     /// Writes a downloaded batch as the download dialog does: its catalog row, its folder and,
     /// when keyed, its Batch.xml with the documents' complete flags.
@@ -124,7 +114,7 @@ public class SelectBatchOfflineTests : IDisposable
         bool exit;
         view.LoadForm(out exit);
         ListView list = BatchListView(view);
-        PumpUntil(() => list.Items.Count == 2);
+        Ui.PumpUntil(() => list.Items.Count == 2, 20);
 
         Assert.False(exit);
         Assert.Equal(m_user, Auth.Singleton.UserName);
