@@ -456,18 +456,7 @@ namespace KeyingToolUtilities
         // at the end of the first object, so those bytes are not read.
         FileStream s = new FileStream(System.Environment.GetEnvironmentVariable("TEMP") + "\\" + MruFileName, FileMode.OpenOrCreate);
         // Specify permissions
-        FileSecurity fsec;
-        // The access rule is written with the localised account name for the Everyone SID, so the
-        // same code works on non-English Windows.
-        SecurityIdentifier everyone = new SecurityIdentifier(WellKnownSidType.WorldSid, null);
-        string Usr = (everyone.Translate(typeof(NTAccount)) as NTAccount).ToString();
-        // Windows access rules open the file to everyone; other platforms have none.
-        if (Environment.OSVersion.Platform == PlatformID.Win32NT)
-        {
-            fsec = File.GetAccessControl(System.Environment.GetEnvironmentVariable("TEMP") + "\\" + MruFileName);
-            fsec.AddAccessRule(new FileSystemAccessRule(Usr, FileSystemRights.FullControl, AccessControlType.Allow));
-            File.SetAccessControl(System.Environment.GetEnvironmentVariable("TEMP") + "\\" + MruFileName, fsec);
-        }
+        MainForm.MakeFileWritable(System.Environment.GetEnvironmentVariable("TEMP") + "\\" + MruFileName);
 
         Hashtable mruTable = null;
         try
@@ -521,14 +510,7 @@ namespace KeyingToolUtilities
         // Serialize the hashtable into the file
         s = new FileStream(System.Environment.GetEnvironmentVariable("TEMP") + "\\" + MruFileName, FileMode.OpenOrCreate);
         // Specify permissions
-        fsec = null;
-        // Windows access rules open the file to everyone; other platforms have none.
-        if (Environment.OSVersion.Platform == PlatformID.Win32NT)
-        {
-            fsec = File.GetAccessControl(System.Environment.GetEnvironmentVariable("TEMP") + "\\" + MruFileName);
-            fsec.AddAccessRule(new FileSystemAccessRule(Usr, FileSystemRights.FullControl, AccessControlType.Allow));
-            File.SetAccessControl(System.Environment.GetEnvironmentVariable("TEMP") + "\\" + MruFileName, fsec);
-        }
+        MainForm.MakeFileWritable(System.Environment.GetEnvironmentVariable("TEMP") + "\\" + MruFileName);
         formatter.Serialize(s, mruTable);
         s.Close();
         return;
@@ -556,16 +538,7 @@ namespace KeyingToolUtilities
         IFormatter formatter = new BinaryFormatter();
         FileStream s = new FileStream(System.Environment.GetEnvironmentVariable("TEMP") + "\\" + MruFileName, FileMode.OpenOrCreate);
         // Specify permissions
-        FileSecurity fsec;
-        // Windows access rules open the file to everyone; other platforms have none.
-        if (Environment.OSVersion.Platform == PlatformID.Win32NT)
-        {
-            fsec = File.GetAccessControl(System.Environment.GetEnvironmentVariable("TEMP") + "\\" + MruFileName);
-            SecurityIdentifier everyone = new SecurityIdentifier(WellKnownSidType.WorldSid, null);
-            string Usr = (everyone.Translate(typeof(NTAccount)) as NTAccount).ToString();
-            fsec.AddAccessRule(new FileSystemAccessRule(Usr, FileSystemRights.FullControl, AccessControlType.Allow));
-            File.SetAccessControl(System.Environment.GetEnvironmentVariable("TEMP") + "\\" + MruFileName, fsec);
-        }
+        MainForm.MakeFileWritable(System.Environment.GetEnvironmentVariable("TEMP") + "\\" + MruFileName);
 
         Hashtable mruTable = new Hashtable();
         formatter.Serialize(s, mruTable);
@@ -599,16 +572,7 @@ namespace KeyingToolUtilities
         formatter.Binder = new MruSerializationBinder();
         FileStream s = new FileStream(System.Environment.GetEnvironmentVariable("TEMP") + "\\" + MruFileName, FileMode.OpenOrCreate);
         // Specify permissions
-        FileSecurity fsec;
-        // Windows access rules open the file to everyone; other platforms have none.
-        if (Environment.OSVersion.Platform == PlatformID.Win32NT)
-        {
-            fsec = File.GetAccessControl(System.Environment.GetEnvironmentVariable("TEMP") + "\\" + MruFileName);
-            SecurityIdentifier everyone = new SecurityIdentifier(WellKnownSidType.WorldSid, null);
-            string Usr = (everyone.Translate(typeof(NTAccount)) as NTAccount).ToString();
-            fsec.AddAccessRule(new FileSystemAccessRule(Usr, FileSystemRights.FullControl, AccessControlType.Allow));
-            File.SetAccessControl(System.Environment.GetEnvironmentVariable("TEMP") + "\\" + MruFileName, fsec);
-        }
+        MainForm.MakeFileWritable(System.Environment.GetEnvironmentVariable("TEMP") + "\\" + MruFileName);
 
         Hashtable mruTable = null;
         mruTable = (Hashtable)formatter.Deserialize(s);
