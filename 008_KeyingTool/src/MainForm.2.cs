@@ -573,6 +573,7 @@ namespace KeyingTool
                 OpenTimeout = m_webService.Endpoint.Binding.OpenTimeout,
                 ReceiveTimeout = m_webService.Endpoint.Binding.ReceiveTimeout
             };
+            m_webService.Endpoint.Behaviors.Add(new CallsOffUIContext());
 
         }
 

@@ -128,6 +128,7 @@ namespace KeyingToolUtilities
                     bindingElements.Remove<HttpTransportBindingElement>();
                     bindingElements.Add(new HttpsTransportBindingElement { KeepAliveEnabled = false });
                     s_StatsServer.Endpoint.Binding = new CustomBinding(bindingElements);
+                    s_StatsServer.Endpoint.Behaviors.Add(new CallsOffUIContext());
                 }
                 return s_StatsServer;
             }

@@ -21,10 +21,7 @@ public class ServiceTests
     /// </summary>
     static SelnorixWebServiceClient SignIn(string user, string password, string address = null)
     {
-        var server = address == null ? new SelnorixWebServiceClient("SelnorixAmazon") : new SelnorixWebServiceClient("SelnorixAmazon", address);
-        BindingElementCollection elements = server.Endpoint.Binding.CreateBindingElements();
-        elements.Find<MessageEncodingBindingElement>().MessageVersion = MessageVersion.Soap12;
-        server.Endpoint.Binding = new CustomBinding(elements);
+        SelnorixWebServiceClient server = MainWindowDouble.Client(address);
         server.ClientCredentials.UserName.UserName = user;
         server.ClientCredentials.UserName.Password = password;
         return server;

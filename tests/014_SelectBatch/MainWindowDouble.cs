@@ -49,6 +49,7 @@ public class MainWindowDouble : IMainForm
         BindingElementCollection elements = server.Endpoint.Binding.CreateBindingElements();
         elements.Find<MessageEncodingBindingElement>().MessageVersion = MessageVersion.Soap12;
         server.Endpoint.Binding = new CustomBinding(elements);
+        server.Endpoint.Behaviors.Add(new CallsOffUIContext());
         return server;
     }
 
