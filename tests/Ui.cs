@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 
@@ -39,6 +40,41 @@ static class Ui
                 foreach (ToolStripItem child in Items(((ToolStripDropDownItem)item).DropDownItems))
                     yield return child;
         }
+    }
+
+    /// <summary>
+    /// A modal dialog that has shown and waits for the user. Answering it earlier (its Load can
+    /// let idle time run) would close it before its modal loop starts.
+    /// </summary>
+    public static bool Waits(Form dialog)
+    {
+        return dialog.Visible && dialog.Modal && (bool)typeof(Form).GetField("shown_raised", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
+    }
+
+    /// <summary>
+    /// Answers the next dialog of type T once it waits. Returns the idle handler, for a test to
+    /// drop it where no such dialog came.
+    /// </summary>
+    public static EventHandler Answer<T>(Action<T> answer) where T : Form
+    {
+        EventHandler onIdle = null;
+        onIdle = (s, e) =>
+        {
+            T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(Waits);
+            if (dialog != null)
+            {
+                Application.Idle -= onIdle;
+                answer(dialog);
+            }
+        };
+        Application.Idle += onIdle;
+        return onIdle;
+    }
+
+    /// <summary>Answers the next dialog of type T with result, once it waits, after letting inspect see it.</summary>
+    public static void Answer<T>(DialogResult result, Action<T> inspect = null) where T : Form
+    {
+        Answer<T>(dialog => { inspect?.Invoke(dialog); dialog.DialogResult = result; });
     }
 
     /// <summary>A private field of a form or control.</summary>

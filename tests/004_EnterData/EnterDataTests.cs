@@ -41,7 +41,7 @@ public class EnterDataTests
             w.Find<Button>(w.View, "btnFormType").PerformClick();
             ListView types = w.Find<ListView>(w.View, "listFormTypes");
             types.Items.Cast<ListViewItem>().Single(i => (string)i.Tag == "Other").Selected = true;
-            KeyingWindow.Answer<frmMessage>(DialogResult.No);
+            Ui.Answer<frmMessage>(DialogResult.No);
             w.Find<Button>(w.View, "btnOK").PerformClick();
             Assert.Equal("Other", w.Data.GetDocType(1));
             Assert.False(w.Section.Enabled);
@@ -85,7 +85,7 @@ public class EnterDataTests
 
             // On the first row the keyer is asked where the new row goes (frmInsertRow: OK is above).
             grid.CurrentCell = grid[0, 0];
-            KeyingWindow.Answer<frmInsertRow>(DialogResult.OK);
+            Ui.Answer<frmInsertRow>(DialogResult.OK);
             w.Click("addRowToolStripMenuItem");
             Key(grid, 0, 0, "Zoe");
             Assert.Equal(new[] { "Zoe", "Ann", "Bob" }, Names(grid, 3));
@@ -185,8 +185,8 @@ public class EnterDataTests
             // The last document has nothing to key: submit (Yes), then answer the survey.
             w.Find<Button>(w.View, "btnFormType").PerformClick();
             w.Find<ListView>(w.View, "listFormTypes").Items.Cast<ListViewItem>().Single(i => (string)i.Tag == "Other").Selected = true;
-            KeyingWindow.Answer<frmMessage>(DialogResult.Yes);
-            KeyingWindow.Answer<frmReviewSurvey>(DialogResult.OK, f =>
+            Ui.Answer<frmMessage>(DialogResult.Yes);
+            Ui.Answer<frmReviewSurvey>(DialogResult.OK, f =>
             {
                 CheckBox[] boxes = f.Controls.Find("flowAnswers", true)[0].Controls.OfType<CheckBox>().ToArray();
                 boxes[0].Checked = true;
@@ -236,7 +236,7 @@ public class EnterDataTests
         {
             // Without the prompt the view would go on as if Yes had been answered; declining it
             // keeps the keyer on the document, which stays unfinished.
-            KeyingWindow.Answer<frmMessage>(DialogResult.No);
+            Ui.Answer<frmMessage>(DialogResult.No);
             w.Find<Button>(w.View, "btnNavNext").PerformClick();
             Assert.Equal(1, w.Batch.CurrentDocIndex);
             Assert.False(w.Data.IsDocComplete(1));
@@ -259,7 +259,7 @@ public class EnterDataTests
             Assert.Equal(101, w.Viewer.ImageSize.Width);
             Assert.Equal("Ann", w.Grid("dgDetail")[0, 0].Value);
 
-            KeyingWindow.Answer<frmJumpToDocument>(DialogResult.OK, f => f.DocIndex = 2);
+            Ui.Answer<frmJumpToDocument>(DialogResult.OK, f => f.DocIndex = 2);
             w.Click("jumpToDocumentToolStripMenuItem");
             Assert.Equal(2, w.Batch.CurrentDocIndex);
             Assert.Equal(102, w.Viewer.ImageSize.Width);

@@ -89,7 +89,7 @@ sealed class KeyingWindow : IMainForm, IDisposable
                 bitmap.Save(Path.Combine(Folder, "img" + i + ".png"), ImageFormat.Png);
             Batch.ImageNames.Add("img" + i);
         }
-        Data.SetBatchFilename(NewBatchFile(docCount));
+        Data.SetBatchFilename(BatchFiles.NewBatchFile(Folder, "Batch.xml", docCount, "Census", ".png"));
         Batch.ImagePath = Folder;
         Batch.FilePath = Folder;
         Batch.ProjectID = "P1";
@@ -140,37 +140,6 @@ sealed class KeyingWindow : IMainForm, IDisposable
         Application.DoEvents();
     }
 
-    string NewBatchFile(int docCount)
-    {
-        BatchDataSet batchDataSet = new BatchDataSet();
-        BatchDataSet.BatchRow batchRow = batchDataSet.Batch.NewBatchRow();
-        batchRow.batchClass = "Census";
-        batchRow.batchId = 42;
-        batchRow.name = "B42";
-        batchRow.status = string.Empty;
-        batchRow.task = string.Empty;
-        batchDataSet.Batch.AddBatchRow(batchRow);
-        BatchDataSet.KeyerRow keyerRow = batchDataSet.Keyer.NewKeyerRow();
-        keyerRow.Batch_Id = batchRow.Batch_Id;
-        keyerRow.id = 0;
-        keyerRow.username = string.Empty;
-        keyerRow.userid = string.Empty;
-        batchDataSet.Keyer.AddKeyerRow(keyerRow);
-        for (int i = 1; i <= docCount; i++)
-        {
-            BatchDataSet.DocumentRow docRow = batchDataSet.Document.NewDocumentRow();
-            docRow.BatchRow = batchRow;
-            docRow.complete = false;
-            docRow.currentType = "Census";
-            docRow.imageName = "img" + i + ".png";
-            docRow.imageQuality = "OK";
-            batchDataSet.Document.AddDocumentRow(docRow);
-        }
-        string file = Path.Combine(Folder, "Batch.xml");
-        batchDataSet.WriteXml(file);
-        return file;
-    }
-
     // MainForm.LoadImage
     void LoadImage()
     {
@@ -202,25 +171,6 @@ sealed class KeyingWindow : IMainForm, IDisposable
             }
         }
         throw new ArgumentException(menuItemName);
-    }
-
-    // Answers the next modal dialog of type T (found among the open forms while the dialog waits)
-    // with the given result, after letting inspect see it.
-    public static void Answer<T>(DialogResult result, Action<T> inspect = null) where T : Form
-    {
-        EventHandler onIdle = null;
-        onIdle = (s, e) =>
-        {
-            T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && f.Modal);
-            if (dialog != null)
-            {
-                Application.Idle -= onIdle;
-                if (inspect != null)
-                    inspect(dialog);
-                dialog.DialogResult = result;
-            }
-        };
-        Application.Idle += onIdle;
     }
 
     #region IMainForm

@@ -58,24 +58,6 @@ public class MainFormServiceTests : IDisposable
         return Ui.Items(m_form.MainMenu.Items).Single(i => i.Name == name);
     }
 
-    // Answers the next modal dialog of type T while it waits, after letting inspect act on it.
-    static void Answer<T>(DialogResult result, Action<T> inspect = null) where T : Form
-    {
-        EventHandler onIdle = null;
-        onIdle = (s, e) =>
-        {
-            T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(MainWindowDouble.Waits);
-            if (dialog != null)
-            {
-                Application.Idle -= onIdle;
-                if (inspect != null)
-                    inspect(dialog);
-                dialog.DialogResult = result;
-            }
-        };
-        Application.Idle += onIdle;
-    }
-
     [Fact]
     public void StartsSignedInOnTheSelectBatchViewWithBothViewsInTheWorkflow()
     {
@@ -114,7 +96,7 @@ public class MainFormServiceTests : IDisposable
         Assert.Equal(new System.Drawing.Size(800, 600), m_form.Size);
 
         bool aboutShown = false;
-        Answer<KeyingTool.AboutBox>(DialogResult.OK, about => aboutShown = true);
+        Ui.Answer<KeyingTool.AboutBox>(DialogResult.OK, about => aboutShown = true);
         Item("aboutToolStripMenuItem").PerformClick();
         Assert.True(aboutShown);
 
@@ -139,7 +121,7 @@ public class MainFormServiceTests : IDisposable
     {
         string storedUser = null, title = null;
         bool selectBatchShown = false;
-        Answer<frmLogin>(DialogResult.OK, login =>
+        Ui.Answer<frmLogin>(DialogResult.OK, login =>
         {
             storedUser = (string)m_form.AppSettings["UserName"];
             title = m_form.Text;

@@ -34,7 +34,7 @@ public class ProgramFlowTests
     /// <summary>What the user answers in the program's dialogs while the flow runs.</summary>
     void AnswerDialogs(object sender, EventArgs e)
     {
-        Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(MainWindowDouble.Waits);
+        Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(Ui.Waits);
         if (dialog is frmLogin)
         {
             Ui.Field<TextBox>(dialog, "txtUserName").Text = m_user;

@@ -39,8 +39,8 @@ static class BatchFiles
     }
 
     // The skeleton the batch list writes when a batch is first opened: one Batch row, an empty
-    // Keyer and one undefined Document per image.
-    public static string NewBatchFile(string folder, string fileName, int docCount)
+    // Keyer and one Document per image, of the given type (undefined until keyed).
+    public static string NewBatchFile(string folder, string fileName, int docCount, string docType = "Undefined", string imageExtension = ".tif")
     {
         BatchDataSet batchDataSet = new BatchDataSet();
 
@@ -64,8 +64,8 @@ static class BatchFiles
             BatchDataSet.DocumentRow docRow = batchDataSet.Document.NewDocumentRow();
             docRow.BatchRow = batchRow;
             docRow.complete = false;
-            docRow.currentType = "Undefined";
-            docRow.imageName = "img" + i + ".tif";
+            docRow.currentType = docType;
+            docRow.imageName = "img" + i + imageExtension;
             docRow.imageQuality = "OK";
             batchDataSet.Document.AddDocumentRow(docRow);
         }

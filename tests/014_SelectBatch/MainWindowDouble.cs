@@ -63,15 +63,6 @@ public class MainWindowDouble : IMainForm
         return server;
     }
 
-    /// <summary>
-    /// A modal dialog that has shown and waits for the user. Answering it earlier (its Load can
-    /// let idle time run) would close it before its modal loop starts.
-    /// </summary>
-    public static bool Waits(Form dialog)
-    {
-        return dialog.Visible && dialog.Modal && (bool)typeof(Form).GetField("shown_raised", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(dialog);
-    }
-
     /// <summary>The menu items the sign-in and sign-out update, named as in the main window.</summary>
     public static AutoStateMenuStrip Menu()
     {

@@ -55,18 +55,7 @@ public class SelectBatchServiceTests : IDisposable
     /// <summary>Does what the user does in the next modal dialog of type T when it shows.</summary>
     private void Answer<T>(Action<T> answer) where T : Form
     {
-        EventHandler onIdle = null;
-        onIdle = (s, e) =>
-        {
-            T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(MainWindowDouble.Waits);
-            if (dialog != null)
-            {
-                Application.Idle -= onIdle;
-                answer(dialog);
-            }
-        };
-        m_answers.Add(onIdle);
-        Application.Idle += onIdle;
+        m_answers.Add(Ui.Answer(answer));
     }
 
     private const string Sweden = "Sweden, household examinations 1890";
