@@ -85,7 +85,7 @@ public class MainFormServiceTests : IDisposable
         var options = Application.OpenForms.OfType<frmOptions>().Single();
         Assert.True(options.Visible);
         // A font size chosen there is kept in the settings.
-        var fontSize = (ComboBox)typeof(frmOptions).GetField("cbFontSize", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(options);
+        var fontSize = Ui.Field<ComboBox>(options, "cbFontSize");
         object before = m_form.AppSettings["FontSize"];
         fontSize.SelectedIndex = 2;
         Assert.Equal(12f, m_form.AppSettings["FontSize"]);

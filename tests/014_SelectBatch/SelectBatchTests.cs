@@ -1,8 +1,6 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Security.Cryptography;
 using System.Text;
 using System.Windows.Forms;
@@ -64,7 +62,7 @@ public class SelectBatchOfflineTests : IDisposable
 
     private static ListView BatchListView(SelectBatchControl view)
     {
-        return (ListView)typeof(BatchList).GetField("listView", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view.TopPanelControl);
+        return Ui.Field<ListView>(view.TopPanelControl, "listView");
     }
 
     /// <summary>
