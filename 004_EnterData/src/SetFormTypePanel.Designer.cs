@@ -115,6 +115,7 @@ namespace EnterData {
       resources.ApplyResources(this.wbDescription, "wbDescription");
       this.wbDescription.IsWebBrowserContextMenuEnabled = false;
       this.wbDescription.Name = "wbDescription";
+      this.wbDescription.Url = new System.Uri("about:blank", System.UriKind.Absolute);
       this.wbDescription.WebBrowserShortcutsEnabled = false;
       this.wbDescription.Navigating += new System.Windows.Forms.WebBrowserNavigatingEventHandler(this.wbDescription_Navigating);
       this.wbDescription.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.control_PreviewKeyDown);

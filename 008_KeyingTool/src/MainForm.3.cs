@@ -328,7 +328,7 @@ namespace KeyingTool
                 // Every "config.xml" in the path is replaced. For example "\42_config.xml" becomes
                 // "\42_instructions.html".
                 string htmlFile = localizedFile.Replace("config.xml", "instructions.html");
-                bView = m_Batch.IsBatchLoaded && !String.IsNullOrEmpty(m_Batch.ProjectID) && File.Exists(htmlFile);
+                bView = m_Batch.IsBatchLoaded && !String.IsNullOrEmpty(m_Batch.ProjectID) && File.Exists(KeyingToolUtilities.MainForm.PathOnDisk(htmlFile));
             }
 
             this.viewProjectInstructionsToolStripMenuItem.Enabled = bView;

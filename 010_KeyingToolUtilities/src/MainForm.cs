@@ -267,11 +267,13 @@ namespace KeyingToolUtilities
                 htmlFile = configFileName.Replace("config.xml", "instructions.html");
             }
 
-            if (!File.Exists(htmlFile))
+            if (!File.Exists(PathOnDisk(htmlFile)))
             {
                 textFile = textFile.Replace(string.Format(@"\{0}_{1}_", languageCode, projectID), string.Format(@"\{0}_", projectID));
                 htmlFile = htmlFile.Replace(string.Format(@"\{0}_{1}_", languageCode, projectID), string.Format(@"\{0}_", projectID));
             }
+            htmlFile = PathOnDisk(htmlFile);
+            textFile = PathOnDisk(textFile);
 
             // If showAlways is false then the icon has been clicked and we always want to show.
             if (showAlways || !File.Exists(textFile))
@@ -295,6 +297,24 @@ namespace KeyingToolUtilities
                     }
                 }
             }
+        }
+
+        /// <summary>
+        /// A path that the program lowercased, with each part that stands on disk in other letter
+        /// case named as it stands there. Windows' file names ignore case; other platforms' do not.
+        /// </summary>
+        public static string PathOnDisk(string path)
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+                return path;
+            string[] parts = path.Split('\\', '/');
+            string found = parts[0] + Path.DirectorySeparatorChar;
+            for (int i = 1; i < parts.Length; i++)
+            {
+                string onDisk = Directory.Exists(found) ? Array.Find(Directory.GetFileSystemEntries(found), entry => string.Equals(Path.GetFileName(entry), parts[i], StringComparison.OrdinalIgnoreCase)) : null;
+                found = onDisk ?? Path.Combine(found, parts[i]);
+            }
+            return found;
         }
 
         public static void MakeFileWritable(string filename)

@@ -20,6 +20,9 @@ using Xunit;
 public class ProgramFlowTests
 {
     readonly string m_user = "kt" + Guid.NewGuid().ToString("N").Substring(0, 12);
+    /// <summary>The project the download dialog gets a batch of; none: the dialog is closed.</summary>
+    string m_project = "Germany, church book baptisms 1875";
+    bool m_instructionsShown;
 
     static T Find<T>(Control parent, string name = null) where T : Control
     {
@@ -34,16 +37,27 @@ public class ProgramFlowTests
     /// <summary>What the user answers in the program's dialogs while the flow runs.</summary>
     void AnswerDialogs(object sender, EventArgs e)
     {
-        Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(Ui.Waits);
+        // The dialog on top: the login and terms dialogs show over the sign-in's progress window.
+        Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(Ui.Waits);
         if (dialog is frmLogin)
         {
             Ui.Field<TextBox>(dialog, "txtUserName").Text = m_user;
             Ui.Field<TextBox>(dialog, "txtPassword").Text = "secret";
             Ui.Field<Button>(dialog, "btnConnect").PerformClick();
         }
+        else if (dialog is frmTerms)
+        {
+            Ui.Field<ComboBox>(dialog, "cboQuestion").SelectedIndex = 0;
+            Ui.Field<ComboBox>(dialog, "cboCountry").SelectedIndex = 1;
+            Ui.Field<Button>(dialog, "btnAccept").PerformClick();
+        }
+        else if (dialog is frmProjects && m_project == null)
+        {
+            dialog.DialogResult = DialogResult.Cancel;
+        }
         else if (dialog is frmProjects)
         {
-            Ui.Field<ListView>(dialog, "lvKeying").Items.Cast<ListViewItem>().Single(i => i.Text == "Germany, church book baptisms 1875").Selected = true;
+            Ui.Field<ListView>(dialog, "lvKeying").Items.Cast<ListViewItem>().Single(i => i.Text == m_project).Selected = true;
             Ui.Field<Button>(dialog, "btnDownload").PerformClick();
         }
         else if (dialog is frmMessage || dialog?.GetType().Name == "MessageBoxForm")
@@ -59,6 +73,11 @@ public class ProgramFlowTests
         {
             dialog.DialogResult = DialogResult.OK;
         }
+        else if (dialog is frmInstructions)
+        {
+            m_instructionsShown = true;
+            dialog.DialogResult = DialogResult.OK;
+        }
     }
 
     /// <summary>No stored credentials: the program asks for them when it starts.</summary>
@@ -71,17 +90,17 @@ public class ProgramFlowTests
         settings.Save();
     }
 
-    [Fact]
-    public void SignInGetABatchKeyItCloseReopenSubmitCancelAnotherAndExit()
+    /// <summary>
+    /// Runs Program.Main, signing in from no stored credentials; once the main window shows, runs
+    /// flow in it, then exits from the File menu. Returns the main window.
+    /// </summary>
+    KeyingTool.MainForm Run(Action<KeyingTool.MainForm> flow)
     {
-        // Terms and country accepted before, so the sign-in asks for neither.
-        MainWindowDouble.TermsAccepted(m_user).Close();
         ForgetStoredUser();
         Auth.Singleton.Logout();
 
         Exception failure = null;
         KeyingTool.MainForm main = null;
-        BatchRecord record = null;
         EventHandler drive = null;
         drive = (s, e) =>
         {
@@ -91,7 +110,7 @@ public class ProgramFlowTests
             Application.Idle -= drive;
             try
             {
-                record = Flow(main);
+                flow(main);
             }
             catch (Exception ex)
             {
@@ -118,6 +137,16 @@ public class ProgramFlowTests
 
         if (failure != null)
             throw new Xunit.Sdk.XunitException(failure.ToString());
+        return main;
+    }
+
+    [Fact]
+    public void SignInGetABatchKeyItCloseReopenSubmitCancelAnotherAndExit()
+    {
+        // Terms and country accepted before, so the sign-in asks for neither.
+        MainWindowDouble.TermsAccepted(m_user).Close();
+        BatchRecord record = null;
+        KeyingTool.MainForm main = Run(form => record = Flow(form));
         // Exit ended Program.Main with the main window closed.
         Assert.True(main.IsDisposed);
         // The service holds the keyed value and the statistics.
@@ -148,6 +177,12 @@ public class ProgramFlowTests
         Ui.PumpUntil(() => enter.Visible);
         Assert.True(enter.Visible);
         Assert.Equal(1, select.Batch.CurrentDocIndex);
+        // The project's instructions showed on the first opening, and the Help menu offers them.
+        Assert.True(m_instructionsShown);
+        var help = (ToolStripMenuItem)Item(main, "helpToolStripMenuItem");
+        help.ShowDropDown();
+        help.HideDropDown();
+        Assert.True(Item(main, "viewProjectInstructionsToolStripMenuItem").Enabled);
 
         // The image menu reaches the viewer.
         var viewer = Find<ObvaLio.ImageViewerControl>(main);
@@ -197,5 +232,19 @@ public class ProgramFlowTests
         int errCode;
         Assert.Contains(main.Server.GetCancelledBatches(batchOP.Key, out errCode), c => c.batchInstanceID == cancelled.batchID);
         return record;
+    }
+
+    [Fact]
+    public void AFirstSignInAcceptsTheTermsAndDialogsStillOpenOverTheMainWindow()
+    {
+        // A new user: the sign-in shows the terms, which the user accepts with a country.
+        m_project = null;
+        Run(main =>
+        {
+            Assert.Equal(m_user, Auth.Singleton.UserName);
+            var batches = (BatchList)Find<SelectBatchControl>(main).TopPanelControl;
+            // The download dialog opens over the main window, which it disables, and is closed.
+            Ui.Field<Button>(batches, "btnDownloadRefresh").PerformClick();
+        });
     }
 }

@@ -101,6 +101,8 @@ public class SelectBatchServiceTests : IDisposable
         main.AppSettings["Password"] = SecurityHelper.EncryptString("secret");
         m_window?.Dispose();
         SelectBatchControl view = ShowView(main);
+        // The first batch of a project that the user opens shows its instructions.
+        Answer<frmInstructions>(dialog => dialog.DialogResult = DialogResult.OK);
         bool exit;
         view.LoadForm(out exit);
         Assert.False(exit);
