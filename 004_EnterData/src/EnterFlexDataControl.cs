@@ -2063,6 +2063,7 @@ namespace EnterData
 
             // remove the tabs for the rest of the sections
             m_bIgnoreTabChanged = true;
+            tabControl.SelectedIndex = -1;
             tabControl.TabPages.Clear();
 
             // reset each of the sections
@@ -2147,6 +2148,7 @@ namespace EnterData
             CurrentSection.UnloadCurrentData();
             m_sections.Remove(CurrentSection);
 
+            tabControl.SelectedIndex = -1;
             tabControl.TabPages.Clear();
 
             // reset each of the sections

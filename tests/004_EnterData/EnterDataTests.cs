@@ -118,6 +118,27 @@ public class EnterDataTests
     }
 
     [Fact]
+    public void ADeletedSectionGoesAndTheFirstKeepsItsRecords()
+    {
+        using (var w = new KeyingWindow(1))
+        {
+            Key(w.Grid("dgHeaderFields"), 0, 0, "St Mary");
+            Key(w.Grid("dgDetail"), 0, 0, "Ann");
+            Ui.Answer<Form>(DialogResult.No);   // no rows copied into the new section
+            w.Click("addSectionToolStripMenuItem");
+            Key(w.Grid("dgDetail"), 0, 0, "Bob");   // the cursor in the later section's page
+
+            Ui.Answer<Form>(DialogResult.Yes);
+            w.Click("deleteSectionToolStripMenuItem");
+            Assert.Single(w.View.Sections);
+            Assert.Equal(1, w.Find<TabControl>(w.View, "tabControl").TabCount);
+            Assert.Equal("St Mary", w.Grid("dgHeaderFields")[0, 0].Value);
+            Assert.Equal("Ann", w.Grid("dgDetail")[0, 0].Value);
+            Assert.Equal(1, w.Data.SectionCount(1, "Census"));
+        }
+    }
+
+    [Fact]
     public void FieldsAndRecordsAreMarkedAndCleared()
     {
         using (var w = new KeyingWindow(1))
