@@ -77,6 +77,35 @@ static class Ui
         Answer<T>(dialog => { inspect?.Invoke(dialog); dialog.DialogResult = result; });
     }
 
+    /// <summary>
+    /// Presses a key on the focused control of form as the program's message loop hands it on:
+    /// first to the key preprocessing (ProcessCmdKey, ProcessDialogKey), which Application.DoEvents
+    /// leaves out under Mono, then to the control; a character comes between key down and up.
+    /// </summary>
+    public static void Press(Form form, Keys key, char character = '\0')
+    {
+        Send(form, 0x100, (int)key);            // WM_KEYDOWN
+        if (character != '\0')
+            Send(form, 0x102, character);       // WM_CHAR
+        Send(form, 0x101, (int)key);            // WM_KEYUP
+    }
+
+    /// <summary>Types text on the focused control of form, one key for each character.</summary>
+    public static void Type(Form form, string text)
+    {
+        foreach (char character in text)
+            Press(form, (Keys)char.ToUpper(character), character);
+    }
+
+    static void Send(Form form, int message, int wParam)
+    {
+        Control focused = All(form).First(c => c.Focused);
+        Message m = Message.Create(focused.Handle, message, (IntPtr)wParam, IntPtr.Zero);
+        if (focused.PreProcessControlMessage(ref m) != PreProcessControlState.MessageProcessed)
+            focused.WindowTarget.OnMessage(ref m);
+        Application.DoEvents();
+    }
+
     /// <summary>A private field of a form or control.</summary>
     public static T Field<T>(object owner, string name)
     {

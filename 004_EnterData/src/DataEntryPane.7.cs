@@ -508,17 +508,10 @@ namespace EnterData
 			if (this.CurrentGridView.CurrentCell != null)
 			{
 				// Editing must begin so the editing control exists. Its picklist is hidden so the
-				// symbols dialog can target the inner TextBox.
+				// symbols dialog can target it.
 				this.CurrentGridView.BeginEdit(false);
 				((AdvancedGridEditingControl)this.CurrentGridView.EditingControl).ListVisible = false;
-				foreach (Control control in this.CurrentGridView.EditingControl.Controls)
-				{
-					if (control is TextBox)
-					{
-						MainForm.ShowSymbolsDialog(control);
-						break;
-					}
-				}
+				MainForm.ShowSymbolsDialog(this.CurrentGridView.EditingControl);
 			}
 		}
 

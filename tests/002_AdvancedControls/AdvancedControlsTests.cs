@@ -39,29 +39,6 @@ public class AdvancedControlsTests
         return (form, grid);
     }
 
-    // Mono's DataGridViewTextBoxCell swaps its own text box in as the editing control, so the
-    // editing control is driven here as the grid drives it, through IDataGridViewEditingControl.
-    [Fact]
-    public void EditingControlTakesTheTypedValueInTheColumnCasing()
-    {
-        using (AdvancedGridEditingControl editor = new AdvancedGridEditingControl())
-        {
-            IDataGridViewEditingControl control = editor;
-            editor.ControlCase = CasingOptions.UPPER;
-
-            control.EditingControlFormattedValue = "o'brien";
-            Assert.Equal("O'BRIEN", control.GetEditingControlFormattedValue(DataGridViewDataErrorContexts.Commit));
-
-            // Only text is taken.
-            control.EditingControlFormattedValue = 12;
-            Assert.Equal("O'BRIEN", editor.Text);
-
-            // With no picklist open, Return goes back to the grid; other keys stay with the control.
-            Assert.False(control.EditingControlWantsInputKey(Keys.Return, false));
-            Assert.True(control.EditingControlWantsInputKey(Keys.A, false));
-        }
-    }
-
     [Fact]
     public void GridRaisesClearAndAuditEventsAndMarksCorrections()
     {
@@ -122,12 +99,10 @@ public class AdvancedControlsTests
         }
     }
 
-    // The picklist window is not shown here: under Mono a ListBox re-measures its items on every
-    // resize, and the list's MeasureItem resizes it, so showing it never returns.
     [Fact]
     public void PicklistFollowsTheTypedTextAndGivesTheChosenEntry()
     {
-        using (EntryControl entry = new EntryControl { Visible = false, Validator = ValidatorWithSurnames(), ShowMore = true })
+        using (EntryControl entry = new EntryControl { Validator = ValidatorWithSurnames(), ShowMore = true })
         {
             entry.Dictionaries.Add("Surnames");
 
@@ -146,7 +121,7 @@ public class AdvancedControlsTests
     [Fact]
     public void MultiwordAndDropDownPicklistsShapeTheEntry()
     {
-        using (EntryControl entry = new EntryControl { Visible = false, Validator = ValidatorWithSurnames(), IsMultiWordPicklist = true })
+        using (EntryControl entry = new EntryControl { Validator = ValidatorWithSurnames(), IsMultiWordPicklist = true })
         {
             entry.Dictionaries.Add("Surnames");
 

@@ -35,7 +35,7 @@ public class EnterDataTests
         using (var w = new KeyingWindow(1))
         {
             Assert.Equal(2, w.Grid("dgHeaderFields").ColumnCount);
-            Assert.Equal(2, w.Grid("dgDetail").ColumnCount);
+            Assert.Equal(3, w.Grid("dgDetail").ColumnCount);
 
             // "Other" has nothing to key: on the last document the view offers to submit (No).
             w.Find<Button>(w.View, "btnFormType").PerformClick();
@@ -51,7 +51,7 @@ public class EnterDataTests
             w.Find<Button>(w.View, "btnOK").PerformClick();
             Assert.Equal("Census", w.Data.GetDocType(1));
             Assert.True(w.Section.Enabled);
-            Assert.Equal(2, w.Grid("dgDetail").ColumnCount);
+            Assert.Equal(3, w.Grid("dgDetail").ColumnCount);
         }
     }
 
@@ -66,6 +66,60 @@ public class EnterDataTests
 
             Assert.Contains(w.Data.GetHeaderFields(1, 0), f => f.Value == "St Mary");
             Assert.Equal(new[] { "Ann", "30" }, DetailFields(w, 1).Take(2).Select(f => f.Value));
+        }
+    }
+
+    [Fact]
+    public void APicklistFollowsTheTypingAndReturnTakesTheChoice()
+    {
+        using (var w = new KeyingWindow(1))
+        {
+            AdvancedDataGridView grid = w.Grid("dgDetail");
+            grid.Focus();
+            grid.CurrentCell = grid[2, 0];
+            Ui.Type(w.Form, "d");
+            CustomListForm list = Ui.Field<CustomListForm>(grid.EditingControl, "m_list");
+            Assert.True(list.Visible);
+            Assert.Equal(new[] { "Dotter", "Dräng", "More..." }, list.Items.Cast<string>());
+
+            // Down selects the first entry, the next Down the second; Return takes it in place of
+            // the first entry that auto fill put in.
+            Ui.Press(w.Form, Keys.Down);
+            Ui.Press(w.Form, Keys.Down);
+            Ui.Press(w.Form, Keys.Return);
+            Assert.False(list.Visible);
+            Assert.Equal("DRÄNG", grid.EditingControl.Text);
+        }
+    }
+
+    [Fact]
+    public void TheColumnCasingShapesTheKeyedValue()
+    {
+        using (var w = new KeyingWindow(1))
+        {
+            AdvancedDataGridView grid = w.Grid("dgDetail");
+            Key(grid, 2, 0, "torpare");
+            Assert.Equal("TORPARE", grid[2, 0].Value);
+        }
+    }
+
+    [Fact]
+    public void InternationalCharactersPutASymbolIntoTheCellBeingKeyed()
+    {
+        using (var w = new KeyingWindow(1))
+        {
+            AdvancedDataGridView grid = w.Grid("dgDetail");
+            grid.Focus();
+            grid.CurrentCell = grid[0, 0];
+            Ui.Type(w.Form, "Jos");
+            Ui.Answer<SymbolsDialog>(d =>
+            {
+                d.Controls.Find("tableUpper", false)[0].Controls.OfType<Button>().First(b => b.Text == "é").PerformClick();
+                ((Button)d.Controls.Find("btnInsert", false)[0]).PerformClick();
+                d.Close();
+            });
+            w.Click("intlCharsToolStripMenuItem");
+            Assert.Equal("José", grid.EditingControl.Text);
         }
     }
 

@@ -5,6 +5,8 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
+using System.Security.Cryptography;
+using System.Text;
 using System.Windows.Forms;
 using EnterData;
 using Interfaces;
@@ -40,7 +42,8 @@ class KeyingSettings : ApplicationSettingsBase
 sealed class KeyingWindow : IMainForm, IDisposable
 {
     // One document type with a header ("single") table of two fields and a detail ("table")
-    // table of two columns, the age checked as a whole number; "Other" has nothing to key.
+    // table of three columns, the age checked as a whole number, the relation picked from a list
+    // in upper case; "Other" has nothing to key.
     const string ConfigXml = @"<?xml version=""1.0"" standalone=""yes""?>
 <ConfigDataSet xmlns=""urn:KTDataManager/ConfigDataSetSchema"">
   <DocumentType name=""Census"" displayName=""Census"">
@@ -55,10 +58,16 @@ sealed class KeyingWindow : IMainForm, IDisposable
       <ConfigRow id=""22"" order=""1"" headerText=""Age"" dataPropertyName=""Age"" type=""column"">
         <Property name=""validation""><Value name=""validation"" value=""integer"" /></Property>
       </ConfigRow>
+      <ConfigRow id=""23"" order=""2"" headerText=""Relation"" dataPropertyName=""Relation"" type=""column"">
+        <Property name=""picklist""><Value name=""dictionary"" value=""Relations"" /></Property>
+        <Property name=""casing""><Value name=""casing"" value=""UPPER"" /></Property>
+      </ConfigRow>
     </ConfigTable>
   </DocumentType>
   <DocumentType name=""Other"" displayName=""Other"" />
 </ConfigDataSet>";
+
+    const string RelationsXml = "<Dictionary version=\"1\"><W>Bonde</W><W>Dotter</W><W>Dräng</W><W>Hustru</W><W>Piga</W><W>Son</W></Dictionary>";
 
     public readonly Form Form = new Form { Size = new Size(1000, 800) };
     public readonly EnterFlexDataControl View = new EnterFlexDataControl();
@@ -78,6 +87,15 @@ sealed class KeyingWindow : IMainForm, IDisposable
     {
         KeyingToolUtilities.MainForm.Instance = this;
         Directory.CreateDirectory(Folder);
+        // The picklist's dictionary as a download leaves it: encrypted with the signed-in user's key.
+        using (var aes = new RijndaelManaged { BlockSize = 128, Padding = PaddingMode.PKCS7 })
+        {
+            Security.Key = aes.Key;
+            Security.IV = aes.IV;
+            byte[] words = Encoding.UTF8.GetBytes(RelationsXml);
+            File.WriteAllBytes(Path.Combine(Folder, "Relations.dic"), aes.CreateEncryptor().TransformFinalBlock(words, 0, words.Length));
+        }
+        Batch.DictionaryPath = Folder;
         string configFile = Path.Combine(Folder, "P1_config.xml");
         File.WriteAllText(configFile, ConfigXml);
         Config = new ConfigManager(configFile);

@@ -528,11 +528,11 @@ namespace AdvancedControls
         protected override void OnScroll(ScrollEventArgs e)
         {
             base.OnScroll(e);
-            // The list of an AdvancedGridEditingControl is hidden on scroll so it does not float
-            // away from the cell. Under Mono the editing control can be Mono's own text box.
-            AdvancedGridEditingControl editControl = EditingControl as AdvancedGridEditingControl;
-            if (editControl != null)
+            if (EditingControl != null)
             {
+                // Assumes any editing control here is an AdvancedGridEditingControl; its list is
+                // hidden on scroll so it does not float away from the cell.
+                AdvancedGridEditingControl editControl = (AdvancedGridEditingControl)EditingControl;
                 if (editControl.ListVisible)
                 {
                     editControl.SetListVisibleState(false);

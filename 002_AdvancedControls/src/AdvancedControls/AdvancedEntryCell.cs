@@ -42,12 +42,12 @@ namespace AdvancedControls
         public override void InitializeEditingControl(int rowIndex,
             object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
         {
-            base.InitializeEditingControl(rowIndex, initialFormattedValue,
-                dataGridViewCellStyle);
-            // Mono's text box cell puts in its own editing control, which has no Enter handling of ours.
-            AdvancedGridEditingControl editingControl = DataGridView.EditingControl as AdvancedGridEditingControl;
-            if (editingControl != null)
-                editingControl.Enter += ctl_Enter;
+            // Mono's text box cell would put in its own editing control in place of the grid's
+            // AdvancedGridEditingControl; Mono's grid sets up the editing control itself.
+            if (Type.GetType("Mono.Runtime") == null)
+                base.InitializeEditingControl(rowIndex, initialFormattedValue,
+                    dataGridViewCellStyle);
+            ((DataGridView.EditingControl as AdvancedGridEditingControl) as AdvancedGridEditingControl).Enter += ctl_Enter;
         }
 
         public override bool KeyEntersEditMode(KeyEventArgs e)

@@ -25,6 +25,7 @@ namespace AdvancedControls
             resources.ApplyResources(this.lbList, "lbList");
             this.lbList.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.lbList.FormattingEnabled = true;
+            this.lbList.IntegralHeight = false;
             this.lbList.Name = "lbList";
             this.lbList.TabStop = false;
             this.lbList.MouseClick += new System.Windows.Forms.MouseEventHandler(this.lbList_MouseClick);

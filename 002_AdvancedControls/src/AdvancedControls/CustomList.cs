@@ -199,8 +199,8 @@ namespace AdvancedControls
 
         private void lbList_MeasureItem(object sender, MeasureItemEventArgs e)
         {
-            // With OwnerDrawVariable this runs for each item, and every call sizes the whole list
-            // again.
+            // With OwnerDrawVariable this runs for each item, and every call works out the size
+            // of the whole list again.
             e.ItemHeight = this.Font.Height;
 
             int totalWidth = 0;
@@ -226,7 +226,12 @@ namespace AdvancedControls
             // unchanged.
             if (!m_bDropDownList || (m_bDropDownList && numItems <= 10))
             {
-                lbList.Size = new Size(totalWidth + 2, (e.ItemHeight * numItems) + 2);
+                // Mono's list box measures its items again on every resize, even to the same
+                // size, so the list is resized only to a new size; IntegralHeight is off, so the
+                // size set is the size kept.
+                Size listSize = new Size(totalWidth + 2, (e.ItemHeight * numItems) + 2);
+                if (lbList.Size != listSize)
+                    lbList.Size = listSize;
             }
         }
 
