@@ -331,12 +331,14 @@ namespace EnterData {
 
         this.BringToFront();
 
-        // Focus goes to the type list and its selected item so hotkeys and Enter act on it
-        // straight away.
-        this.ActiveControl = listFormTypes;
-        listFormTypes.Focus();
-        if (0 < listFormTypes.SelectedItems.Count) {
-          listFormTypes.FocusedItem = listFormTypes.SelectedItems[0];
+        // When the panel opens, focus goes to the type list and its selected item so hotkeys and
+        // Enter act on it straight away; a folded panel leaves the focus where it is.
+        if (expand) {
+          this.ActiveControl = listFormTypes;
+          listFormTypes.Focus();
+          if (0 < listFormTypes.SelectedItems.Count) {
+            listFormTypes.FocusedItem = listFormTypes.SelectedItems[0];
+          }
         }
       }
     }

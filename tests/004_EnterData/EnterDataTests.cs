@@ -70,6 +70,26 @@ public class EnterDataTests
     }
 
     [Fact]
+    public void TabFromAKeyedCellOfANewRecordKeysOnInTheNextCell()
+    {
+        using (var w = new KeyingWindow(1))
+        {
+            // The first record of a new page is its "New" row. Leaving a cell shows its validation
+            // message in the status strip, which under Mono resizes the view.
+            AdvancedDataGridView grid = w.Grid("dgDetail");
+            grid.Focus();
+            grid.CurrentCell = grid[0, 0];
+            Ui.Type(w.Form, "Ann");
+            Ui.Press(w.Form, Keys.Tab);
+            Ui.Type(w.Form, "30");
+
+            Assert.True(grid.ContainsFocus);
+            Assert.Same(grid[1, 0], grid.CurrentCell);
+            Assert.Equal("30", grid.EditingControl.Text);
+        }
+    }
+
+    [Fact]
     public void APicklistFollowsTheTypingAndReturnTakesTheChoice()
     {
         using (var w = new KeyingWindow(1))

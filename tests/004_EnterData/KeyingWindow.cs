@@ -76,7 +76,7 @@ sealed class KeyingWindow : IMainForm, IDisposable
     public readonly ConfigManager Config;
     public readonly ObvaLio.ImageViewerControl Viewer = new ObvaLio.ImageViewerControl();
     public readonly AutoStateMenuStrip Menu = new AutoStateMenuStrip();
-    public readonly ToolStripStatusLabel Status = new ToolStripStatusLabel();
+    public readonly ToolStripStatusLabel Status = new ToolStripStatusLabel { Spring = true };
     public readonly string Folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
     readonly KeyingSettings m_settings = new KeyingSettings();
     readonly IMainForm m_previous = KeyingToolUtilities.MainForm.Instance;
@@ -147,6 +147,8 @@ sealed class KeyingWindow : IMainForm, IDisposable
         Form.Controls.Add(View.TopPanelControl);
         View.TopPanelControl.Dock = DockStyle.Top;
         View.TopPanelControl.Height = 250;
+        // MainForm's status strip, where the view's messages show.
+        Form.Controls.Add(new StatusStrip { Items = { Status } });
         Form.Show();
 
         LoadImage();
