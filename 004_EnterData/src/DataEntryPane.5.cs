@@ -92,6 +92,9 @@ namespace EnterData
                         tableType = ConfigTableTypes.Detail;
                         type = ConfigRowTypes.Data;
                     }
+                    // The column name holds the config row id; a rule's own properties are looked up
+                    // by the field's order, as its validation is.
+                    columnIdx = fieldIndex;
                     string docType = ParentView.BatchData.GetDocType(ParentView.Batch.CurrentDocIndex);
                     // don't validate if we don't have header or detail fields
                     if (KeyingToolUtilities.MainForm.Instance.DocTypeHasNoEntryFields(docType))

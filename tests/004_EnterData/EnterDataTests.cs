@@ -325,6 +325,24 @@ public class EnterDataTests
     }
 
     [Fact]
+    public void ANumberIsValidInsideTheColumnsRangeOnly()
+    {
+        using (var w = new KeyingWindow(1))
+        {
+            AdvancedDataGridView grid = w.Grid("dgDetail");
+            var age = (AdvancedEntryCell)grid[1, 0];
+            Key(grid, 1, 0, "34");
+            grid.CurrentCell = grid[0, 0];
+            Application.DoEvents();
+            Assert.Equal(ValidationState.Valid, age.CellState);
+            Key(grid, 1, 0, "130");
+            grid.CurrentCell = grid[0, 0];
+            Application.DoEvents();
+            Assert.Equal(ValidationState.Invalid, age.CellState);
+        }
+    }
+
+    [Fact]
     public void LeavingADocumentWithoutRecordsAsksFirst()
     {
         using (var w = new KeyingWindow(2))

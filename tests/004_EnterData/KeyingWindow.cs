@@ -42,7 +42,7 @@ class KeyingSettings : ApplicationSettingsBase
 sealed class KeyingWindow : IMainForm, IDisposable
 {
     // One document type with a header ("single") table of two fields and a detail ("table")
-    // table of three columns, the age checked as a whole number, the relation picked from a list
+    // table of three columns, the age checked as a whole number from 0 to 120, the relation picked from a list
     // in upper case; "Other" has nothing to key.
     const string ConfigXml = @"<?xml version=""1.0"" standalone=""yes""?>
 <ConfigDataSet xmlns=""urn:KTDataManager/ConfigDataSetSchema"">
@@ -56,7 +56,8 @@ sealed class KeyingWindow : IMainForm, IDisposable
     <ConfigTable type=""table"">
       <ConfigRow id=""21"" order=""0"" headerText=""Given name"" dataPropertyName=""GivenName"" type=""column"" />
       <ConfigRow id=""22"" order=""1"" headerText=""Age"" dataPropertyName=""Age"" type=""column"">
-        <Property name=""validation""><Value name=""validation"" value=""integer"" /></Property>
+        <Property name=""validation""><Value name=""validation"" value=""integer"" /><Value name=""range"" value=""numrange"" /></Property>
+        <Property name=""numRange""><Value name=""lowRange"" value=""0"" /><Value name=""highRange"" value=""120"" /></Property>
       </ConfigRow>
       <ConfigRow id=""23"" order=""2"" headerText=""Relation"" dataPropertyName=""Relation"" type=""column"">
         <Property name=""picklist""><Value name=""dictionary"" value=""Relations"" /></Property>
