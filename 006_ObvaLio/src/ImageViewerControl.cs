@@ -1920,21 +1920,21 @@ namespace ObvaLio
                 switch (angle)
                 {
                     case 90:
-                        m_bitmap.RotateFlip(RotateFlipType.Rotate90FlipNone);
+                        m_bitmap = RotateFlip(m_bitmap, RotateFlipType.Rotate90FlipNone);
                         if (m_bitmapWithoutColorXforms != null)
-                            m_bitmapWithoutColorXforms.RotateFlip(RotateFlipType.Rotate90FlipNone);
+                            m_bitmapWithoutColorXforms = RotateFlip(m_bitmapWithoutColorXforms, RotateFlipType.Rotate90FlipNone);
                         m_zoomPan.Rotate90();
                         break;
                     case 180:
-                        m_bitmap.RotateFlip(RotateFlipType.Rotate180FlipNone);
+                        m_bitmap = RotateFlip(m_bitmap, RotateFlipType.Rotate180FlipNone);
                         if (m_bitmapWithoutColorXforms != null)
-                            m_bitmapWithoutColorXforms.RotateFlip(RotateFlipType.Rotate180FlipNone);
+                            m_bitmapWithoutColorXforms = RotateFlip(m_bitmapWithoutColorXforms, RotateFlipType.Rotate180FlipNone);
                         m_zoomPan.Rotate180();
                         break;
                     case 270:
-                        m_bitmap.RotateFlip(RotateFlipType.Rotate270FlipNone);
+                        m_bitmap = RotateFlip(m_bitmap, RotateFlipType.Rotate270FlipNone);
                         if (m_bitmapWithoutColorXforms != null)
-                            m_bitmapWithoutColorXforms.RotateFlip(RotateFlipType.Rotate270FlipNone);
+                            m_bitmapWithoutColorXforms = RotateFlip(m_bitmapWithoutColorXforms, RotateFlipType.Rotate270FlipNone);
                         m_zoomPan.Rotate270();
                         break;
                     default:
@@ -1961,6 +1961,19 @@ namespace ObvaLio
             UpdateScrollValues();
 
             Invalidate();
+        }
+
+        /// <summary>
+        /// Turns a copy and disposes bitmap. libgdiplus frees the pixels of an RGB image that has
+        /// been drawn (its drawing surface shares them) a second time when RotateFlip turns it; a
+        /// copy has not been drawn.
+        /// </summary>
+        private static Bitmap RotateFlip(Bitmap bitmap, RotateFlipType type)
+        {
+            Bitmap copy = ImageOps.Clone(bitmap);
+            bitmap.Dispose();
+            copy.RotateFlip(type);
+            return copy;
         }
 
         public void FlipX()

@@ -166,33 +166,39 @@ public class ImageViewerTests : IDisposable
         }
     }
 
-    [Fact]
-    public void Rotate_ClockwiseThenCounterClockwise_GivesTheOriginalOrientation()
+    [Theory]
+    [InlineData("gif")]
+    [InlineData("jp2")]
+    public void Rotate_ShownPageClockwiseThenCounterClockwise_GivesTheOriginalOrientation(string format)
     {
-        // Each viewer is painted only after its turns, as MainForm.LoadImage turns a page before it
-        // shows: libgdiplus corrupts its heap turning a 24 bpp image by 90 degrees once it is drawn.
-        using (ImageViewerControl turned = NewViewer())
-        using (ImageViewerControl back = NewViewer())
+        // GDI+ pages are held at 24 bpp, JPEG 2000 pages at 32 bpp; both once drawn.
+        string path = Path.Combine(m_dir, "page.gif");
+        if (format == "jp2")
+            path = MakeJp2("page", 40, 20, true, (x, y) => x < 10 && y < 10 ? new byte[] { 0, 0, 0 } : new byte[] { 255, 255, 255 });
+        else
+            using (Bitmap page = Fill(40, 20, Color.White, Color.Black, new Rectangle(0, 0, 10, 10)))
+                page.Save(path, ImageFormat.Gif);
+
+        using (ImageViewerControl viewer = NewViewer())
         {
-            turned.Image = Fill(40, 20, Color.White, Color.Black, new Rectangle(0, 0, 10, 10));
-            back.Image = Fill(40, 20, Color.White, Color.Black, new Rectangle(0, 0, 10, 10));
+            viewer.ImageFile = new FileInfo(path);
+            Screen(viewer).Dispose();
 
-            turned.Rotate(90);
-            back.Rotate(90);
-            back.Rotate(-90);
-
-            Assert.Equal(new Size(20, 40), turned.ImageSize);
-            Assert.Equal(new Size(40, 20), back.ImageSize);
-            using (Bitmap screen = Screen(turned))
+            viewer.Rotate(90);
+            Assert.Equal(new Size(20, 40), viewer.ImageSize);
+            using (Bitmap screen = Screen(viewer))
             {
                 // The dark top-left corner is now top right.
-                Point topRight = turned.ImageToClient(new Point(15, 5));
+                Point topRight = viewer.ImageToClient(new Point(15, 5));
                 Assert.True(screen.GetPixel(topRight.X, topRight.Y).GetBrightness() < 0.2f);
             }
-            using (Bitmap screen = Screen(back))
+
+            viewer.Rotate(-90);
+            Assert.Equal(new Size(40, 20), viewer.ImageSize);
+            using (Bitmap screen = Screen(viewer))
             {
-                Point topLeft = back.ImageToClient(new Point(5, 5));
-                Point topRight = back.ImageToClient(new Point(35, 5));
+                Point topLeft = viewer.ImageToClient(new Point(5, 5));
+                Point topRight = viewer.ImageToClient(new Point(35, 5));
                 Assert.True(screen.GetPixel(topLeft.X, topLeft.Y).GetBrightness() < 0.2f);
                 Assert.True(screen.GetPixel(topRight.X, topRight.Y).GetBrightness() > 0.8f);
             }
