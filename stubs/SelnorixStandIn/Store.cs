@@ -123,7 +123,15 @@ namespace SelnorixStandIn
             if (user == null)
             {
                 user = new UserState { Name = name, Id = id, FirstSeen = DateTime.Now };
-                using (var aes = Rijndael.Create())
+                // The service has one key and vector for all users: the client keeps the
+                // dictionaries they encrypt in one folder for every user of a machine.
+                UserState first = State.Users.FirstOrDefault();
+                if (first != null)
+                {
+                    user.Key = first.Key;
+                    user.IV = first.IV;
+                }
+                else using (var aes = Rijndael.Create())
                 {
                     aes.BlockSize = 128;
                     aes.GenerateKey();
