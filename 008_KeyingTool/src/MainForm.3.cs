@@ -423,7 +423,14 @@ namespace KeyingTool
         {
             base.OnActivated(e);
             // This runs after base.OnActivated, so Activated handlers run before the login window
-            // is raised.
+            // is raised. The WPF login window does not run under Mono, where its type cannot load.
+            if (Type.GetType("Mono.Runtime") == null)
+                ActivateLoginWindow();
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        static void ActivateLoginWindow()
+        {
             LoginWindow.ActivateIfVisible();
         }
 

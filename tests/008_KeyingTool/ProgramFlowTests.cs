@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using AdvancedControls;
 using EnterData;
@@ -242,6 +243,8 @@ public class ProgramFlowTests
         Run(main =>
         {
             Assert.Equal(m_user, Auth.Singleton.UserName);
+            // The window is activated, as a window manager does when the user clicks it (Xvfb has none).
+            typeof(Form).GetMethod("OnActivated", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { EventArgs.Empty });
             var batches = (BatchList)Find<SelectBatchControl>(main).TopPanelControl;
             // The download dialog opens over the main window, which it disables, and is closed.
             Ui.Field<Button>(batches, "btnDownloadRefresh").PerformClick();
