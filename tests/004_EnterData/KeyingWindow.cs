@@ -262,5 +262,6 @@ sealed class KeyingWindow : IMainForm, IDisposable
         View.NotifyViewClosing(out bCancel);
         Form.Dispose();
         KeyingToolUtilities.MainForm.Instance = m_previous;
+        Directory.Delete(Folder, true);
     }
 }
