@@ -29,6 +29,14 @@ public class EnterDataTests
         Application.DoEvents();
     }
 
+    /// <summary>Types text into the first row's cell of column col, key by key, as the user does.</summary>
+    static void TypeIn(KeyingWindow w, AdvancedDataGridView grid, int col, string text)
+    {
+        grid.Focus();
+        grid.CurrentCell = grid[col, 0];
+        Ui.Type(w.Form, text);
+    }
+
     [Fact]
     public void ChoosingAFormTypeStoresItAndShowsItsFields()
     {
@@ -77,9 +85,7 @@ public class EnterDataTests
             // The first record of a new page is its "New" row. Leaving a cell shows its validation
             // message in the status strip, which under Mono resizes the view.
             AdvancedDataGridView grid = w.Grid("dgDetail");
-            grid.Focus();
-            grid.CurrentCell = grid[0, 0];
-            Ui.Type(w.Form, "Ann");
+            TypeIn(w, grid, 0, "Ann");
             Ui.Press(w.Form, Keys.Tab);
             Ui.Type(w.Form, "30");
 
@@ -95,9 +101,7 @@ public class EnterDataTests
         using (var w = new KeyingWindow(1))
         {
             AdvancedDataGridView grid = w.Grid("dgDetail");
-            grid.Focus();
-            grid.CurrentCell = grid[2, 0];
-            Ui.Type(w.Form, "d");
+            TypeIn(w, grid, 2, "d");
             CustomListForm list = Ui.Field<CustomListForm>(grid.EditingControl, "m_list");
             Assert.True(list.Visible);
             Assert.Equal(new[] { "Dotter", "Dräng", "More..." }, list.Items.Cast<string>());
@@ -129,9 +133,7 @@ public class EnterDataTests
         using (var w = new KeyingWindow(1))
         {
             AdvancedDataGridView grid = w.Grid("dgDetail");
-            grid.Focus();
-            grid.CurrentCell = grid[0, 0];
-            Ui.Type(w.Form, "Jos");
+            TypeIn(w, grid, 0, "Jos");
             Ui.Answer<SymbolsDialog>(d =>
             {
                 d.Controls.Find("tableUpper", false)[0].Controls.OfType<Button>().First(b => b.Text == "é").PerformClick();
