@@ -141,6 +141,8 @@ namespace EnterData
             this.dgHeaderFields.CurrentCellChanged += new System.EventHandler(this.dgHeaderFields_CurrentCellChanged);
             this.dgHeaderFields.CellEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgHeaderFields_CellEnter);
             this.dgHeaderFields.ClearCell += new AdvancedControls.AdvancedDataGridView.CellEventDelegate(this.dgHeaderFields_ClearCell);
+            this.dgHeaderFields.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dgHeaderFields_KeyDown);
+            this.dgHeaderFields.KeyUp += new System.Windows.Forms.KeyEventHandler(this.dgHeaderFields_KeyUp);
             // 
             // dgDetail
             // 
@@ -179,6 +181,8 @@ namespace EnterData
             this.dgDetail.CurrentCellChanged += new System.EventHandler(this.dgDetail_CurrentCellChanged);
             this.dgDetail.CellEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgDetail_CellEnter);
             this.dgDetail.ClearCell += new AdvancedControls.AdvancedDataGridView.CellEventDelegate(this.dgDetail_ClearCell);
+            this.dgDetail.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dgDetail_KeyDown);
+            this.dgDetail.KeyUp += new System.Windows.Forms.KeyEventHandler(this.dgDetail_KeyUp);
             this.dgDetail.ColumnWidthChanged += new System.Windows.Forms.DataGridViewColumnEventHandler(this.dgDetail_ColumnWidthChanged);
             // 
             // headerKeyingToolStrip

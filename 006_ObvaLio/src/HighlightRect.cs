@@ -138,9 +138,9 @@ namespace ObvaLio
                     {
                         if (m_pen != null)
                         {
-                            // The pen gets a new brush on every colour change, while the pen
-                            // object itself is kept.
-                            m_pen.Brush = new SolidBrush(m_lineColor);
+                            // The pen is recoloured and kept. libgdiplus keeps a brush given to
+                            // a pen without a copy of its own, so a collected brush crashed it.
+                            m_pen.Color = m_lineColor;
                         }
                         else
                         {
@@ -331,7 +331,7 @@ namespace ObvaLio
                     {
                         if (m_pen != null)
                         {
-                            m_pen.Brush = new SolidBrush(m_lineColor);
+                            m_pen.Color = m_lineColor;
                         }
                         else
                         {

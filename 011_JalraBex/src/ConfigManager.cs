@@ -536,9 +536,9 @@ namespace JalraBex
 
         public Rectangle GetHeaderFocusRectangle(string documentType, int order)
         {
-            // Header focus rectangles belong to "line" rows of the "single" table. Record
+            // Header focus rectangles belong to "field" rows of the "single" table. Record
             // rectangles belong to "column" rows of the "table" table.
-            ConfigDataSet.ConfigRowRow headerConfigRowID = ConfigDS.GetConfigRowRow(documentType, "single", order, "line");
+            ConfigDataSet.ConfigRowRow headerConfigRowID = ConfigDS.GetConfigRowRow(documentType, "single", order, "field");
             if (headerConfigRowID != null)
             {
                 return ConfigDS.GetRectangleSizeRow(headerConfigRowID.id);
@@ -563,7 +563,7 @@ namespace JalraBex
         /// </summary>
         public Rectangle SetHeaderFocusRectangle(string documentType, int order, Rectangle rect)
         {
-            ConfigDataSet.ConfigRowRow headerConfigRowID = ConfigDS.GetConfigRowRow(documentType, "single", order, "line");
+            ConfigDataSet.ConfigRowRow headerConfigRowID = ConfigDS.GetConfigRowRow(documentType, "single", order, "field");
             if (headerConfigRowID != null)
             {
                 return ConfigDS.SetRectangleSizeRow(headerConfigRowID.id, rect.X, rect.Y, rect.Width, rect.Height);

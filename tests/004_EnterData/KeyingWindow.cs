@@ -47,6 +47,8 @@ sealed class KeyingWindow : IMainForm, IDisposable
     const string ConfigXml = @"<?xml version=""1.0"" standalone=""yes""?>
 <ConfigDataSet xmlns=""urn:KTDataManager/ConfigDataSetSchema"">
   <DocumentType name=""Census"" displayName=""Census"">
+    <ReferencePoints DocumentTypeName=""Census"" RefImageWidth=""100"" RefImageHeight=""150"" />
+    <SectionDefinition DocumentTypeName=""Census"" Pages=""1"" Columns=""1"" RecordIncrement=""20"" PageColumnIncrement=""0"" Orientation=""horizontal"" />
     <ConfigTable type=""single"">
       <ConfigRow id=""1"" order=""0"" headerText=""Field Name"" dataPropertyName=""FieldName"" type=""column"" />
       <ConfigRow id=""2"" order=""1"" headerText=""Value"" dataPropertyName=""Value"" type=""column"" />

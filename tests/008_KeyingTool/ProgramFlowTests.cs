@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -73,6 +74,11 @@ public class ProgramFlowTests
         else if (dialog is frmAutoSubmit)
         {
             dialog.DialogResult = DialogResult.OK;
+        }
+        else if (dialog is frmSocity)
+        {
+            ((RadioButton)Ui.Field<Panel>(dialog, "pnlOptions").Controls[0]).Checked = true;
+            Ui.Field<Button>(dialog, "btnSubmit").PerformClick();
         }
         else if (dialog is frmInstructions)
         {
@@ -156,6 +162,27 @@ public class ProgramFlowTests
         Assert.True(File.Exists(Path.Combine(uploaded, record.batchName + "-stats.xml")));
     }
 
+    /// <summary>Gets a batch of the project from the Select Batch view and opens it on its first page.</summary>
+    static BatchRecord GetAndOpenABatch(KeyingTool.MainForm main)
+    {
+        var select = Find<SelectBatchControl>(main);
+        var enter = Find<EnterFlexDataControl>(main);
+        var batches = (BatchList)select.TopPanelControl;
+        var list = Ui.Field<ListView>(batches, "listView");
+        var worker = Ui.Field<System.ComponentModel.BackgroundWorker>(batches, "backgroundWorker");
+        Ui.PumpUntil(() => !worker.IsBusy);
+
+        Ui.Field<Button>(batches, "btnDownloadRefresh").PerformClick();
+        Ui.PumpUntil(() => list.Items.Count == 1 && !worker.IsBusy);
+        var record = (BatchRecord)list.Items[0].Tag;
+
+        Ui.Field<Button>(batches, "btnOpen").PerformClick();
+        Ui.PumpUntil(() => enter.Visible);
+        Assert.True(enter.Visible);
+        Assert.Equal(1, select.Batch.CurrentDocIndex);
+        return record;
+    }
+
     BatchRecord Flow(KeyingTool.MainForm main)
     {
         // Signed in through the login dialog; the Select Batch view shows.
@@ -165,19 +192,10 @@ public class ProgramFlowTests
         var batches = (BatchList)select.TopPanelControl;
         var list = Ui.Field<ListView>(batches, "listView");
         var worker = Ui.Field<System.ComponentModel.BackgroundWorker>(batches, "backgroundWorker");
-        Ui.PumpUntil(() => !worker.IsBusy);
 
-        // Get a batch.
-        Ui.Field<Button>(batches, "btnDownloadRefresh").PerformClick();
-        Ui.PumpUntil(() => list.Items.Count == 1 && !worker.IsBusy);
-        var record = (BatchRecord)list.Items[0].Tag;
+        // Get a batch and open it: the data entry view shows its first page.
+        var record = GetAndOpenABatch(main);
         Assert.Equal(2, record.documentCount);
-
-        // Open it: the data entry view shows its first page.
-        Ui.Field<Button>(batches, "btnOpen").PerformClick();
-        Ui.PumpUntil(() => enter.Visible);
-        Assert.True(enter.Visible);
-        Assert.Equal(1, select.Batch.CurrentDocIndex);
         // The project's instructions showed on the first opening, and the Help menu offers them.
         Assert.True(m_instructionsShown);
         var help = (ToolStripMenuItem)Item(main, "helpToolStripMenuItem");
@@ -233,6 +251,38 @@ public class ProgramFlowTests
         int errCode;
         Assert.Contains(main.Server.GetCancelledBatches(batchOP.Key, out errCode), c => c.batchInstanceID == cancelled.batchID);
         return record;
+    }
+
+    [Fact]
+    public void AFieldOfANewSamplePageIsHighlightedWhereItsProjectPlacesIt()
+    {
+        MainWindowDouble.TermsAccepted(m_user).Close();
+        m_project = "Sweden, household examinations 1890";
+        Run(main =>
+        {
+            GetAndOpenABatch(main);
+            var enter = Find<EnterFlexDataControl>(main);
+            var viewer = Find<ObvaLio.ImageViewerControl>(main);
+            var grid = Find<AdvancedDataGridView>(enter.Sections[0], "dgDetail");
+            grid.Focus();
+            grid.CurrentCell = grid[0, 0];
+            Application.DoEvents();
+
+            // The page is as large as the project's reference page, so the given name field of the
+            // first record lies where the configuration puts it, and the highlight shows it there.
+            Assert.Equal(new Rectangle(10, 27, 49, 19), ((AdvancedEntryCell)grid.CurrentCell).FocusRectangle);
+            Assert.Equal(new Rectangle(10, 27, 49, 19), viewer.HighlightRects[0].Rect);
+            // So does the header's parish field.
+            var header = Find<AdvancedDataGridView>(enter.Sections[0], "dgHeaderFields");
+            header.Focus();
+            header.CurrentCell = header[0, 0];
+            Application.DoEvents();
+            Assert.Equal(new Rectangle(10, 4, 144, 22), viewer.HighlightRects[0].Rect);
+            // Drawn again after a collection, as a later paint of the page is.
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            viewer.Refresh();
+        });
     }
 
     [Fact]
