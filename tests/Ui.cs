@@ -106,6 +106,12 @@ static class Ui
         Application.DoEvents();
     }
 
+    /// <summary>Raises a control's own input event (OnMouseDown, OnKeyDown, ...), as its window messages do.</summary>
+    public static void Raise(Control control, string method, EventArgs e)
+    {
+        typeof(Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e });
+    }
+
     /// <summary>A private field of a form or control.</summary>
     public static T Field<T>(object owner, string name)
     {

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using AdornedViewerContainer;
 using ObvaLio;
@@ -44,8 +43,7 @@ public class ViewerContainerTests : IDisposable
 
     static void Mouse(Control control, string method, int x, int y)
     {
-        typeof(Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance)
-            .Invoke(control, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, y, 0) });
+        Ui.Raise(control, method, new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
     }
 
     [Fact]

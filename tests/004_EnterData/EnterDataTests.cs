@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Xml.Serialization;
 using System.Windows.Forms;
 using AdvancedControls;
@@ -147,12 +146,6 @@ public class EnterDataTests
         }
     }
 
-    /// <summary>Raises a control's own input event, as its window messages do.</summary>
-    static void Raise(Control control, string method, System.EventArgs e)
-    {
-        typeof(Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e });
-    }
-
     [Fact]
     public void CtrlAndARightDragOnThePageRedrawTheCurrentFieldsBox()
     {
@@ -163,10 +156,10 @@ public class EnterDataTests
             grid.CurrentCell = grid[0, 0];
             // The keyer holds Ctrl down in the grid and drags a box on the page with the right button.
             Rectangle box = w.Viewer.ImageToClient(new Rectangle(10, 20, 50, 30));
-            Raise(grid, "OnKeyDown", new KeyEventArgs(Keys.ControlKey | Keys.Control));
-            Raise(w.Viewer, "OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, box.Left, box.Top, 0));
-            Raise(w.Viewer, "OnMouseMove", new MouseEventArgs(MouseButtons.Right, 0, box.Right, box.Bottom, 0));
-            Raise(w.Viewer, "OnMouseUp", new MouseEventArgs(MouseButtons.Right, 1, box.Right, box.Bottom, 0));
+            Ui.Raise(grid, "OnKeyDown", new KeyEventArgs(Keys.ControlKey | Keys.Control));
+            Ui.Raise(w.Viewer, "OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, box.Left, box.Top, 0));
+            Ui.Raise(w.Viewer, "OnMouseMove", new MouseEventArgs(MouseButtons.Right, 0, box.Right, box.Bottom, 0));
+            Ui.Raise(w.Viewer, "OnMouseUp", new MouseEventArgs(MouseButtons.Right, 1, box.Right, box.Bottom, 0));
 
             Assert.Equal(w.Viewer.ClientToImage(box), ((AdvancedEntryCell)grid[0, 0]).FocusRectangle);
         }
