@@ -260,9 +260,9 @@ namespace AdornedViewerContainer
 				if(m_bAutoGuide && m_bIsInStretchZone && this.Visible)
 				{
 					double autoScrollPercentage = 0.0;
-					if(Height > 0)
+					if(m_initHeight > 0)
 					{
-						autoScrollPercentage = (Convert.ToDouble(m_autoGuideScrollAmount) / Convert.ToDouble(Height));
+						autoScrollPercentage = (Convert.ToDouble(m_initAutoScrollAmount) / Convert.ToDouble(m_initHeight));
 					}
 					
 					int downY = m_initMousePos.Y;
