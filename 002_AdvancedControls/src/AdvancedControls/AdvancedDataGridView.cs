@@ -530,10 +530,10 @@ namespace AdvancedControls
             base.OnScroll(e);
             if (EditingControl != null)
             {
-                // Assumes any editing control here is an AdvancedGridEditingControl; its list is
+                // When the editing control is an AdvancedGridEditingControl, its list is
                 // hidden on scroll so it does not float away from the cell.
-                AdvancedGridEditingControl editControl = (AdvancedGridEditingControl)EditingControl;
-                if (editControl.ListVisible)
+                AdvancedGridEditingControl editControl = EditingControl as AdvancedGridEditingControl;
+                if (editControl != null && editControl.ListVisible)
                 {
                     editControl.SetListVisibleState(false);
                 }
@@ -584,7 +584,10 @@ namespace AdvancedControls
             {
                 // The edited text is committed to the cell before handlers run, so they see the
                 // new value.
-                CurrentCell.Value = CurrentCell.EditedFormattedValue;
+                if (CurrentCell != null)
+                {
+                    CurrentCell.Value = CurrentCell.EditedFormattedValue;
+                }
                 navOnEndEdit(this, new EventArgs() );
                 return true;
             }
