@@ -50,6 +50,16 @@ namespace AdvancedControls
             ((DataGridView.EditingControl as AdvancedGridEditingControl) as AdvancedGridEditingControl).Enter += ctl_Enter;
         }
 
+        public override void DetachEditingControl()
+        {
+            AdvancedGridEditingControl ctl = (DataGridView == null) ? null : DataGridView.EditingControl as AdvancedGridEditingControl;
+            if (ctl != null)
+            {
+                ctl.Enter -= ctl_Enter;
+            }
+            base.DetachEditingControl();
+        }
+
         public override bool KeyEntersEditMode(KeyEventArgs e)
         {
             switch (e.KeyData)
