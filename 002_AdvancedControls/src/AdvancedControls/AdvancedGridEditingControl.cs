@@ -21,6 +21,16 @@ namespace AdvancedControls
       public AdvancedGridEditingControl()
       {
       }
+
+      protected override void OnTextChanged(System.EventArgs e)
+      {
+          valueChanged = true;
+          if (dataGridView != null)
+          {
+              dataGridView.NotifyCurrentCellDirty(true);
+          }
+          base.OnTextChanged(e);
+      }
 #endregion
 
 #region EditingControl Members
