@@ -223,9 +223,9 @@ namespace AdvancedControls
                     {
                         squigglyColor = this.m_overrideColor;
                     }
-                    Graphics g = this.CreateGraphics();
                     Rectangle b = this.ClientRectangle;
                     Point LastCaret = this.GetPositionFromCharIndex(this.Text.Length - 1);
+                    using (Graphics g = this.CreateGraphics())
                     using (Pen p = new Pen(squigglyColor))
                     {
                         String lastChar = "";
