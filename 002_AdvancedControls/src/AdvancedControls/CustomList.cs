@@ -180,7 +180,7 @@ namespace AdvancedControls
         private void lbList_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Only Enter raises ItemSelected; other keys are left to the list box.
-            if (e.KeyChar == '\r')
+            if (e.KeyChar == '\r' && lbList.SelectedItem != null)
             {
                 ItemSelected(this, new SelectedItemEventArgs(lbList.SelectedIndex, lbList.SelectedItem.ToString()));
             }
