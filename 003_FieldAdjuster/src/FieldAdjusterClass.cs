@@ -220,8 +220,8 @@ namespace FieldAdjuster
             location = _transObject.Transform2(pageLocation);
             referenceLocation = _transObject.Transform2(pageReferenceLocation);
 
-            PageColumnIncrementX = pageReferenceLocation.X - pageLocation.X;
-            PageColumnIncrementY = pageReferenceLocation.Y - pageLocation.Y;
+            PageColumnIncrementX = referenceLocation.X - location.X;
+            PageColumnIncrementY = referenceLocation.Y - location.Y;
 
             #endregion 
         }
