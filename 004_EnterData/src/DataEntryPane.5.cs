@@ -139,7 +139,7 @@ namespace EnterData
                             case "dictionary":
                                 {
                                     string dictionaryFileName = ParentView.ConfigData.GetSingleProperty(docType,
-                                                                                        ConfigTableTypes.Detail,
+                                                                                        tableType,
                                                                                         columnIdx,
                                                                                         ConfigRowTypes.Attributes,
                                                                                         "dictionary"
@@ -895,7 +895,7 @@ namespace EnterData
                                 string val = "";
                                 if (cell.DataGridView == dgDetail && cell.RowIndex > 0)
                                 {
-                                    val = dgDetail.Rows[cell.RowIndex - 1].Cells[cell.ColumnIndex].Value.ToString();
+                                    val = Convert.ToString(dgDetail.Rows[cell.RowIndex - 1].Cells[cell.ColumnIndex].Value);
                                     string val2 = val + "|" + editedCellValue;
                                     string ordertype = "ALPHA";
                                     decimal testNumber;
