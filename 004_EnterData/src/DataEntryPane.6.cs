@@ -488,7 +488,7 @@ namespace EnterData
                 foreach (DataGridViewCell cell in this.dgDetail.Rows[0].Cells)
                 {
                     // If we have any non-empty value, we have data
-                    if (!string.IsNullOrEmpty(cell.Value.ToString()))
+                    if (cell.Value != null && !string.IsNullOrEmpty(cell.Value.ToString()))
                     {
                         hasData = true;
                         break;
@@ -502,7 +502,7 @@ namespace EnterData
                 foreach (DataGridViewCell cell in dgHeaderFields.Rows[0].Cells)
                 {
                     // If we have any non-empty value, we have data
-                    if (!string.IsNullOrEmpty(cell.Value.ToString()))
+                    if (cell.Value != null && !string.IsNullOrEmpty(cell.Value.ToString()))
                     {
                         hasData = true;
                         break;
