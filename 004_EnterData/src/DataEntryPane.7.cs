@@ -30,7 +30,7 @@ namespace EnterData
 			{
 				AdvancedGridEditingControl control = (AdvancedGridEditingControl)e.Control;
 				control.Dictionaries.Clear();
-				control.Text = this.dgHeaderFields.CurrentCell.Value.ToString();
+				control.Text = this.dgHeaderFields.CurrentCell.Value == null ? string.Empty : this.dgHeaderFields.CurrentCell.Value.ToString();
 				control.ResetCasingState();
 				int nColumnIndex = this.dgHeaderFields.CurrentCell.ColumnIndex;
 
@@ -185,7 +185,7 @@ namespace EnterData
 								{
 									// Reads the value of the row above, the source for both
 									// auto-increment and sticky.
-									previousValue = dgDetail[colIndex, rowIndex - 1].Value.ToString();
+									previousValue = (dgDetail[colIndex, rowIndex - 1].Value ?? string.Empty).ToString();
 								}
 								else if (rowIndex == 0 && ParentView.Batch.CurrentDocIndex > 1 && m_StickyValues.Count >= ParentView.Batch.CurrentDocIndex && m_StickyValues[ParentView.Batch.CurrentDocIndex - 1].ContainsKey(key))
 								{
@@ -431,7 +431,7 @@ namespace EnterData
 						lineId = ParentView.BatchData.AddLine(DetailTableId, e.Cell.RowIndex);
 					}
 
-					fieldId = ParentView.BatchData.SetFieldValue(lineId, e.Cell.ColumnIndex, DetailTableId, e.Cell.Value.ToString(), e.Cell.MarkedState, isCellInvalid, e.Cell.CellAuditState);
+					fieldId = ParentView.BatchData.SetFieldValue(lineId, e.Cell.ColumnIndex, DetailTableId, e.Cell.Value == null ? string.Empty : e.Cell.Value.ToString(), e.Cell.MarkedState, isCellInvalid, e.Cell.CellAuditState);
 				}
 
 				ParentView.BatchData.SetFieldAuditState(fieldId, e.Cell.CellAuditState);
