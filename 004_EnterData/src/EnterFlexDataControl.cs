@@ -862,6 +862,8 @@ namespace EnterData
                     }
                 }
 
+                MainForm.Instance.AppSettings.PropertyChanged -=
+                    new PropertyChangedEventHandler(AppSettings_PropertyChanged);
                 MainForm.Instance.AppSettings.PropertyChanged +=
                     new PropertyChangedEventHandler(AppSettings_PropertyChanged);
 
