@@ -45,11 +45,12 @@ namespace EnterData {
 		#endregion
 
 		/// <summary>
-		/// Only the container constructor calls WireButtonEvents, so a strip built with this
-		/// constructor keeps the designer tooltips and its buttons raise no events.
+		/// Both constructors call WireButtonEvents, so a strip built with this constructor gets
+		/// the resource tooltips and its buttons raise their events.
 		/// </summary>
 		public HeaderKeyingToolStrip() {
 			InitializeComponent();
+			WireButtonEvents();
 		}
 
 		public HeaderKeyingToolStrip(IContainer container) {
