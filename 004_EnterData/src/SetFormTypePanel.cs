@@ -415,9 +415,7 @@ namespace EnterData {
       // The list is rebuilt only when asked or empty. Otherwise the existing items and selection
       // are kept.
       if (reloadList || (listFormTypes.Items.Count == 0)) {
-        if (m_ConfigData.GetProjectHideNonDataForms(m_Batch.ProjectID)) {
-          m_hideDefaultFormTypes = true;
-        }
+        m_hideDefaultFormTypes = m_ConfigData.GetProjectHideNonDataForms(m_Batch.ProjectID);
 
         listFormTypes.BeginUpdate();
         listFormTypes.Items.Clear();
@@ -426,6 +424,9 @@ namespace EnterData {
         
         Int32 iHotKey = 0;
         foreach (string docType in m_ConfigData.GetDocumentTypes()) {
+          if (m_hideDefaultFormTypes && DocTypeHasNoEntryFields(docType)) {
+            continue;
+          }
 
           string strDocTypeDisplayName = m_ConfigData.GetDocumentTypeDisplayName(docType);
 
@@ -598,7 +599,7 @@ namespace EnterData {
           // Key presses are matched against the hotkey column text. Items past the 36th have empty
           // hotkey text and so are never matched here.
           Char chr = Convert.ToChar(e.KeyValue);
-          ListViewItem lvItem = listFormTypes.FindItemWithText(chr.ToString());
+          ListViewItem lvItem = (listFormTypes.Items.Count == 0) ? null : listFormTypes.FindItemWithText(chr.ToString(), false, 0, false);
           if (lvItem != null) {
             listFormTypes.FocusedItem = lvItem;
             listFormTypes.Items[lvItem.Index].Selected = true;
