@@ -10,17 +10,16 @@ namespace ObvaLio
 {
     /// <summary>
     ///     This class is a buffer for the temporary image.  This is a singleton Library
-    ///     Static variables are not  thread safe.  This class is being held statically in
+    ///     Access to its static variables is locked.  This class is being held statically in
     ///     web environment.  Each browser session reference the image in order to avoid
     ///     expensive JPEG200 decompression on each request. 
     /// </summary>
     public static class ImageBuffer
     {
         /// <summary>
-        /// Evaluated once during static initialisation, when _image is still null. It does not
-        /// follow later changes to the cache.
+        /// Evaluated on each access, so it follows later changes to the cache.
         /// </summary>
-        public static bool IsEmpty = (_image == null);
+        public static bool IsEmpty => (_image == null);
 
         /// <summary>
         /// Gets an image as <see cref="System.Drawing.Bitmap"/> object using the OpenJPEG conversion  
@@ -39,18 +38,21 @@ namespace ObvaLio
             if (imageInfo == null)
                 return null;
 
-            // The cache key is the full path only. A file changed on disk under the same path
-            // returns the stale image.
-            if (_imageInfo?.FullName != imageInfo.FullName)
+            lock (_sync)
             {
-                Clear();
-                _imageInfo = imageInfo;
-                // Any previous image has already been disposed by Clear. Callers holding the
-                // Bitmap returned earlier must not use it after a different file is requested.
-                Image = ImageOps.GetImageUsingOpenJpeg(imageInfo.FullName);
+                // The cache key is the full path only. A file changed on disk under the same path
+                // returns the stale image.
+                if (_imageInfo?.FullName != imageInfo.FullName)
+                {
+                    Clear();
+                    _imageInfo = imageInfo;
+                    // Any previous image has already been disposed by Clear. Callers holding the
+                    // Bitmap returned earlier must not use it after a different file is requested.
+                    Image = ImageOps.GetImageUsingOpenJpeg(imageInfo.FullName);
+                }
+                // Returns the shared cached instance. Disposing it here would invalidate the cache.
+                return Image;
             }
-            // Returns the shared cached instance. Disposing it here would invalidate the cache.
-            return Image;
         }
 
         /// <summary>
@@ -73,15 +75,18 @@ namespace ObvaLio
             }
 
             
-            if (_imageInfo?.FullName != imageInfo.FullName)
+            lock (_sync)
             {
-                Clear();
-                _imageInfo = imageInfo;
-                string jp2File = imageInfo.FullName;
-                Image = ImageOps.GetImageUsingOpenJpeg(jp2File);
+                if (_imageInfo?.FullName != imageInfo.FullName)
+                {
+                    Clear();
+                    _imageInfo = imageInfo;
+                    string jp2File = imageInfo.FullName;
+                    Image = ImageOps.GetImageUsingOpenJpeg(jp2File);
+                }
+                // Callers own the returned clone and may dispose it.
+                return ImageOps.Clone(Image);
             }
-            // Callers own the returned clone and may dispose it.
-            return ImageOps.Clone(Image);
         }
 
         /// <summary>
@@ -92,11 +97,14 @@ namespace ObvaLio
         /// </returns>
         public static Bitmap TryGetCopy()
         {
-            if (Image == null)
+            lock (_sync)
             {
-                return null;
+                if (Image == null)
+                {
+                    return null;
+                }
+                return ImageOps.Clone(Image);
             }
-            return ImageOps.Clone(Image);
         }
 
         /// <summary>
@@ -104,8 +112,11 @@ namespace ObvaLio
         /// </summary>
         public static void Clear()
         {
-            _imageInfo = null;
-            Image = null;
+            lock (_sync)
+            {
+                _imageInfo = null;
+                Image = null;
+            }
         }
 
         /// <summary>
@@ -148,6 +159,7 @@ namespace ObvaLio
         #region Variables
         private static Bitmap _image;
         private static FileInfo _imageInfo;
+        private static readonly object _sync = new object();
         #endregion
     }
 }
