@@ -421,6 +421,7 @@ namespace ObvaLio
         /// </summary>
         private void SetUndoBitmap(Bitmap newBitmap, Bitmap newBitmapWithoutColorXforms)
         {
+            m_histogramCount = 0;
             if (m_bUndoEnabled)
             {
                 ResetUndoRedo();
@@ -542,6 +543,8 @@ namespace ObvaLio
 
                 if (b)
                 {
+                    m_histogramCount = 0;
+
                     // set the new image size in the zoom pan
                     m_zoomPan.ImageSize = m_bitmap.Size;
 
@@ -839,11 +842,17 @@ namespace ObvaLio
 
                 if (levelingStart < levelingEnd)
                 {
-                    // Setting the field directly and then the property means one transform
-                    // rebuild. If the new end equals the old end, the property setter returns
-                    // early and the leveling transform is not rebuilt.
+                    // Setting both fields directly and then rebuilding means one transform
+                    // rebuild, even when the new end equals the old end.
                     m_levelingStart = levelingStart;
-                    LevelingEnd = levelingEnd;
+                    m_levelingEnd = levelingEnd;
+                    m_levelingXform.SetFromLevelingEdge(m_levelingStart, LevelingScale);
+
+                    if (m_bColorXformsEnabled)
+                    {
+                        SetCombinedColorTransform();
+                        ApplyColorTransform();
+                    }
                 }
             }
         }
@@ -1637,6 +1646,7 @@ namespace ObvaLio
                         ImageOps.Sharpen(m_bitmap, radius, compositeMode, opacity);
                     }
 
+                    m_histogramCount = 0;
                     ++m_changeCount;
                     Invalidate();
                 }
@@ -1656,6 +1666,7 @@ namespace ObvaLio
                     // it doesn't make sense to keep color transforms
                     // clear the color transform
                     ClearColorTransforms();
+                    m_histogramCount = 0;
 
                     // save original so we can undo
                     Bitmap undoBitmap = null;
