@@ -264,7 +264,7 @@ namespace ObvaLio
 			{
 				m_dstRect = RectangleF.Empty;
 				m_srcRect = RectangleF.Empty;
-				m_center = new PointF(0, 0);
+				m_center = (m_imageSize.Width > 0 && m_imageSize.Height > 0) ? center : new PointF(0, 0);
 			}
 			else
 			{
