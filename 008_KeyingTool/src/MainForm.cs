@@ -359,7 +359,7 @@ namespace KeyingTool
 
             var userSettingsRootPath = GetAppUserSettingsRootPath();
             var dirInfos = localAppData.GetDirectories("keyingtool.exe*")
-                .OrderBy(d => d.CreationTimeUtc)
+                .OrderByDescending(d => d.CreationTimeUtc)
                 .ToList();
 
             if (dirInfos.Count > 0)
