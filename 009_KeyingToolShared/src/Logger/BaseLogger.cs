@@ -18,13 +18,13 @@ namespace KeyingTool.Shared.Logger
             {
                 sbError.AppendLine(prependLine +  "------------------------" + prependMessage + "------------------------");
             }
-            sbError.AppendLine(prependLine + "Source\t\t: " + ex.Source.Trim())
+            sbError.AppendLine(prependLine + "Source\t\t: " + ex.Source?.Trim())
                     .AppendLine(prependLine + "Configuration:\t\t" + GetConfiguration())
-                   .AppendLine(prependLine + "Method\t\t: " + ex.TargetSite.Name)
+                   .AppendLine(prependLine + "Method\t\t: " + ex.TargetSite?.Name)
                    .AppendLine(prependLine + "Date\t\t: " + DateTime.Now.ToShortDateString())
                    .AppendLine(prependLine + "Time\t\t: " + DateTime.Now.ToLongTimeString())
                    .AppendLine(prependLine + "Error\t\t: " + ex.Message.Trim())
-                   .AppendLine(prependLine + "Stack Trace\t\t: " + ex.StackTrace.Trim())
+                   .AppendLine(prependLine + "Stack Trace\t\t: " + ex.StackTrace?.Trim())
                    .AppendLine(prependLine + "------------------------------------------------------------------");
 
             result += sbError.ToString();
