@@ -73,7 +73,7 @@ namespace KeyingToolUtilities
 				this.Refresh();
 			}
 
-			return foundItem != null && foundItem.ClickSubscribed;
+			return foundItem != null && !foundItem.ClickSubscribed;
 		}
 
 		/// <summary>
