@@ -57,14 +57,13 @@ namespace KeyingToolUtilities
             Socket socket = null;
             try
             {
-                socket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
-
                 // url must be absolute. Only its host is used; the port comes from the parameter,
                 // not from the URI.
                 Uri uri = new Uri(url);
-                // Uses the first resolved address only; the socket is IPv4. DNS failures raise
+                // Uses the first resolved address only; the socket matches its address family. DNS failures raise
                 // SocketException and so yield false. Connect blocks until the OS timeout.
                 IPEndPoint ep = new IPEndPoint(Dns.GetHostEntry(uri.DnsSafeHost).AddressList[0], port);
+                socket = new Socket(ep.AddressFamily, SocketType.Stream, ProtocolType.Tcp);
                 socket.Connect(ep);
                 retVal = socket.Connected;
             }
