@@ -370,12 +370,13 @@ namespace InferTransformation
             int j;
             int k;
             int pivot;
-            // max is set once, before the loop, and is not reset for each column. A later column's
-            // pivot therefore has to beat the largest value seen so far before the pivot moves.
+            // max is reset for each column to that column's diagonal magnitude. A row below
+            // becomes the pivot only when its entry in this column is larger.
             double max = Math.Abs((linearEquations[0][0]));
             for (k = 0; k < 7; ++k)
             {
                 pivot = k;
+                max = Math.Abs((linearEquations[k][k]));
                 for (i = k + 1; i < 8; ++i)
                 {
                     if (Math.Abs((linearEquations[i][k])) > max)
