@@ -97,9 +97,9 @@ namespace KeyingToolUtilities
 			}
 			m_last = node;
 
-			// Count walks from m_first, which is still null when the list was empty, so it is 0
-			// here, not 1.
-			if (Count == 1)
+			// m_first is still null only when the list was empty; the new node then is also the
+			// first.
+			if (m_first == null)
 			{
 				m_first = m_last;
 			}
@@ -296,13 +296,35 @@ namespace KeyingToolUtilities
             while (node != null)
             {
                 next = node.Next;
-                // Removes by value, which takes the first match from the head; with duplicate
-                // values that may be a different node than this one.
-                Remove(node.Value);
+                // Unlinks this exact node, so nodes holding equal values elsewhere are left alone.
+                if (node.Next != null)
+                {
+                    node.Next.Previous = node.Previous;
+                }
+
+                if (node.Previous != null)
+                {
+                    node.Previous.Next = node.Next;
+                }
+
+                if (node == m_first)
+                {
+                    m_first = node.Next;
+                }
+
+                if (node == m_last)
+                {
+                    m_last = node.Previous;
+                }
+
+                node.Dispose();
                 node = next;
             }
 
-            m_last = null;
+            if (m_first == null)
+            {
+                m_last = null;
+            }
         }
 
         #region IEnumerable Members
