@@ -34,9 +34,17 @@ namespace KeyingToolUtilities
                 int num2 = 0;
 
                 //use .NET's built-in number-parsing support
-                if (int.TryParse(fName1, out num1) && int.TryParse(fName2, out num2))
+                bool isNum1 = int.TryParse(fName1, out num1);
+                bool isNum2 = int.TryParse(fName2, out num2);
+                if (isNum1 && isNum2)
                 {
                     return num1.CompareTo(num2);
+                }
+
+                //numeric names precede non-numeric names
+                if (isNum1 != isNum2)
+                {
+                    return isNum1 ? -1 : 1;
                 }
 
                 //if both names aren't numbers, we do a normal string compare
