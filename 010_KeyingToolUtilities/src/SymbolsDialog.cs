@@ -113,8 +113,8 @@ namespace KeyingToolUtilities
             var newPoint = new Point(-2, -2);
             var screenPoint = ctrl.PointToScreen(newPoint);
             var location = new Point(screenPoint.X + ctrl.Width, screenPoint.Y);
-            // The bounds come from the screen that holds this form, not the one that holds ctrl.
-            var bounds = Screen.GetWorkingArea(this);
+            // The bounds come from the screen that holds ctrl, not the one that holds this form.
+            var bounds = Screen.GetWorkingArea(ctrl);
             foreach (var screen in Screen.AllScreens)
             {
                 var area = screen.WorkingArea;
