@@ -268,7 +268,7 @@ namespace KeyingToolUtilities
           sDictPath += ".rel";
         }
         // checkfor dictionary
-        if ( File.Exists( sDictPath + ".dic" )) {
+        else if ( File.Exists( sDictPath + ".dic" )) {
           sDictPath += ".dic";
         }
         else {
@@ -575,8 +575,14 @@ namespace KeyingToolUtilities
         MainForm.MakeFileWritable(System.Environment.GetEnvironmentVariable("TEMP") + "\\" + MruFileName);
 
         Hashtable mruTable = null;
-        mruTable = (Hashtable)formatter.Deserialize(s);
-        s.Close();
+        try
+        {
+          mruTable = s.Length == 0 ? new Hashtable() : (Hashtable)formatter.Deserialize(s);
+        }
+        finally
+        {
+          s.Close();
+        }
         if (!mruTable.ContainsKey(sDictionary.ToLower(m_formatProvider)))
         {
           return sSuggestions;
@@ -844,7 +850,8 @@ namespace KeyingToolUtilities
       try
       {
         // Load Authority if it has not been loaded already
-        if (!m_htSuperStrings.ContainsKey(sDictionary.ToLower(m_formatProvider)))
+        if (!m_htSuperStrings.ContainsKey(sDictionary.ToLower(m_formatProvider)) ||
+            m_htSuperStrings[sDictionary.ToLower(m_formatProvider)] == null)
         {
           // Loading forces the default fast mode; a dictionary already loaded keeps the mode it
           // was loaded in.
