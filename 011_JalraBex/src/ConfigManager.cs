@@ -1606,11 +1606,18 @@ namespace JalraBex
 
             try
             {
-                // Read errors, including a missing file, are swallowed. The manager then continues
-                // with an empty DataSet, and a later Save overwrites the file with it.
+                // A missing file leaves an empty DataSet. A file that exists but cannot be read
+                // raises the error and leaves no DataSet loaded.
                 m_ConfigData.ReadXml(ConfigFilename, XmlReadMode.IgnoreSchema);
             }
-            catch { }
+            catch
+            {
+                if (fileInfo.Exists)
+                {
+                    m_ConfigData = null;
+                    throw;
+                }
+            }
         }
         #endregion
     }
