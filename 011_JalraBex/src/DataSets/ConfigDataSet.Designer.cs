@@ -523,7 +523,7 @@ namespace JalraBex.DataSets {
         internal Size GetImageReferenceSize(string documentType) {
             ConfigDataSet.ReferencePointsRow rpRow = GetReferencePointsRow(documentType);
 
-            return new Size(int.Parse(rpRow.RefImageWidth), int.Parse(rpRow.RefImageHeight));
+            return new Size(int.Parse(rpRow.RefImageWidth ?? "100"), int.Parse(rpRow.RefImageHeight ?? "100"));
         }
 
 
