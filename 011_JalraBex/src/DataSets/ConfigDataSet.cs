@@ -407,7 +407,7 @@ namespace JalraBex.DataSets {
         #region DataCheckOnDocType
         public ConfigDataSet.DataCheckOnDocTypeRow GetDataCheckOnDocType(int docTypeID, string dataCheckName)
         {
-            ConfigDataSet.DataCheckOnDocTypeRow[] onDocTypeRowArray = (ConfigDataSet.DataCheckOnDocTypeRow[]) DataCheckOnDocType.Select(string.Format("name='{0}' AND projectID='{1}'", (object) EscapeFilterValue(dataCheckName), (object) docTypeID));
+            ConfigDataSet.DataCheckOnDocTypeRow[] onDocTypeRowArray = (ConfigDataSet.DataCheckOnDocTypeRow[]) DataCheckOnDocType.Select(string.Format("name='{0}' AND DocumentType_Id='{1}'", (object) EscapeFilterValue(dataCheckName), (object) docTypeID));
             if (onDocTypeRowArray.Length != 0)
                 return onDocTypeRowArray[0];
             return (ConfigDataSet.DataCheckOnDocTypeRow) null;
