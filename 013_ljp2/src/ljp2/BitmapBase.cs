@@ -103,7 +103,7 @@ namespace ljp2
                 if (sgnd == 1) {
                     // 16-bit signed example: -32768 becomes 0 and 32767 becomes 65535, and
                     // 65535*256>>16 gives 255.
-                    finalValue = (byte)(((ushort)(originalValue + 32768) * 256) >> prec);
+                    finalValue = (byte)(((ushort)(originalValue + (1 << (prec - 1))) * 256) >> prec);
                 }
                 else {
                     // 12-bit example: 4095*256>>12 gives 255.
