@@ -130,7 +130,7 @@ namespace ljp2
             }
             else if (prec <= 16) {
                 if (sgnd == 1) {
-                    return (byte)((((ushort)(originalValue + 32768)) * 256) >> (prec));
+                    return (byte)((((ushort)(originalValue + (1 << (prec - 1)))) * 256) >> (prec));
                 }
                 else {
                     return (byte)((originalValue * 256) >> prec);
