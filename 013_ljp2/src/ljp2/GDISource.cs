@@ -75,7 +75,8 @@ namespace ljp2
             using (Bitmap _firstBitmap = new Bitmap((int)_w, (int)_h, _stride, _imagePixelFormat, p))
             // because it uses external data, it has to say here regions of memory it has "don't erase this". Bad.
             {
-                using (MemoryStream ms = new MemoryStream())
+                // The stream stays open: GDI+ reads from it for the lifetime of _finalBitmap.
+                MemoryStream ms = new MemoryStream();
                 {
                     _firstBitmap.Save(ms, ImageFormat.Bmp);
                     // image object loaded from stream
