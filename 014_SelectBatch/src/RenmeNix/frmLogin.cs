@@ -238,9 +238,6 @@ namespace RenmeNix
 				var dict = new UserDictionary();
 				try
 				{
-					if (!dict.ContainsKey(user) && IsConnectedToInternet())
-						dict.Add(user, currentPwdHashed);
-
 					storedPwdHashed = dict[user];
 				}
 				catch
@@ -258,7 +255,9 @@ namespace RenmeNix
 				{
 					// if we're online then login to the SELNORIX server
 					isValid = OnlineLogin(user, password);
-					if (isValid && !storedPwdHashed.Equals(currentPwdHashed))
+					if (isValid && !dict.ContainsKey(user))
+						dict.Add(user, currentPwdHashed);
+					else if (isValid && !storedPwdHashed.Equals(currentPwdHashed))
 						dict.TrySetValue(user, currentPwdHashed);
 				}
 			}
