@@ -109,7 +109,7 @@ namespace SelectBatch
 
             // Sign-in starts only after the browser is hosted and settled, so the first real page
             // is not raced by the blank load.
-            Flow.TryLogin();
+            Flow?.TryLogin();
         }
 
         private void OnBrowserNavigating(object sender, NavigatingEventArgs e)
