@@ -132,9 +132,12 @@ namespace SelectBatch
             }
             else
             {
-                // Only position 4 of the combo text makes a non-blank description required. A
-                // description entered for any other choice is still returned as typed.
-                if(cboQuestion.Items.IndexOf(cboQuestion.Text) == 4)
+                // Only position 4 of the designer's entries, or the service's society answer
+                // when the description box is shown for it, makes a non-blank description
+                // required. A description entered for any other choice is still returned as typed.
+                if(cboQuestion.Items.IndexOf(cboQuestion.Text) == 4
+                    || (cboQuestion.SelectedItem is Answer && m_otherSpecifyIndex >= 0
+                        && cboQuestion.SelectedIndex == m_societyIndex))
                 {
                     if(string.IsNullOrEmpty(rtbOther.Text.Trim()))
                     {
