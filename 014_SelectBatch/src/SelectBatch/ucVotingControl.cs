@@ -314,8 +314,11 @@ namespace SelectBatch
                 {
                     // Reloading from the server lets the panel switch to results once credits
                     // reach zero. A null reply leaves the panel as it was.
-                    _voteInfo = MainForm.StatsServer.GetUserVoteInfo(id);
-                    LoadVotingControl(_voteInfo);
+                    var newVoteInfo = MainForm.StatsServer.GetUserVoteInfo(id);
+                    if (newVoteInfo != null)
+                    {
+                        LoadVotingControl(newVoteInfo);
+                    }
 
                     string msg = String.Format(Properties.Resources.Vote_Submitted, credits, option);
                     MessageBox.Show(msg, Properties.Resources.Vote_Title);
