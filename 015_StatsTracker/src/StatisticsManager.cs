@@ -501,7 +501,7 @@ namespace StatsTracker
         private string GetSiteID()
         {
             // Attempt to look for the site id on the K drive.
-            string[] fileNames = Directory.GetFiles(K_DRIVE, SITEID_EXT);
+            string[] fileNames = Directory.Exists(K_DRIVE) ? Directory.GetFiles(K_DRIVE, SITEID_EXT) : null;
             // A .siteid file name on the K drive takes precedence over the contents of the siteid
             // file.
             if (fileNames != null && 0 < fileNames.Length)
@@ -1063,6 +1063,7 @@ namespace StatsTracker
 
             foreach (FileInfo file in FilesInDir)
             {
+                System.IO.StreamReader sr = null;
                 try
                 {
                     AuditResults auditResults = null;
@@ -1076,7 +1077,7 @@ namespace StatsTracker
                     int fieldCount = 0;
                     string formType = "unknown";
 
-                    System.IO.StreamReader sr = new System.IO.StreamReader(file.FullName);
+                    sr = new System.IO.StreamReader(file.FullName);
                     XmlTextReader xmlReader = new XmlTextReader(sr);
                     // No resolver, so external DTDs and entities referenced by the file are not
                     // fetched.
@@ -1424,6 +1425,13 @@ namespace StatsTracker
                 {
                     // Any failure in one file stops processing of the remaining files.
                     throw new ApplicationException(ex.Message, ex);
+                }
+                finally
+                {
+                    if (sr != null)
+                    {
+                        sr.Close();
+                    }
                 }
             }
         }
