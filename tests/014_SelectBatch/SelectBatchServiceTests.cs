@@ -373,17 +373,37 @@ public class SelectBatchServiceTests : IDisposable
     {
         var main = new MainWindowDouble(MainWindowDouble.Client());
         MainForm.Instance = main;
+        // A sign-in that the service refuses leaves no password to sign in with offline.
+        Assert.False(Auth.Singleton.TryRestoreConnection(m_user, ""));
+        Assert.False(new UserDictionary().ContainsKey(m_user));
         Answer<frmLogin>(dialog =>
         {
             Ui.Field<TextBox>(dialog, "txtUserName").Text = m_user;
             Ui.Field<TextBox>(dialog, "txtPassword").Text = "secret";
             Ui.Field<Button>(dialog, "btnConnect").PerformClick();
         });
+        bool societyNeedsItsDescription = false;
         Answer<frmTerms>(dialog =>
         {
-            Ui.Field<ComboBox>(dialog, "cboQuestion").SelectedIndex = 0;
+            ComboBox question = Ui.Field<ComboBox>(dialog, "cboQuestion");
             ComboBox country = Ui.Field<ComboBox>(dialog, "cboCountry");
             country.SelectedItem = country.Items.Cast<CountryCombo.CountryWithCode>().First(c => c.Code == "SE");
+            // The service's genealogy society answer, with no description: the dialog asks for one.
+            question.SelectedIndex = 1;
+            EventHandler box = null;
+            box = (s, e) =>
+            {
+                Form shown = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && Ui.Waits(f));
+                if (shown != null)
+                {
+                    Application.Idle -= box;
+                    shown.DialogResult = DialogResult.OK;
+                }
+            };
+            Application.Idle += box;
+            Ui.Field<Button>(dialog, "btnAccept").PerformClick();
+            societyNeedsItsDescription = dialog.DialogResult == DialogResult.None;
+            question.SelectedIndex = 0;
             Ui.Field<Button>(dialog, "btnAccept").PerformClick();
         });
         SelectBatchControl view = ShowView(main);
@@ -392,6 +412,7 @@ public class SelectBatchServiceTests : IDisposable
         view.LoadForm(out exit);
 
         Assert.False(exit);
+        Assert.True(societyNeedsItsDescription);
         Assert.True(Auth.Singleton.IsLoggedIn);
         Assert.Equal(m_user, Auth.Singleton.UserName);
         Assert.Equal(m_user, SecurityHelper.DecryptString((string)main.AppSettings["UserName"]));
