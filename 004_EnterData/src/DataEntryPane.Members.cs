@@ -519,8 +519,8 @@ namespace EnterData
         #endregion IViewMode implementation
 
         /// <summary>
-        /// Tracks down an issue with Ctrl keys being ignored.
-        /// Seems to happen when arrow or tab keys are pressed as part of the chord.
+        /// Keeps the Ctrl and Alt state from the grids' key events; Ctrl can otherwise be missed
+        /// when arrow or tab keys are pressed as part of the chord.
         /// </summary>
         /// <param name="e">The key event whose ctrl and alt modifier state is being monitored.</param>
         public void TryMetaKeyMonitor(KeyEventArgs e)
@@ -734,24 +734,20 @@ namespace EnterData
 
         private void dgDetail_KeyDown(object sender, KeyEventArgs e)
         {
-            //// Added to track a ctrl key issue with records
             TryMetaKeyMonitor(e);
         }
 
         private void dgDetail_KeyUp(object sender, KeyEventArgs e)
         {
-            //// Added to track a ctrl key issue with records
             TryMetaKeyMonitor(e);
         }
         private void dgHeaderFields_KeyDown(object sender, KeyEventArgs e)
         {
-            //// Added to track a ctrl key issue with records
             TryMetaKeyMonitor(e);
         }
 
         private void dgHeaderFields_KeyUp(object sender, KeyEventArgs e)
         {
-            //// Added to track a ctrl key issue with records
             TryMetaKeyMonitor(e);
         }
 

@@ -162,7 +162,6 @@ namespace KeyingTool
             // before the view changes.
             ViewMessage = string.Empty;
 
-            // DTS11843 
             if (m_workflow.ContainsStep(m_ctlEnterData))
             {
                 m_workflow.CurrentStep = m_ctlEnterData;
@@ -404,10 +403,7 @@ namespace KeyingTool
                 dicSplitDistance = new Dictionary<string, int>();
             }
 
-            #region Added to rectify issue# DTS11592 - Pricing and vendor forms don't work
-            
             if (m_workflow != null && m_workflow.CurrentStep != null) // While restarting the wap, during start process currunt step is null
-            #endregion // Added to rectify issue# DTS11592 - Pricing and vendor forms don't work
             {
                 // Removing and then adding overwrites the stored distance. Each step keeps its own
                 // distance, keyed by its Name.
