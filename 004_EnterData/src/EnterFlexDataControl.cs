@@ -900,16 +900,16 @@ namespace EnterData
                             // ratio, and it gives the fraction of the image width that the
                             // reference form covers. For example, a 2000x1000 image has ratio 2
                             // and a 1000x1000 reference has ratio 1, so the value is 0.5.
-                            float scalawhatser = (float)refRatio / imageRatio;
+                            float referenceWidthFraction = (float)refRatio / imageRatio;
 
                             // The X coordinates centre the reference width on the image. With a
                             // value of 0.5 the left X is (1 - 0.5) / 2 = 0.25 and the right X is
                             // 0.75, which on a 2000-pixel-wide image gives 500 and 1500.
                             PointF[] corners = new PointF[4] {
-                                new PointF((1.0f - scalawhatser) / 2.0f, 0.0f),
-                                new PointF(1.0f - ((1.0f - scalawhatser) / 2.0f), 0.0f),
-                                new PointF((1.0f - scalawhatser) / 2.0f, 0.0f),
-                                new PointF(1.0f - ((1.0f - scalawhatser) / 2.0f), 0.0f)
+                                new PointF((1.0f - referenceWidthFraction) / 2.0f, 0.0f),
+                                new PointF(1.0f - ((1.0f - referenceWidthFraction) / 2.0f), 0.0f),
+                                new PointF((1.0f - referenceWidthFraction) / 2.0f, 0.0f),
+                                new PointF(1.0f - ((1.0f - referenceWidthFraction) / 2.0f), 0.0f)
                             };
 
                             foreach (PointF pt in corners)

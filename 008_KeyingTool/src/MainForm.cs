@@ -364,8 +364,8 @@ namespace KeyingTool
 
             if (dirInfos.Count > 0)
             {
-                DirectoryInfo newerestDirInfo = null;
-                // Look for the newerest .exe* directory which has a directory underneath named with NUMBER.NUMBER which we
+                DirectoryInfo newestDirInfo = null;
+                // Look for the newest .exe* directory which has a directory underneath named with NUMBER.NUMBER which we
                 // interpret as containing the application settings.
                 foreach (var d in dirInfos)
                 {
@@ -374,15 +374,15 @@ namespace KeyingTool
                         .ToList();
                     if (filePath.Any(f => f.Contains(@"\1.")))
                     {
-                        newerestDirInfo = d;
+                        newestDirInfo = d;
                         break;
                     }
                 }
 
                 // if we found it.
-                if (newerestDirInfo != null)
+                if (newestDirInfo != null)
                 {
-                    KeyingToolUtilities.MainForm.CopyAll(newerestDirInfo, new DirectoryInfo(userSettingsRootPath));
+                    KeyingToolUtilities.MainForm.CopyAll(newestDirInfo, new DirectoryInfo(userSettingsRootPath));
 
                     // Read-settings of newly created data
                     setting.Upgrade();

@@ -789,7 +789,7 @@ namespace JalraBex
 
         public string GetProjectInfoOverview(string projectID)
         {
-            return ConfigDS.GetProjecInfoOverview(projectID);
+            return ConfigDS.GetProjectInfoOverview(projectID);
         }
 
         public void SetProjectInfoName(string projectID, string projectName)

@@ -714,7 +714,7 @@ namespace JalraBex.DataSets {
         /// <summary>
         /// Gets the Project Information overview values
         /// </summary>
-        public string GetProjecInfoOverview(string projectID) {
+        public string GetProjectInfoOverview(string projectID) {
             ConfigDataSet.ProjectInfoRow pRow = GetProjectInfoRow(projectID);
 
             if (pRow != null) {

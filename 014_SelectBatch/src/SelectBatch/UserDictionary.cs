@@ -41,7 +41,7 @@ namespace SelectBatch
             _dictionaryPath = path;
             // The file is read, or created, as soon as the object is built, so a bad path fails
             // here.
-            GetOrCreateUserDicitonary();
+            GetOrCreateUserDictionary();
         }
         #endregion
 
@@ -131,7 +131,7 @@ namespace SelectBatch
         /// Creating a new user dictionary if it doesnt exist else reading the 
         /// existing one.
         /// </summary>
-        void GetOrCreateUserDicitonary()
+        void GetOrCreateUserDictionary()
         {
             // Null and empty paths both throw, each with its own message.
             if (_dictionaryPath == null)
