@@ -900,7 +900,7 @@ namespace EnterData
                             // ratio, and it gives the fraction of the image width that the
                             // reference form covers. For example, a 2000x1000 image has ratio 2
                             // and a 1000x1000 reference has ratio 1, so the value is 0.5.
-                            float referenceWidthFraction = (float)refRatio / imageRatio;
+                            float referenceWidthFraction = refRatio / imageRatio;
 
                             // The X coordinates centre the reference width on the image. With a
                             // value of 0.5 the left X is (1 - 0.5) / 2 = 0.25 and the right X is

@@ -47,7 +47,7 @@ namespace AdvancedControls
             if (Type.GetType("Mono.Runtime") == null)
                 base.InitializeEditingControl(rowIndex, initialFormattedValue,
                     dataGridViewCellStyle);
-            ((DataGridView.EditingControl as AdvancedGridEditingControl) as AdvancedGridEditingControl).Enter += ctl_Enter;
+            (DataGridView.EditingControl as AdvancedGridEditingControl).Enter += ctl_Enter;
         }
 
         public override void DetachEditingControl()

@@ -235,7 +235,7 @@ namespace JalraBex.DataSets {
 
         public ConfigDataSet.ProjectInfoRow GetProjectInfoRow(string projectID)
         {
-            ConfigDataSet.ProjectInfoRow[] projectInfoRowArray = (ConfigDataSet.ProjectInfoRow[]) ProjectInfo.Select(string.Format("projectID='{0} '", (object) EscapeFilterValue(projectID)));
+            ConfigDataSet.ProjectInfoRow[] projectInfoRowArray = (ConfigDataSet.ProjectInfoRow[]) ProjectInfo.Select(string.Format("projectID='{0} '", EscapeFilterValue(projectID)));
             if (projectInfoRowArray.Length != 0)
                 return projectInfoRowArray[0];
             return (ConfigDataSet.ProjectInfoRow) null;
@@ -256,7 +256,7 @@ namespace JalraBex.DataSets {
         #region HelpLink
         public ConfigDataSet.HelpLinkRow GetHelpLinkRow(int configRowID)
         {
-            ConfigDataSet.HelpLinkRow[] helpLinkRowArray = (ConfigDataSet.HelpLinkRow[]) HelpLink.Select(string.Format("ConfigRow_Id='{0}'", (object) configRowID));
+            ConfigDataSet.HelpLinkRow[] helpLinkRowArray = (ConfigDataSet.HelpLinkRow[]) HelpLink.Select(string.Format("ConfigRow_Id='{0}'", configRowID));
             if (helpLinkRowArray.Length != 0)
                 return helpLinkRowArray[0];
             return (ConfigDataSet.HelpLinkRow) null;
@@ -293,7 +293,7 @@ namespace JalraBex.DataSets {
                 // Type and document type id together pick one layout, so a document type holds at
                 // most one "single" and one "table" row that this lookup finds; only the first
                 // match is returned.
-                ConfigDataSet.ConfigTableRow[] configTableRowArray = (ConfigDataSet.ConfigTableRow[]) ConfigTable.Select(string.Format("type='{0}' AND DocumentType_Id='{1}'", (object) EscapeFilterValue(tableType), (object) GetDocumentTypeRow(documentType).DocumentType_Id));
+                ConfigDataSet.ConfigTableRow[] configTableRowArray = (ConfigDataSet.ConfigTableRow[]) ConfigTable.Select(string.Format("type='{0}' AND DocumentType_Id='{1}'", EscapeFilterValue(tableType), GetDocumentTypeRow(documentType).DocumentType_Id));
                 if (configTableRowArray.Length != 0)
                     return configTableRowArray[0];
             }
@@ -305,7 +305,7 @@ namespace JalraBex.DataSets {
         /// </summary>
         public ConfigDataSet.ConfigTableRow GetConfigTableRow(int configTableId)
         {
-            ConfigDataSet.ConfigTableRow[] configTableRowArray = (ConfigDataSet.ConfigTableRow[]) ConfigTable.Select(string.Format("id='{0}'", (object) configTableId));
+            ConfigDataSet.ConfigTableRow[] configTableRowArray = (ConfigDataSet.ConfigTableRow[]) ConfigTable.Select(string.Format("id='{0}'", configTableId));
             if (configTableRowArray.Length != 0)
                 return configTableRowArray[0];
             return null;
@@ -352,7 +352,7 @@ namespace JalraBex.DataSets {
             ConfigDataSet.ConfigRowRow configRowRow = GetConfigRowRow(configRowId);
             if (configRowRow != null)
             {
-                ConfigDataSet.PropertyRow[] propertyRowArray = (ConfigDataSet.PropertyRow[]) Property.Select(string.Format("name='{0}' AND ConfigRow_Id='{1}'", (object) EscapeFilterValue(propertyName), (object) configRowRow.ConfigRow_Id));
+                ConfigDataSet.PropertyRow[] propertyRowArray = (ConfigDataSet.PropertyRow[]) Property.Select(string.Format("name='{0}' AND ConfigRow_Id='{1}'", EscapeFilterValue(propertyName), configRowRow.ConfigRow_Id));
                 if (propertyRowArray.Length != 0)
                     return propertyRowArray[0];
             }
@@ -374,7 +374,7 @@ namespace JalraBex.DataSets {
             ConfigDataSet.ConfigRowRow configRowRow = GetConfigRowRow(configRowId);
             if (configRowRow != null)
             {
-                ConfigDataSet.DataCheckOnConfigRowRow[] checkOnConfigRowRowArray = (ConfigDataSet.DataCheckOnConfigRowRow[]) DataCheckOnConfigRow.Select(string.Format("name='{0}' AND ConfigRow_Id='{1}'", (object) EscapeFilterValue(dataCheckName), (object) configRowRow.ConfigRow_Id));
+                ConfigDataSet.DataCheckOnConfigRowRow[] checkOnConfigRowRowArray = (ConfigDataSet.DataCheckOnConfigRowRow[]) DataCheckOnConfigRow.Select(string.Format("name='{0}' AND ConfigRow_Id='{1}'", EscapeFilterValue(dataCheckName), configRowRow.ConfigRow_Id));
                 if (checkOnConfigRowRowArray.Length != 0)
                     return checkOnConfigRowRowArray[0];
             }
@@ -407,7 +407,7 @@ namespace JalraBex.DataSets {
         #region DataCheckOnDocType
         public ConfigDataSet.DataCheckOnDocTypeRow GetDataCheckOnDocType(int docTypeID, string dataCheckName)
         {
-            ConfigDataSet.DataCheckOnDocTypeRow[] onDocTypeRowArray = (ConfigDataSet.DataCheckOnDocTypeRow[]) DataCheckOnDocType.Select(string.Format("name='{0}' AND DocumentType_Id='{1}'", (object) EscapeFilterValue(dataCheckName), (object) docTypeID));
+            ConfigDataSet.DataCheckOnDocTypeRow[] onDocTypeRowArray = (ConfigDataSet.DataCheckOnDocTypeRow[]) DataCheckOnDocType.Select(string.Format("name='{0}' AND DocumentType_Id='{1}'", EscapeFilterValue(dataCheckName), docTypeID));
             if (onDocTypeRowArray.Length != 0)
                 return onDocTypeRowArray[0];
             return (ConfigDataSet.DataCheckOnDocTypeRow) null;
@@ -437,7 +437,7 @@ namespace JalraBex.DataSets {
 
         public ConfigDataSet.DataCheckOnProjectRow GetDataCheckOnProject(int projectID, string dataCheckName)
         {
-            ConfigDataSet.DataCheckOnProjectRow[] onProjectRowArray = (ConfigDataSet.DataCheckOnProjectRow[]) DataCheckOnProject.Select(string.Format("name='{0}' AND projectID='{1}'", (object) EscapeFilterValue(dataCheckName), (object) projectID));
+            ConfigDataSet.DataCheckOnProjectRow[] onProjectRowArray = (ConfigDataSet.DataCheckOnProjectRow[]) DataCheckOnProject.Select(string.Format("name='{0}' AND projectID='{1}'", EscapeFilterValue(dataCheckName), projectID));
             if (onProjectRowArray.Length != 0)
                 return onProjectRowArray[0];
             return (ConfigDataSet.DataCheckOnProjectRow) null;
@@ -471,7 +471,7 @@ namespace JalraBex.DataSets {
             Rectangle rectangleSizeRow1 = GetRectangleSizeRow(configRowId);
             if (!rectangleSizeRow1.IsEmpty)
             {
-                ConfigDataSet.RectangleSizeRow[] rectangleSizeRowArray = (ConfigDataSet.RectangleSizeRow[]) RectangleSize.Select(string.Format("ConfigRow_Id='{0}'", (object) configRowRow.ConfigRow_Id));
+                ConfigDataSet.RectangleSizeRow[] rectangleSizeRowArray = (ConfigDataSet.RectangleSizeRow[]) RectangleSize.Select(string.Format("ConfigRow_Id='{0}'", configRowRow.ConfigRow_Id));
                 if (rectangleSizeRowArray.Length != 0)
                     RectangleSize.RemoveRectangleSizeRow(rectangleSizeRowArray[0]);
             }
@@ -495,7 +495,7 @@ namespace JalraBex.DataSets {
             ConfigDataSet.ConfigRowRow configRowRow = GetConfigRowRow(configRowId);
             if (configRowRow != null)
             {
-                ConfigDataSet.RectangleSizeRow[] rectangleSizeRowArray = (ConfigDataSet.RectangleSizeRow[]) RectangleSize.Select(string.Format("ConfigRow_Id='{0}'", (object) configRowRow.ConfigRow_Id));
+                ConfigDataSet.RectangleSizeRow[] rectangleSizeRowArray = (ConfigDataSet.RectangleSizeRow[]) RectangleSize.Select(string.Format("ConfigRow_Id='{0}'", configRowRow.ConfigRow_Id));
                 if (rectangleSizeRowArray.Length != 0)
                     return new Rectangle(
                         rectangleSizeRowArray[0].x, 
@@ -750,7 +750,7 @@ namespace JalraBex.DataSets {
         /// </summary>
         public ConfigDataSet.ConfigRowRow GetConfigRowRow(int id)
         {
-            ConfigDataSet.ConfigRowRow[] configRowRowArray = (ConfigDataSet.ConfigRowRow[]) ConfigRow.Select(string.Format("id='{0}'", (object) id));
+            ConfigDataSet.ConfigRowRow[] configRowRowArray = (ConfigDataSet.ConfigRowRow[]) ConfigRow.Select(string.Format("id='{0}'", id));
             if (configRowRowArray.Length != 0)
                 return configRowRowArray[0];
             return null;
@@ -762,7 +762,7 @@ namespace JalraBex.DataSets {
         private ConfigDataSet.ConfigRowRow GetConfigRowRow(int configTable_Id, int order, string rowType)
         {
             // The id, order and type are all compared as quoted text values in the filter.
-            ConfigDataSet.ConfigRowRow[] configRowRowArray = (ConfigDataSet.ConfigRowRow[]) ConfigRow.Select(string.Format("ConfigTable_Id='{0}' AND order='{1}' AND type='{2}'", (object) configTable_Id, (object) order, (object) EscapeFilterValue(rowType)));
+            ConfigDataSet.ConfigRowRow[] configRowRowArray = (ConfigDataSet.ConfigRowRow[]) ConfigRow.Select(string.Format("ConfigTable_Id='{0}' AND order='{1}' AND type='{2}'", configTable_Id, order, EscapeFilterValue(rowType)));
             if (configRowRowArray != null && configRowRowArray.Length != 0)
                 return configRowRowArray[0];
             return null;
@@ -772,7 +772,7 @@ namespace JalraBex.DataSets {
         {
             // This throws when the layout does not exist, because the table lookup result is used
             // without a null check.
-            ConfigDataSet.ConfigRowRow[] configRowRowArray = (ConfigDataSet.ConfigRowRow[]) ConfigRow.Select(string.Format("ConfigTable_Id='{0}' AND headerText='{1}' AND type='{2}'", (object) GetConfigTableRow(documentType, configTableType).ConfigTable_Id, (object) EscapeFilterValue(headerText), (object) EscapeFilterValue(rowType)));
+            ConfigDataSet.ConfigRowRow[] configRowRowArray = (ConfigDataSet.ConfigRowRow[]) ConfigRow.Select(string.Format("ConfigTable_Id='{0}' AND headerText='{1}' AND type='{2}'", GetConfigTableRow(documentType, configTableType).ConfigTable_Id, EscapeFilterValue(headerText), EscapeFilterValue(rowType)));
             if (configRowRowArray != null && configRowRowArray.Length != 0)
                 return configRowRowArray[0];
             return (ConfigDataSet.ConfigRowRow) null;
@@ -787,7 +787,7 @@ namespace JalraBex.DataSets {
             // Unlike the id lookup, a missing layout throws here; only a missing field row returns
             // null.
             if (configTableRow == null)
-                throw new Exception(string.Format("A row of table type \"{0}\"\r\nand document type \"{1}\"\r\ndoesn't exist.", (object) configTableType, (object) documentType));
+                throw new Exception(string.Format("A row of table type \"{0}\"\r\nand document type \"{1}\"\r\ndoesn't exist.", configTableType, documentType));
             else
                 return GetConfigRowRow(configTableRow.ConfigTable_Id, order, rowType);
         }
@@ -870,7 +870,7 @@ namespace JalraBex.DataSets {
         public ConfigDataSet.ValueRow GetValueRow(ConfigDataSet.PropertyRow propertyRow, string valueName)
         {
             // This throws when propertyRow is null, since its id is read to build the filter.
-            ConfigDataSet.ValueRow[] valueRowArray = (ConfigDataSet.ValueRow[]) Value.Select(string.Format("Property_Id='{0}' AND name='{1}'", (object) propertyRow.Property_Id, (object) EscapeFilterValue(valueName)));
+            ConfigDataSet.ValueRow[] valueRowArray = (ConfigDataSet.ValueRow[]) Value.Select(string.Format("Property_Id='{0}' AND name='{1}'", propertyRow.Property_Id, EscapeFilterValue(valueName)));
             if (valueRowArray.Length != 0)
                 return valueRowArray[0];
             return null;
@@ -997,7 +997,7 @@ namespace JalraBex.DataSets {
         {
             ConfigDataSet.SectionDefinitionRow definitionRow = null;
             ConfigDataSet.SectionDefinitionRow[] definitionRowArray = 
-                (ConfigDataSet.SectionDefinitionRow[]) SectionDefinition.Select(string.Format("DocumentTypeName='{0}'", (object) EscapeFilterValue(documentType)));
+                (ConfigDataSet.SectionDefinitionRow[]) SectionDefinition.Select(string.Format("DocumentTypeName='{0}'", EscapeFilterValue(documentType)));
             if (definitionRowArray.Length != 0)
                 definitionRow = definitionRowArray[0];
             return definitionRow;
