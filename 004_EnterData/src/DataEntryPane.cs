@@ -485,13 +485,12 @@ namespace EnterData
                                 var val = GetStickyValue(key);
                                 if (dgHeaderFields[col.Index, 0].Value.ToString().Length == 0 && !bLocked && val.Length > 0)
                                 {
-                                    var tmp = val;
                                     var iTmp = 0;
                                     // An auto-increment value adds one to the previous document's
                                     // value, for example "41" becomes "42". Text that is not an
                                     // integer is tried as a Roman numeral, for example "IX"
                                     // becomes "X". Any other text leaves the cell empty.
-                                    if (int.TryParse(tmp, out iTmp))
+                                    if (int.TryParse(val, out iTmp))
                                     {
                                         dgHeaderFields[col.Index, 0].Value = (++iTmp).ToString();
                                     }
@@ -499,7 +498,7 @@ namespace EnterData
                                     {
                                         try
                                         {
-                                            iTmp = RomanNumerals.ParseRomanNumeral(tmp);
+                                            iTmp = RomanNumerals.ParseRomanNumeral(val);
                                             if (iTmp >= 0)
                                             {
 
