@@ -258,35 +258,44 @@ namespace KeyingToolUtilities
 			node = Find(item);
 			if (node != null)
 			{
-				// Relinks the neighbours around the node before its own links are cleared by
-				// Dispose.
-				if(node.Next != null)
-				{
-					node.Next.Previous = node.Previous;
-				}
-
-				if(node.Previous != null)
-				{
-					node.Previous.Next = node.Next;
-				}
-
-				// Reference comparison, so head and tail move only when this exact node is
-				// removed.
-				if (node == m_first)
-				{
-					m_first = node.Next;
-				}
-
-				if (node == m_last)
-				{
-					m_last = node.Previous;
-				}
-
-                node.Dispose();
+				Unlink(node);
                 result = true;
 			}
 
             return result;
+		}
+
+		/// <summary>
+		/// Takes this exact node out of the list, so nodes holding equal values elsewhere are left
+		/// alone, and disposes it.
+		/// </summary>
+		private void Unlink(LLNode<T> node)
+		{
+			// Relinks the neighbours around the node before its own links are cleared by
+			// Dispose.
+			if(node.Next != null)
+			{
+				node.Next.Previous = node.Previous;
+			}
+
+			if(node.Previous != null)
+			{
+				node.Previous.Next = node.Next;
+			}
+
+			// Reference comparison, so head and tail move only when this exact node is
+			// removed.
+			if (node == m_first)
+			{
+				m_first = node.Next;
+			}
+
+			if (node == m_last)
+			{
+				m_last = node.Previous;
+			}
+
+			node.Dispose();
 		}
 
         public void RemoveChain(LLNode<T> node)
@@ -296,28 +305,7 @@ namespace KeyingToolUtilities
             while (node != null)
             {
                 next = node.Next;
-                // Unlinks this exact node, so nodes holding equal values elsewhere are left alone.
-                if (node.Next != null)
-                {
-                    node.Next.Previous = node.Previous;
-                }
-
-                if (node.Previous != null)
-                {
-                    node.Previous.Next = node.Next;
-                }
-
-                if (node == m_first)
-                {
-                    m_first = node.Next;
-                }
-
-                if (node == m_last)
-                {
-                    m_last = node.Previous;
-                }
-
-                node.Dispose();
+                Unlink(node);
                 node = next;
             }
 
