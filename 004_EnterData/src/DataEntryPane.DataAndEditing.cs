@@ -60,8 +60,8 @@ namespace EnterData
                 if (isAutoincrementField || isStickyField) // either flag set. Once either is implemented, handle autoinc and sticky separately here. 
                 {
                      // Reads the committed cell value first. The edited text is used only when the
-                     // committed value is empty.
-                     string val = this.dgHeaderFields[i, 0].Value.ToString(); 
+                     // committed value is empty or not set.
+                     string val = Convert.ToString(this.dgHeaderFields[i, 0].Value); 
                      if (val.Length == 0)
                      {
                         // either we have a favorite value in place of the usual cell value or we have a val residing in the cell's EditedFormattedValue 
@@ -834,7 +834,7 @@ namespace EnterData
 
             // The one-time illegible prompt shows only when the cell is not already illegible, the
             // FirstIllegible setting is still true, and the batch is a full keying batch.
-            if (markType == MarkedState.ILLEGIBLE && (cell as AdvancedEntryCell).MarkedState != MarkedState.ILLEGIBLE
+            if (markType == MarkedState.ILLEGIBLE && cell != null && (cell as AdvancedEntryCell).MarkedState != MarkedState.ILLEGIBLE
                 && (bool)(this.ParentView as PreviousNextControl).AppSettings["FirstIllegible"]
                 && this.ParentView.Batch.KeyType == KeyType.Full) //first time marking illegible, only in keying batch
             {
@@ -850,14 +850,14 @@ namespace EnterData
                 }
             }
             // Add a row if we are in the details grid
-            if (cell.DataGridView == dgDetail)
+            if (cell != null && cell.DataGridView == dgDetail)
             {
                 // Marking a cell in the "new" detail row first turns it into a user row and adds
                 // the next empty row.
                 this.AddNewRow();
             }
 
-            if (cell.IsInEditMode)
+            if (cell != null && cell.IsInEditMode)
             {
                 cell.DataGridView.EndEdit();
             }

@@ -329,14 +329,13 @@ namespace EnterData
 				// Cached like HeaderBounds, once the first non-empty result is found.
 				if (m_detailBounds.IsEmpty && dgDetail.RowCount > 0)
 				{
+					int cellCount = 0;
 					for (int i = 0; i < dgDetail.RowCount; i++)
 					{
-						int cellCount = 0;
 						foreach (AdvancedEntryCell cell in dgDetail.Rows[i].Cells)
 						{
-							// The seed resets at the start of every row, so each row overwrites
-							// the running value instead of adding to it; the result only covers
-							// the last row.
+							// The first cell of the first row seeds the union, which then grows
+							// over every row.
 							if (cellCount == 0)
 								m_detailBounds = cell.FocusRectangle;
 							else

@@ -97,15 +97,12 @@ namespace ObvaLio
             {
                 if (!transform.IsIdentity)
                 {
-                    Byte[] thisLut = m_lut;
+                    // The entries are read from a copy, so none is read after it has been rewritten.
+                    Byte[] thisLut = (Byte[])m_lut.Clone();
                     Byte[] lut = transform.m_lut;
                     for (int i = 0; i < 256; i++)
                     {
-                        // The rewrite happens in place while later entries are still read through
-                        // lut[i]. For any other[i] below i, the value read has already been
-                        // rewritten, so this differs from PostConcatenate beyond just the order of
-                        // application.
-                        thisLut[i] = thisLut[lut[i]];
+                        m_lut[i] = thisLut[lut[i]];
                     }
                     m_isIdentity = false;
                 }
@@ -631,7 +628,7 @@ namespace ObvaLio
 
         private void ApplyToPalette(Bitmap srcBitmap, Bitmap dstBitmap)
         {
-            // Only the palette colours are mapped; the pixel indices are left as they are. Alpha
+            // Only the palette colours are mapped; the pixel indices are not touched here. Alpha
             // is preserved.
             ColorPalette pal = srcBitmap.Palette;
             if (pal != null && pal.Entries.Length != 0)
@@ -665,6 +662,7 @@ namespace ObvaLio
                 return;
 
             int bpp = 8;
+            bool paletteOnly = false;
             int width = srcBitmap.Width;
             int height = srcBitmap.Height;
             PixelFormat pf = srcBitmap.PixelFormat;
@@ -680,7 +678,8 @@ namespace ObvaLio
                 case PixelFormat.Format1bppIndexed:
                 case PixelFormat.Format4bppIndexed:
                     ApplyToPalette(srcBitmap, dstBitmap);
-                    return; // no scan lines in these formats, nothing more to do
+                    paletteOnly = true; // the pixel indices are copied unchanged below
+                    break;
 
                 case PixelFormat.Format8bppIndexed:
                     {
@@ -689,7 +688,7 @@ namespace ObvaLio
                         if (!ImageOps.IsGrayscalePalette(dstBitmap.Palette))
                         {
                             ApplyToPalette(srcBitmap, dstBitmap);
-                            return; // this palette maps 256 indexes, so 256 bytes in LUT nothing more to do
+                            paletteOnly = true; // this palette maps 256 indexes, so the indices are copied unchanged below
                         }
                         bpp = 8;
                     }
@@ -711,14 +710,14 @@ namespace ObvaLio
                 BitmapData dstData = dstBitmap.LockBits(fullBounds, ImageLockMode.WriteOnly, pf);
                 try
                 {
-                    if (!IsIdentity)
+                    if (!IsIdentity && !paletteOnly)
                     {
                         ImagingUtilities.ApplyLUT(m_lut, srcData.Scan0, dstData.Scan0,
                             srcData.Stride, dstData.Stride, width, height, bpp);
                     }
                     else
                     {
-                        // transform defines 'no change' - copy the bits unchanged
+                        // transform defines 'no change', or the palette holds it - copy the bits unchanged
                         ImagingUtilities.CopyBitmapBits(srcData.Scan0, dstData.Scan0, height, height,
                             srcData.Stride, dstData.Stride);
                     }
@@ -781,9 +780,10 @@ namespace ObvaLio
 
         public static void AutoLevel(Bitmap bitmap)
         {
-            // Only 8-bit indexed bitmaps are levelled. loEdge starts at 256, so if
-            // GetLevelingValues leaves it unchanged, the image is not touched.
-            if (bitmap.PixelFormat == PixelFormat.Format8bppIndexed)
+            // Only 8-bit grayscale bitmaps are levelled, as their indices are the intensities.
+            // loEdge starts at 256, so if GetLevelingValues leaves it unchanged, the image is not
+            // touched.
+            if (ImageOps.IsGrayscaleBitmap(bitmap))
             {
                 int width = bitmap.Width;
                 int height = bitmap.Height;

@@ -310,7 +310,7 @@ namespace KeyingTool
                 // 00:04:30.
                 m_Batch.TotalTime = DateTime.Now.Subtract(m_Batch.StartTime);
                 TimeSpan workTime = m_Batch.TotalTime.Subtract(m_Batch.PausedTime);
-                timerLabel.Text = string.Format("{0:00}:{1:00}:{2:00}", workTime.TotalHours, workTime.Minutes, workTime.Seconds);
+                timerLabel.Text = string.Format("{0:00}:{1:00}:{2:00}", (int)workTime.TotalHours, workTime.Minutes, workTime.Seconds);
             }
         }
 
@@ -829,16 +829,18 @@ namespace KeyingTool
                 .GetKeyingToolLinkURLsAsync()
                 .ContinueWith(task => 
                               {
-                                    // This continuation runs on a thread-pool thread. task.Result
-                                    // rethrows a failed service call, and Add throws on a repeated
-                                    // linkName, leaving the dictionary partly filled.
+                                    // This continuation runs on a thread-pool thread, and the
+                                    // worker waits for it. task.Result rethrows a failed service
+                                    // call, and Add throws on a repeated linkName; either way the
+                                    // links held before are kept.
                                     var linkUrls = task.Result.Body.GetKeyingToolLinkURLsResult;
-                                    m_linkDictionary = new Dictionary<string, KeyingToolUtilities.SelnorixStatsService.linkURLInfo>();
+                                    var linkDictionary = new Dictionary<string, KeyingToolUtilities.SelnorixStatsService.linkURLInfo>();
                                     foreach (KeyingToolUtilities.SelnorixStatsService.linkURLInfo urlInfo in linkUrls)
                                     {
-                                        m_linkDictionary.Add(urlInfo.linkName, urlInfo);
+                                        linkDictionary.Add(urlInfo.linkName, urlInfo);
                                     }                 
-                              });
+                                    m_linkDictionary = linkDictionary;
+                              }).Wait();
         }
 
         private void bgWorkerUpdateLinkURLs_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)

@@ -258,6 +258,7 @@ namespace KeyingTool
                     using (var stream = File.Open(binaryPath, FileMode.Open))
                     {
                         var binaryFormatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+                        binaryFormatter.Binder = new LinkURLsSerializationBinder();
                         this.m_linkDictionary = (Dictionary<string, SelnorixStatsService.linkURLInfo>)binaryFormatter.Deserialize(stream);
                         stream.Close();
                     }
@@ -627,6 +628,26 @@ namespace KeyingTool
                     (view as IViewControl).CancelMessage = "";
                     Application.Exit();
                 }
+            }
+        }
+
+        /// <summary>
+        /// Limits what the BinaryFormatter may build from the cached link file to the types the
+        /// link dictionary is written with: the dictionary, its pairs, its string comparer and
+        /// linkURLInfo. Any other type throws SerializationException, which the reader swallows,
+        /// so the links then come from the service alone.
+        /// </summary>
+        private sealed class LinkURLsSerializationBinder : System.Runtime.Serialization.SerializationBinder
+        {
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                Type type = Type.GetType(typeName + ", " + assemblyName);
+                if (type == typeof(Dictionary<string, SelnorixStatsService.linkURLInfo>) || type == typeof(KeyValuePair<string, SelnorixStatsService.linkURLInfo>)
+                    || type == typeof(SelnorixStatsService.linkURLInfo) || type == EqualityComparer<string>.Default.GetType())
+                {
+                    return type;
+                }
+                throw new System.Runtime.Serialization.SerializationException("Unexpected type in the link file: " + typeName);
             }
         }
 

@@ -50,9 +50,8 @@ namespace KeyingToolUtilities
 
         /// <summary>
         /// Compares case-insensitively in the configured culture. An OrderException means x sorts
-        /// after y when Ascending, or before y when Descending. The comparer result carries only a
-        /// sign, not a distance. So any maxGap above 0 turns every unequal pair into a
-        /// GapException: with maxGap 5, "a" vs "b" throws.
+        /// after y when Ascending, or before y when Descending. A GapException means the comparer
+        /// result is further from 0 than maxGap, as the numeric and date comparers measure theirs.
         /// </summary>
         public int Compare(object x, object y)
         {
@@ -64,7 +63,7 @@ namespace KeyingToolUtilities
             if ((result > 0) && (m_direction == SortDirection.Ascending))
                 throw new OrderException(m_Rm.GetString("OutOfOrder"));
 
-            if ((m_maxGap > 0) && (Math.Abs(result) > 0))
+            if ((m_maxGap > 0) && (Math.Abs(result) > m_maxGap))
                 throw new GapException(m_Rm.GetString("Gap"));
 
             return result;

@@ -1210,10 +1210,12 @@ namespace StatsTracker
                                     {
                                         xmlReader.MoveToAttribute(i);
                                         // Each FORM-MISCLASSIFIED attribute seen on an INFO
-                                        // element inside DOCUMENTS adds one to the file's total.
+                                        // element inside DOCUMENTS adds one to the file's total
+                                        // and to the count that the form types read next.
                                         if (xmlReader.Name.ToUpper() == "FORM-MISCLASSIFIED")
                                         {
                                             auditResults.MisclassifiedCount++;
+                                            misclassifiedCount++;
                                         }
                                     }
                                 }

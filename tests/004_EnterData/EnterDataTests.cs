@@ -260,6 +260,11 @@ public class EnterDataTests
             grid.CurrentCell = grid[0, 0];
             w.Click("clearRecordToolStripMenuItem");
             Assert.All(grid.Rows[0].Cells.Cast<AdvancedEntryCell>(), c => Assert.Equal(MarkedState.NONE, c.MarkedState));
+
+            // With no current cell there is nothing to mark.
+            grid.CurrentCell = null;
+            w.Click("markFieldIllegibleToolStripMenuItem");
+            Assert.All(grid.Rows[0].Cells.Cast<AdvancedEntryCell>(), c => Assert.Equal(MarkedState.NONE, c.MarkedState));
         }
     }
 

@@ -83,5 +83,12 @@ public class ArbitrationTests
         Assert.Equal(1, resumed.CountReviewDifferences());
         Assert.Equal(2, resumed.GetFieldCount(false));
         Assert.Equal(5, resumed.CountTotalChars());
+
+        // A header value and its A value stand on lines of their own, and are compared too.
+        int headerTableId = resumed.GetTableRow(1, "Census", "single", 0).Table_Id;
+        BatchDataSet.LineRow parish = resumed.GetHeaderLines(1, 0)[0];
+        int parishFieldId = resumed.SetFieldValue(parish.Line_Id, 1, headerTableId, "St Mary", MarkedState.NONE, false, AuditState.UNKNOWN);
+        resumed.SetArbitrationFieldValue("St Marx", MarkedState.NONE, false, parishFieldId, headerTableId, parish.GetFieldRows()[0].DataPropertyName, "A");
+        Assert.Equal(2, resumed.CountReviewDifferences());
     }
 }

@@ -119,10 +119,12 @@ namespace KTDataManager
                             // fields follow it.
                             if (tableRow.type.Equals("single"))
                             {
+                                // A field's keyed line and its arbitration line are separate lines
+                                // of the section, so both sides are gathered over all its lines.
+                                keyerAyValues = new Dictionary<string, string>();
+                                keyerByValues = new Dictionary<string, string>();
                                 foreach (BatchDataSet.LineRow lineRow in BatchDS.GetLineRowList(docRow.Document_Id, "single", tableRow.section))
                                 {
-                                    keyerAyValues = new Dictionary<string, string>();
-                                    keyerByValues = new Dictionary<string, string>();
                                     string keyerADataPropertyName = string.Empty;
 
                                     // The name from the FieldName column is remembered for the
@@ -148,27 +150,27 @@ namespace KTDataManager
                                                 keyerByValues[keyerADataPropertyName] = fieldRow.Value;
                                         }
                                     }
-                                
-                                    // A key such as "Total_KeyerA" is matched to the plain "Total"
-                                    // on the B side. A keys that have no plain counterpart,
-                                    // including "_KeyerB" names, add nothing to the count.
-                                    foreach (string key in keyerAyValues.Keys)
+                                }
+
+                                // A key such as "Total_KeyerA" is matched to the plain "Total"
+                                // on the B side. A keys that have no plain counterpart,
+                                // including "_KeyerB" names, add nothing to the count.
+                                foreach (string key in keyerAyValues.Keys)
+                                {
+                                    var strA = keyerAyValues[key];
+                                    var strB = string.Empty;
+
+                                    // Only the "_KeyerA" suffix is stripped, so "Total_KeyerB"
+                                    // stays unchanged and only matches if a B-side key has
+                                    // that exact name.
+                                    string keyerBKey = key.Replace("_KeyerA", "");
+
+                                    if (keyerByValues.ContainsKey(keyerBKey))
                                     {
-                                        var strA = keyerAyValues[key];
-                                        var strB = string.Empty;
-
-                                        // Only the "_KeyerA" suffix is stripped, so "Total_KeyerB"
-                                        // stays unchanged and only matches if a B-side key has
-                                        // that exact name.
-                                        string keyerBKey = key.Replace("_KeyerA", "");
-
-                                        if (keyerByValues.ContainsKey(keyerBKey))
-                                        {
-                                            strB = keyerByValues[keyerBKey];
-                                            count += EditDistance(strA, strB);
-                                        }
+                                        strB = keyerByValues[keyerBKey];
+                                        count += EditDistance(strA, strB);
                                     }
-                                }                            
+                                }
                             }
                             else if (tableRow.type.Equals("table"))
                             {                            

@@ -230,7 +230,8 @@ namespace RenmeNix
 
 			try
 			{
-				// hash the password for extra security
+				// The unsalted SHA-1 form is what earlier versions stored. It still signs in offline,
+				// and the next online sign-in replaces it with a salted hash.
 				string user = s_userName;
 				string currentPwdHashed = System.Web.Security.FormsAuthentication.HashPasswordForStoringInConfigFile(password, "sha1");
 				string storedPwdHashed = string.Empty;
@@ -248,7 +249,7 @@ namespace RenmeNix
 				if (!IsConnectedToInternet())
 				{
 					// if we're offline then make sure we have a matching stored password for this user
-					if (storedPwdHashed.Equals(currentPwdHashed))
+					if (IsSaltedHashOf(storedPwdHashed, password) || storedPwdHashed.Equals(currentPwdHashed))
 						isValid = true;
 				}
 				else
@@ -256,9 +257,9 @@ namespace RenmeNix
 					// if we're online then login to the SELNORIX server
 					isValid = OnlineLogin(user, password);
 					if (isValid && !dict.ContainsKey(user))
-						dict.Add(user, currentPwdHashed);
-					else if (isValid && !storedPwdHashed.Equals(currentPwdHashed))
-						dict.TrySetValue(user, currentPwdHashed);
+						dict.Add(user, HashPassword(password));
+					else if (isValid && !IsSaltedHashOf(storedPwdHashed, password))
+						dict.TrySetValue(user, HashPassword(password));
 				}
 			}
 			catch (TermsRejectedException)
@@ -273,6 +274,39 @@ namespace RenmeNix
 			}
 
 			return isValid;
+		}
+
+		const int PasswordHashIterations = 100000;
+
+		/// <summary>
+		/// A new salted hash of the password to sign in with offline: a random salt and the
+		/// PBKDF2 (SHA-256) hash of the password, both Base64, joined by ':'.
+		/// </summary>
+		static string HashPassword(string password)
+		{
+			byte[] salt = new byte[16];
+			using (var random = new System.Security.Cryptography.RNGCryptoServiceProvider())
+			{
+				random.GetBytes(salt);
+			}
+			using (var pbkdf2 = new System.Security.Cryptography.Rfc2898DeriveBytes(password, salt, PasswordHashIterations, System.Security.Cryptography.HashAlgorithmName.SHA256))
+			{
+				return Convert.ToBase64String(salt) + ":" + Convert.ToBase64String(pbkdf2.GetBytes(32));
+			}
+		}
+
+		/// <summary>
+		/// True when storedHash was made by HashPassword from this password.
+		/// </summary>
+		static bool IsSaltedHashOf(string storedHash, string password)
+		{
+			string[] parts = storedHash.Split(':');
+			if (parts.Length != 2)
+				return false;
+			using (var pbkdf2 = new System.Security.Cryptography.Rfc2898DeriveBytes(password, Convert.FromBase64String(parts[0]), PasswordHashIterations, System.Security.Cryptography.HashAlgorithmName.SHA256))
+			{
+				return Convert.ToBase64String(pbkdf2.GetBytes(32)) == parts[1];
+			}
 		}
 
 
