@@ -421,8 +421,7 @@ public class SelectBatchServiceTests : IDisposable
         Assert.Equal("SE", main.Server.GetCountryCode(out entry));
 
         // The password is kept salted, not as its plain SHA-1, and signs in offline.
-        string sha1 = BitConverter.ToString(System.Security.Cryptography.SHA1.Create().ComputeHash(System.Text.Encoding.UTF8.GetBytes("secret"))).Replace("-", "");
-        Assert.NotEqual(sha1, new UserDictionary()[m_user], StringComparer.OrdinalIgnoreCase);
+        Assert.NotEqual(SelectBatchOfflineTests.Sha1Hex("secret"), new UserDictionary()[m_user], StringComparer.OrdinalIgnoreCase);
         Auth.Singleton.Logout();
         MainForm.Instance = new MainWindowDouble();
         Assert.False(Auth.Singleton.TryRestoreConnection(m_user, "wrong"));

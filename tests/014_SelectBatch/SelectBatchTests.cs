@@ -37,7 +37,7 @@ public class SelectBatchOfflineTests : IDisposable
         }
     }
 
-    private static string Sha1Hex(string text)
+    internal static string Sha1Hex(string text)
     {
         using (var sha1 = SHA1.Create())
         {
